@@ -1,0 +1,11 @@
+#region Imports
+
+
+#endregion
+
+namespace MELDADEX.RMSPOP.Forms
+{
+    public class ItemEnum
+    {
+    }
+}

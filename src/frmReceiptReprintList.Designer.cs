@@ -1,0 +1,114 @@
+namespace MELDADEX.RMSPOP.Forms
+{
+    partial class frmReceiptReprintList
+    {
+        private System.ComponentModel.IContainer components = null;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            Infragistics.Win.Appearance appearance1 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance2 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance3 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance4 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance5 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance6 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance7 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance8 = new Infragistics.Win.Appearance();
+            Infragistics.Win.Appearance appearance9 = new Infragistics.Win.Appearance();
+            this.pnlGrid.SuspendLayout();
+            this.pnlSearch.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.ultraGrid)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ultraSB)).BeginInit();
+            this.SuspendLayout();
+            // 
+            // pnlCommand
+            // 
+            this.pnlCommand.Location = new System.Drawing.Point(8, 479);
+            // 
+            // ultraGrid
+            // 
+            appearance1.BackColor = System.Drawing.SystemColors.Window;
+            appearance1.BorderColor = System.Drawing.SystemColors.InactiveCaption;
+            this.ultraGrid.DisplayLayout.Appearance = appearance1;
+            this.ultraGrid.DisplayLayout.BorderStyle = Infragistics.Win.UIElementBorderStyle.Solid;
+            this.ultraGrid.DisplayLayout.CaptionVisible = Infragistics.Win.DefaultableBoolean.False;
+            this.ultraGrid.DisplayLayout.GroupByBox.BorderStyle = Infragistics.Win.UIElementBorderStyle.Solid;
+            this.ultraGrid.DisplayLayout.MaxColScrollRegions = 1;
+            this.ultraGrid.DisplayLayout.MaxRowScrollRegions = 1;
+            appearance2.BackColor = System.Drawing.SystemColors.Window;
+            appearance2.ForeColor = System.Drawing.SystemColors.ControlText;
+            this.ultraGrid.DisplayLayout.Override.ActiveCellAppearance = appearance2;
+            appearance3.BackColor = System.Drawing.SystemColors.Highlight;
+            appearance3.ForeColor = System.Drawing.SystemColors.HighlightText;
+            this.ultraGrid.DisplayLayout.Override.ActiveRowAppearance = appearance3;
+            this.ultraGrid.DisplayLayout.Override.AllowAddNew = Infragistics.Win.UltraWinGrid.AllowAddNew.No;
+            this.ultraGrid.DisplayLayout.Override.AllowDelete = Infragistics.Win.DefaultableBoolean.False;
+            this.ultraGrid.DisplayLayout.Override.AllowMultiCellOperations = Infragistics.Win.UltraWinGrid.AllowMultiCellOperation.Cut;
+            this.ultraGrid.DisplayLayout.Override.AllowUpdate = Infragistics.Win.DefaultableBoolean.False;
+            this.ultraGrid.DisplayLayout.Override.BorderStyleCell = Infragistics.Win.UIElementBorderStyle.Dotted;
+            this.ultraGrid.DisplayLayout.Override.BorderStyleRow = Infragistics.Win.UIElementBorderStyle.Dotted;
+            appearance4.BackColor = System.Drawing.SystemColors.Window;
+            this.ultraGrid.DisplayLayout.Override.CardAreaAppearance = appearance4;
+            appearance5.BorderColor = System.Drawing.Color.Silver;
+            appearance5.TextTrimming = Infragistics.Win.TextTrimming.EllipsisCharacter;
+            this.ultraGrid.DisplayLayout.Override.CellAppearance = appearance5;
+            this.ultraGrid.DisplayLayout.Override.CellClickAction = Infragistics.Win.UltraWinGrid.CellClickAction.EditAndSelectText;
+            this.ultraGrid.DisplayLayout.Override.CellPadding = 0;
+            this.ultraGrid.DisplayLayout.Override.FilterClearButtonLocation = Infragistics.Win.UltraWinGrid.FilterClearButtonLocation.RowAndCell;
+            this.ultraGrid.DisplayLayout.Override.FilterOperandStyle = Infragistics.Win.UltraWinGrid.FilterOperandStyle.UseColumnEditor;
+            this.ultraGrid.DisplayLayout.Override.FilterUIType = Infragistics.Win.UltraWinGrid.FilterUIType.FilterRow;
+            appearance6.BackColor = System.Drawing.SystemColors.Control;
+            appearance6.BackColor2 = System.Drawing.SystemColors.ControlDark;
+            appearance6.BackGradientAlignment = Infragistics.Win.GradientAlignment.Element;
+            appearance6.BackGradientStyle = Infragistics.Win.GradientStyle.Vertical;
+            appearance6.BorderColor = System.Drawing.SystemColors.Window;
+            this.ultraGrid.DisplayLayout.Override.GroupByRowAppearance = appearance6;
+            appearance7.TextHAlignAsString = "Left";
+            this.ultraGrid.DisplayLayout.Override.HeaderAppearance = appearance7;
+            this.ultraGrid.DisplayLayout.Override.HeaderClickAction = Infragistics.Win.UltraWinGrid.HeaderClickAction.SortMulti;
+            this.ultraGrid.DisplayLayout.Override.HeaderStyle = Infragistics.Win.HeaderStyle.WindowsXPCommand;
+            appearance8.BackColor = System.Drawing.SystemColors.Window;
+            appearance8.BorderColor = System.Drawing.Color.Silver;
+            this.ultraGrid.DisplayLayout.Override.RowAppearance = appearance8;
+            this.ultraGrid.DisplayLayout.Override.RowSelectors = Infragistics.Win.DefaultableBoolean.True;
+            this.ultraGrid.DisplayLayout.Override.RowSizing = Infragistics.Win.UltraWinGrid.RowSizing.Fixed;
+            this.ultraGrid.DisplayLayout.Override.SelectTypeCell = Infragistics.Win.UltraWinGrid.SelectType.None;
+            this.ultraGrid.DisplayLayout.Override.SelectTypeCol = Infragistics.Win.UltraWinGrid.SelectType.None;
+            this.ultraGrid.DisplayLayout.Override.SelectTypeRow = Infragistics.Win.UltraWinGrid.SelectType.Extended;
+            appearance9.BackColor = System.Drawing.SystemColors.ControlLight;
+            this.ultraGrid.DisplayLayout.Override.TemplateAddRowAppearance = appearance9;
+            this.ultraGrid.DisplayLayout.Override.WrapHeaderText = Infragistics.Win.DefaultableBoolean.True;
+            this.ultraGrid.DisplayLayout.ScrollBounds = Infragistics.Win.UltraWinGrid.ScrollBounds.ScrollToFill;
+            this.ultraGrid.DisplayLayout.ScrollStyle = Infragistics.Win.UltraWinGrid.ScrollStyle.Immediate;
+            this.ultraGrid.DisplayLayout.TabNavigation = Infragistics.Win.UltraWinGrid.TabNavigation.NextControl;
+            this.ultraGrid.DisplayLayout.UseFixedHeaders = true;
+            this.ultraGrid.DisplayLayout.ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle.SingleBand;
+            this.ultraGrid.DisplayLayout.ViewStyleBand = Infragistics.Win.UltraWinGrid.ViewStyleBand.OutlookGroupBy;
+            this.ultraGrid.Size = new System.Drawing.Size(866, 286);
+            this.ultraGrid.DoubleClick += new System.EventHandler(this.ultraGrid_DoubleClick);
+            // 
+            // frmReceiptReprintList
+            // 
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(882, 531);
+            this.Name = "frmReceiptReprintList";
+            this.Text = "frmReceiptReprintList";
+            this.pnlGrid.ResumeLayout(false);
+            this.pnlSearch.ResumeLayout(false);
+            this.pnlSearch.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.ultraGrid)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.ultraSB)).EndInit();
+            this.ResumeLayout(false);
+        }
+    }
+}
