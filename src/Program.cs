@@ -1,0 +1,19 @@
+using System;
+using System.Windows.Forms;
+
+namespace MELDADEX.RMSPOP.Forms
+{
+    /// <summary>
+    /// The start of the store manager: reads the settings, then runs the MDI main window.
+    /// </summary>
+    public static class Program
+    {
+        [STAThread]
+        public static void Main()
+        {
+            Application.EnableVisualStyles();
+            Application.SetCompatibleTextRenderingDefault(false);
+            Application.Run(new frmBaseMDI());
+        }
+    }
+}
