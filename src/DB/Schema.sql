@@ -1,0 +1,1547 @@
+-- The store database: T-SQL DDL of the tables and columns the program uses, as SQL Server takes
+-- it, and the few rows the program needs to start (the store, its configuration, the user and
+-- its role). Apply with the script runner: mono sqlcmd.exe -S <database file> -i Schema.sql
+-- (the SQL Server stand-in, stubs/sqlcmd). Plainest working form: tables and columns only.
+
+-- ===== The store and its configuration =====
+
+CREATE TABLE [Store] (
+    ID INT NOT NULL PRIMARY KEY,
+    StoreCode NVARCHAR(20) NULL,
+    Name NVARCHAR(50) NULL,
+    Address1 NVARCHAR(50) NULL,
+    Address2 NVARCHAR(50) NULL,
+    City NVARCHAR(50) NULL,
+    State NVARCHAR(20) NULL,
+    Zip NVARCHAR(15) NULL,
+    Country NVARCHAR(20) NULL,
+    PhoneNumber NVARCHAR(30) NULL,
+    FaxNumber NVARCHAR(30) NULL,
+    TaxSystem INT NOT NULL DEFAULT 0,
+    VATDetailID NVARCHAR(50) NULL
+)
+GO
+
+-- One row per store: the options the back office reads at start (recStore, DbSession) and the
+-- automatic numbers (items: UseAutoItemNumber/NextItemNumber, customers: NextCustomerNumber).
+CREATE TABLE [Configuration] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    StoreID INT NOT NULL DEFAULT 0,
+    TaxField INT NOT NULL DEFAULT 0,
+    TaxBasis INT NOT NULL DEFAULT 0,
+    TaxSystem INT NOT NULL DEFAULT 0,
+    IsHQControlled BIT NOT NULL DEFAULT 0,
+    VATRegistrationNumber NVARCHAR(50) NULL,
+    VATDetailID NVARCHAR(50) NULL,
+    ReasonCode_PromptForReasonCodeOnManualInventoryAdjustment BIT NOT NULL DEFAULT 0,
+    ReasonCode_ReasonCodeRequiredOnAccountAdjustments BIT NOT NULL DEFAULT 0,
+    General_MarkJournalReceiptsAsDuplicate BIT NOT NULL DEFAULT 0,
+    AlwaysDisplayFindItem BIT NOT NULL DEFAULT 0,
+    UseAutoItemNumber BIT NOT NULL DEFAULT 0,
+    NextItemNumber INT NOT NULL DEFAULT 1,
+    NextCustomerNumber INT NOT NULL DEFAULT 1
+)
+GO
+
+-- ===== Items, customers, registers, tenders, roles … =====
+
+CREATE TABLE [Department] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    HQID INT NOT NULL DEFAULT 0,
+    Code NVARCHAR(17) NULL,
+    Name NVARCHAR(30) NULL
+)
+GO
+
+CREATE TABLE [Category] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    HQID INT NOT NULL DEFAULT 0,
+    DepartmentID INT NOT NULL DEFAULT 0,
+    Code NVARCHAR(17) NULL,
+    Name NVARCHAR(30) NULL
+)
+GO
+
+CREATE TABLE [Item] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    HQID INT NOT NULL DEFAULT 0,
+    ItemLookupCode NVARCHAR(25) NULL,
+    Description NVARCHAR(30) NULL,
+    ExtendedDescription NTEXT NULL,
+    SubDescription1 NVARCHAR(30) NULL,
+    SubDescription2 NVARCHAR(30) NULL,
+    SubDescription3 NVARCHAR(30) NULL,
+    DepartmentID INT NOT NULL DEFAULT 0,
+    CategoryID INT NOT NULL DEFAULT 0,
+    SubCategoryID INT NOT NULL DEFAULT 0,
+    SupplierID INT NOT NULL DEFAULT 0,
+    TaxID INT NOT NULL DEFAULT 0,
+    ItemType SMALLINT NOT NULL DEFAULT 0,
+    BarcodeFormat SMALLINT NOT NULL DEFAULT 0,
+    Price MONEY NOT NULL DEFAULT 0,
+    PriceA MONEY NOT NULL DEFAULT 0,
+    PriceB MONEY NOT NULL DEFAULT 0,
+    PriceC MONEY NOT NULL DEFAULT 0,
+    SalePrice MONEY NOT NULL DEFAULT 0,
+    SaleType SMALLINT NOT NULL DEFAULT 0,
+    SaleStartDate DATETIME NULL,
+    SaleEndDate DATETIME NULL,
+    SaleScheduleID INT NOT NULL DEFAULT 0,
+    MSRP MONEY NOT NULL DEFAULT 0,
+    Cost MONEY NOT NULL DEFAULT 0,
+    LastCost MONEY NOT NULL DEFAULT 0,
+    ReplacementCost MONEY NOT NULL DEFAULT 0,
+    PriceLowerBound MONEY NOT NULL DEFAULT 0,
+    PriceUpperBound MONEY NOT NULL DEFAULT 0,
+    BuydownPrice MONEY NOT NULL DEFAULT 0,
+    BuydownQuantity FLOAT NOT NULL DEFAULT 0,
+    CommissionAmount MONEY NOT NULL DEFAULT 0,
+    CommissionMaximum MONEY NOT NULL DEFAULT 0,
+    CommissionMode SMALLINT NOT NULL DEFAULT 0,
+    CommissionPercentProfit FLOAT NOT NULL DEFAULT 0,
+    CommissionPercentSale FLOAT NOT NULL DEFAULT 0,
+    Quantity FLOAT NOT NULL DEFAULT 0,
+    QuantityCommitted FLOAT NOT NULL DEFAULT 0,
+    ReorderPoint FLOAT NOT NULL DEFAULT 0,
+    RestockLevel FLOAT NOT NULL DEFAULT 0,
+    Weight FLOAT NOT NULL DEFAULT 0,
+    TareWeight FLOAT NOT NULL DEFAULT 0,
+    TareWeightPercent FLOAT NOT NULL DEFAULT 0,
+    TagAlongItem INT NOT NULL DEFAULT 0,
+    TagAlongQuantity FLOAT NOT NULL DEFAULT 0,
+    ParentItem INT NOT NULL DEFAULT 0,
+    ParentQuantity FLOAT NOT NULL DEFAULT 0,
+    QuantityDiscountID INT NOT NULL DEFAULT 0,
+    MessageID INT NOT NULL DEFAULT 0,
+    TenderID INT NOT NULL DEFAULT 0,
+    SerialNumberCount SMALLINT NOT NULL DEFAULT 0,
+    BlockSalesType SMALLINT NOT NULL DEFAULT 0,
+    BlockSalesScheduleID INT NOT NULL DEFAULT 0,
+    BlockSalesReason NVARCHAR(30) NULL,
+    BlockSalesAfterDate DATETIME NULL,
+    BlockSalesBeforeDate DATETIME NULL,
+    FoodStampable BIT NOT NULL DEFAULT 0,
+    ItemNotDiscountable BIT NOT NULL DEFAULT 0,
+    QuantityEntryNotAllowed BIT NOT NULL DEFAULT 0,
+    PriceMustBeEntered BIT NOT NULL DEFAULT 0,
+    Taxable BIT NOT NULL DEFAULT 1,
+    WebItem BIT NOT NULL DEFAULT 0,
+    Consignment BIT NOT NULL DEFAULT 0,
+    Inactive BIT NOT NULL DEFAULT 0,
+    DoNotOrder BIT NOT NULL DEFAULT 0,
+    ItemCannotBeSold BIT NOT NULL DEFAULT 0,
+    ItemCannotBeRet BIT NOT NULL DEFAULT 0,
+    IsAutogenerated BIT NOT NULL DEFAULT 0,
+    LastReceived DATETIME NULL,
+    LastSold DATETIME NULL,
+    LastCounted DATETIME NULL,
+    LastUpdated DATETIME NULL DEFAULT GETDATE(),
+    DateCreated DATETIME NULL DEFAULT GETDATE(),
+    BinLocation NVARCHAR(20) NULL,
+    PictureName NVARCHAR(50) NULL,
+    UnitOfMeasure NVARCHAR(4) NULL,
+    [Content] NTEXT NULL,
+    UsuallyShip NVARCHAR(255) NULL,
+    NumberFormat NVARCHAR(20) NULL,
+    Notes NTEXT NULL,
+    DBTimeStamp ROWVERSION
+)
+GO
+
+CREATE TABLE [ItemExt] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ItemID INT NOT NULL,
+    WholeNumber BIT NOT NULL DEFAULT 0,
+    DeleteZeroBalanceEntry BIT NOT NULL DEFAULT 0,
+    IsGlobalvoucher BIT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE [Alias] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ItemID INT NOT NULL DEFAULT 0,
+    Alias NVARCHAR(25) NULL
+)
+GO
+
+CREATE TABLE [Substitute] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ItemID INT NOT NULL DEFAULT 0,
+    SubstituteItemID INT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE [SupplierList] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ItemID INT NOT NULL DEFAULT 0,
+    SupplierID INT NOT NULL DEFAULT 0,
+    ReorderNumber NVARCHAR(25) NULL,
+    MinimumOrder FLOAT NOT NULL DEFAULT 0,
+    MasterPackQuantity FLOAT NOT NULL DEFAULT 0,
+    Cost MONEY NOT NULL DEFAULT 0,
+    TaxRate FLOAT NOT NULL DEFAULT 0,
+    [Primary] BIT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE [KitComponent] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    KitItemID INT NOT NULL DEFAULT 0,
+    ComponentItemID INT NOT NULL DEFAULT 0,
+    Quantity FLOAT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE [QuantityDiscount] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Description NVARCHAR(30) NULL,
+    Type SMALLINT NOT NULL DEFAULT 0,
+    DiscountOddItems BIT NOT NULL DEFAULT 0,
+    Quantity1 FLOAT NOT NULL DEFAULT 0,
+    Price1 MONEY NOT NULL DEFAULT 0,
+    Price1A MONEY NOT NULL DEFAULT 0,
+    Price1B MONEY NOT NULL DEFAULT 0,
+    Price1C MONEY NOT NULL DEFAULT 0,
+    Quantity2 FLOAT NOT NULL DEFAULT 0,
+    Price2 MONEY NOT NULL DEFAULT 0,
+    Price2A MONEY NOT NULL DEFAULT 0,
+    Price2B MONEY NOT NULL DEFAULT 0,
+    Price2C MONEY NOT NULL DEFAULT 0,
+    Quantity3 FLOAT NOT NULL DEFAULT 0,
+    Price3 MONEY NOT NULL DEFAULT 0,
+    Price3A MONEY NOT NULL DEFAULT 0,
+    Price3B MONEY NOT NULL DEFAULT 0,
+    Price3C MONEY NOT NULL DEFAULT 0,
+    Quantity4 FLOAT NOT NULL DEFAULT 0,
+    Price4 MONEY NOT NULL DEFAULT 0,
+    Price4A MONEY NOT NULL DEFAULT 0,
+    Price4B MONEY NOT NULL DEFAULT 0,
+    Price4C MONEY NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE [Serial] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ItemID INT NOT NULL DEFAULT 0,
+    SerialNumber NVARCHAR(30) NULL,
+    SerialNumber2 NVARCHAR(30) NULL,
+    SerialNumber3 NVARCHAR(30) NULL,
+    Status INT NOT NULL DEFAULT 0,
+    StoreID INT NOT NULL DEFAULT 0,
+    CustomerID INT NOT NULL DEFAULT 0,
+    LastUpdated DATETIME NULL DEFAULT GETDATE(),
+    SyncGuid UNIQUEIDENTIFIER NULL
+)
+GO
+
+CREATE TABLE [InventoryTransferLog] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ItemID INT NOT NULL DEFAULT 0,
+    DetailID INT NOT NULL DEFAULT 0,
+    Quantity FLOAT NULL,
+    ComputedQuantity FLOAT NULL,
+    Cost MONEY NOT NULL DEFAULT 0,
+    StoreID INT NOT NULL DEFAULT 0,
+    CashierID INT NOT NULL DEFAULT 0,
+    ReasonCodeID INT NOT NULL DEFAULT 0,
+    Type SMALLINT NOT NULL DEFAULT 0,
+    DateTransferred DATETIME NULL DEFAULT GETDATE()
+)
+GO
+
+CREATE TABLE [InventoryOffline] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ItemID INT NOT NULL DEFAULT 0,
+    Quantity FLOAT NOT NULL DEFAULT 0,
+    StoreID INT NOT NULL DEFAULT 0,
+    ReasonCodeID INT NOT NULL DEFAULT 0,
+    LastUpdated DATETIME NULL DEFAULT GETDATE()
+)
+GO
+
+CREATE TABLE [ItemClass] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    HQID INT NOT NULL DEFAULT 0,
+    ItemLookupCode NVARCHAR(25) NULL,
+    Description NVARCHAR(30) NULL,
+    ClassType SMALLINT NOT NULL DEFAULT 0,
+    Dimensions SMALLINT NOT NULL DEFAULT 0,
+    Title1 NVARCHAR(20) NULL,
+    Title2 NVARCHAR(20) NULL,
+    Title3 NVARCHAR(20) NULL,
+    UseComponentPrice BIT NOT NULL DEFAULT 0,
+    Notes NTEXT NULL,
+    DepartmentID INT NOT NULL DEFAULT 0,
+    CategoryID INT NOT NULL DEFAULT 0,
+    SupplierID INT NOT NULL DEFAULT 0,
+    TaxID INT NOT NULL DEFAULT 0,
+    Price MONEY NOT NULL DEFAULT 0,
+    Cost MONEY NOT NULL DEFAULT 0,
+    BarcodeFormat SMALLINT NOT NULL DEFAULT 0,
+    SubDescription1 NVARCHAR(30) NULL,
+    SubDescription2 NVARCHAR(30) NULL,
+    SubDescription3 NVARCHAR(30) NULL
+)
+GO
+
+CREATE TABLE [ItemClassComponent] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ItemClassID INT NOT NULL DEFAULT 0,
+    ItemID INT NOT NULL DEFAULT 0,
+    Quantity FLOAT NOT NULL DEFAULT 0,
+    Detail1 NVARCHAR(20) NULL,
+    Detail2 NVARCHAR(20) NULL,
+    Detail3 NVARCHAR(20) NULL,
+    Price MONEY NOT NULL DEFAULT 0,
+    LastUpdated DATETIME NULL DEFAULT GETDATE()
+)
+GO
+
+CREATE TABLE [MatrixAttributeDisplayOrder] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ItemClassID INT NOT NULL DEFAULT 0,
+    Dimension SMALLINT NOT NULL DEFAULT 0,
+    Attribute NVARCHAR(20) NULL,
+    Code NVARCHAR(10) NULL,
+    DisplayOrder INT NOT NULL DEFAULT 0,
+    Inactive BIT NOT NULL DEFAULT 0,
+    HQID INT NOT NULL DEFAULT 0
+)
+GO
+
+-- reusable dimension sets of the matrix editor (borDimension / DimensionAttribute)
+CREATE TABLE [Dimension] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    DimensionName NVARCHAR(50) NULL,
+    Description NVARCHAR(50) NULL
+)
+GO
+
+CREATE TABLE [DimensionAttribute] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    DimensionID INT NOT NULL DEFAULT 0,
+    Attribute NVARCHAR(20) NULL,
+    Code NVARCHAR(10) NULL,
+    DisplayOrder INT NOT NULL DEFAULT 0,
+    HQID INT NOT NULL DEFAULT 0
+)
+GO
+
+-- item wizard: matrix titles and their values
+CREATE TABLE [ICW_Dimension] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    HQID INT NOT NULL DEFAULT 0,
+    Title NVARCHAR(50) NULL,
+    Type SMALLINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE [ICW_DimensionDetail] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    DimID INT NOT NULL DEFAULT 0,
+    Code NVARCHAR(10) NULL,
+    Detail NVARCHAR(50) NULL,
+    Sequence INT NOT NULL DEFAULT 0,
+    Description NVARCHAR(100) NULL
+)
+GO
+
+CREATE TABLE [ICW_Profile] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Code NVARCHAR(20) NULL,
+    Description NVARCHAR(100) NULL,
+    CreateMode SMALLINT NOT NULL DEFAULT 0,
+    UseAttributes BIT NOT NULL DEFAULT 0,
+    UserFields BIT NOT NULL DEFAULT 0,
+    SeqNoInMatrix BIT NOT NULL DEFAULT 0,
+    CreateQty INT NOT NULL DEFAULT 0,
+    MatrixTitleID1 INT NOT NULL DEFAULT 0,
+    MatrixTitleID2 INT NOT NULL DEFAULT 0,
+    MatrixTitleID3 INT NOT NULL DEFAULT 0,
+    ItemLookupCodeMask NVARCHAR(255) NULL,
+    DescriptionMask NVARCHAR(255) NULL,
+    ExtendedDescriptionMask NVARCHAR(255) NULL,
+    BinLocationMask NVARCHAR(255) NULL,
+    SubDescription1Mask NVARCHAR(255) NULL,
+    SubDescription2Mask NVARCHAR(255) NULL,
+    SubDescription3Mask NVARCHAR(255) NULL,
+    LinkedDescriptionMask NVARCHAR(255) NULL,
+    LinkedLookupCodeMask NVARCHAR(255) NULL,
+    CostFormula NVARCHAR(255) NULL,
+    ReplacementCostFormula NVARCHAR(255) NULL,
+    PriceFormula NVARCHAR(255) NULL,
+    PriceAFormula NVARCHAR(255) NULL,
+    PriceBFormula NVARCHAR(255) NULL,
+    PriceCFormula NVARCHAR(255) NULL,
+    FormulaOrder NVARCHAR(255) NULL,
+    ItemTaxID INT NOT NULL DEFAULT 0,
+    ItemBarcodeFormat SMALLINT NOT NULL DEFAULT 0,
+    SupplierTaxRate FLOAT NOT NULL DEFAULT 0
+)
+GO
+
+-- the five user fields of each item wizard profile: Number 1..5 (profile 0), 1<profile>0..4 otherwise
+CREATE TABLE [UserField] (
+    Number SMALLINT NOT NULL PRIMARY KEY,
+    FieldName NVARCHAR(50) NULL,
+    FieldType SMALLINT NOT NULL DEFAULT 0,
+    MaxLength INT NOT NULL DEFAULT 0,
+    Format NVARCHAR(50) NULL,
+    Format1 SMALLINT NOT NULL DEFAULT 0,
+    Format2 SMALLINT NOT NULL DEFAULT 0,
+    ListValues NVARCHAR(MAX) NULL
+)
+GO
+
+CREATE TABLE [RROPT_MaskOption] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    MaskOptions NTEXT NULL
+)
+GO
+
+CREATE TABLE [RROPT_MaskProfile] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Code NVARCHAR(20) NULL,
+    Description NVARCHAR(100) NULL,
+    CreateMode SMALLINT NOT NULL DEFAULT 0,
+    MatrixDimension1 INT NOT NULL DEFAULT 0,
+    MatrixDimension2 INT NOT NULL DEFAULT 0,
+    MatrixDimension3 INT NOT NULL DEFAULT 0,
+    ItemLookupCodeMask NVARCHAR(255) NULL,
+    DescriptionMask NVARCHAR(255) NULL,
+    ExtendedDescriptionMask NVARCHAR(255) NULL,
+    BinLocationMask NVARCHAR(255) NULL,
+    SubDescription1Mask NVARCHAR(255) NULL,
+    SubDescription2Mask NVARCHAR(255) NULL,
+    SubDescription3Mask NVARCHAR(255) NULL,
+    MatrixLookupCodeMask NVARCHAR(255) NULL,
+    MatrixDescriptionMask NVARCHAR(255) NULL,
+    ItemTaxID INT NOT NULL DEFAULT 0,
+    ItemBarcodeFormat SMALLINT NOT NULL DEFAULT 0,
+    IsDefault BIT NOT NULL DEFAULT 0,
+    Deleted BIT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE [ItemCustomProperty] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Name NVARCHAR(50) NULL,
+    Type INT NOT NULL DEFAULT 0,
+    Inactive BIT NOT NULL DEFAULT 0,
+    ListValue NVARCHAR(MAX) NULL
+)
+GO
+
+CREATE TABLE [ItemMessage] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    HQID INT NOT NULL DEFAULT 0,
+    Title NVARCHAR(30) NULL,
+    Message NTEXT NULL,
+    AgeLimit INT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE [ItemTax] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    HQID INT NOT NULL DEFAULT 0,
+    Code NVARCHAR(17) NULL,
+    Description NVARCHAR(30) NULL,
+    Options INT NOT NULL DEFAULT 0,
+    TaxID01 INT NOT NULL DEFAULT 0,
+    TaxID02 INT NOT NULL DEFAULT 0,
+    TaxID03 INT NOT NULL DEFAULT 0,
+    TaxID04 INT NOT NULL DEFAULT 0,
+    TaxID05 INT NOT NULL DEFAULT 0,
+    TaxID06 INT NOT NULL DEFAULT 0,
+    TaxID07 INT NOT NULL DEFAULT 0,
+    TaxID08 INT NOT NULL DEFAULT 0,
+    TaxID09 INT NOT NULL DEFAULT 0,
+    TaxID10 INT NOT NULL DEFAULT 0,
+    ShowOnReceipt01 SMALLINT NOT NULL DEFAULT 0,
+    ShowOnReceipt02 SMALLINT NOT NULL DEFAULT 0,
+    ShowOnReceipt03 SMALLINT NOT NULL DEFAULT 0,
+    ShowOnReceipt04 SMALLINT NOT NULL DEFAULT 0,
+    ShowOnReceipt05 SMALLINT NOT NULL DEFAULT 0,
+    ShowOnReceipt06 SMALLINT NOT NULL DEFAULT 0,
+    ShowOnReceipt07 SMALLINT NOT NULL DEFAULT 0,
+    ShowOnReceipt08 SMALLINT NOT NULL DEFAULT 0,
+    ShowOnReceipt09 SMALLINT NOT NULL DEFAULT 0,
+    ShowOnReceipt10 SMALLINT NOT NULL DEFAULT 0
+)
+GO
+
+-- tares: the caller reads Weight and Percent with Field<double>, PresetTare's small columns with Field<short>
+CREATE TABLE [TARECONFIG] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Label NVARCHAR(30) NULL,
+    Weight FLOAT NOT NULL DEFAULT 0,
+    [Percent] FLOAT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE [PresetTare] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    BaseId INT NOT NULL DEFAULT 0,
+    BaseType SMALLINT NOT NULL DEFAULT 0,
+    AllowOpenTare SMALLINT NOT NULL DEFAULT 0,
+    Rounding SMALLINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE [PresetTareDetails] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    PresetTareId INT NOT NULL DEFAULT 0,
+    TareConfigId INT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE [PhysicalInventory] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Code NVARCHAR(20) NULL,
+    Status INT NOT NULL DEFAULT 0,
+    Description NVARCHAR(100) NULL,
+    StoreID INT NOT NULL DEFAULT 0,
+    OpenTime DATETIME NULL,
+    CloseTime DATETIME NULL,
+    LastRefresh DATETIME NULL
+)
+GO
+
+CREATE TABLE [PhysicalInventoryEntry] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    PhysicalInventoryID INT NOT NULL DEFAULT 0,
+    ItemID INT NOT NULL DEFAULT 0,
+    BinLocation NVARCHAR(20) NULL,
+    QuantityCounted FLOAT NOT NULL DEFAULT 0,
+    CountTime DATETIME NULL
+)
+GO
+
+CREATE TABLE [Layout] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Name NVARCHAR(50) NULL,
+    Description NVARCHAR(255) NULL,
+    Data NTEXT NULL,
+    Version NVARCHAR(20) NULL
+)
+GO
+
+CREATE TABLE [Panel] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Name NVARCHAR(50) NULL,
+    Description NVARCHAR(255) NULL,
+    Data NTEXT NULL,
+    Version NVARCHAR(20) NULL
+)
+GO
+
+-- per-user list settings (FormLayoutSettings): Type 1 record limit, 2 settings, 3 layout (Number = slot)
+CREATE TABLE [SysLoginData] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    UserID INT NOT NULL DEFAULT 0,
+    ObjectID NVARCHAR(255) NULL,
+    Type INT NOT NULL DEFAULT 0,
+    Number INT NOT NULL DEFAULT 0,
+    Text NVARCHAR(255) NULL,
+    Data NTEXT NULL
+)
+GO
+
+CREATE TABLE [Schedule] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Description NVARCHAR(50) NULL
+)
+GO
+
+CREATE TABLE [PurchaseOrder] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    PONumber NVARCHAR(20) NULL,
+    POType SMALLINT NOT NULL DEFAULT 0,
+    Status SMALLINT NOT NULL DEFAULT 0,
+    SupplierID INT NOT NULL DEFAULT 0,
+    StoreID INT NOT NULL DEFAULT 0,
+    DateCreated DATETIME NULL DEFAULT GETDATE()
+)
+GO
+
+CREATE TABLE [PurchaseOrderEntry] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    PurchaseOrderID INT NOT NULL DEFAULT 0,
+    ItemID INT NOT NULL DEFAULT 0,
+    QuantityOrdered FLOAT NOT NULL DEFAULT 0,
+    QuantityReceivedToDate FLOAT NOT NULL DEFAULT 0,
+    Price MONEY NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE [Supplier] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Code NVARCHAR(17) NULL,
+    SupplierName NVARCHAR(30) NULL
+)
+GO
+
+CREATE TABLE [AccountType] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    HQID INT NOT NULL DEFAULT 0,
+    Code NVARCHAR(17) NULL,
+    Name NVARCHAR(50) NULL,
+    Description NVARCHAR(50) NULL,
+    DateDueType INT NOT NULL DEFAULT 0,
+    GracePeriod INT NOT NULL DEFAULT 0,
+    AnnualInterestRate REAL NOT NULL DEFAULT 0,
+    MinimumFinanceCharge FLOAT NOT NULL DEFAULT 0,
+    MinimumPayment FLOAT NOT NULL DEFAULT 0,
+    ApplyFinanceChargesOnFinanceCharges BIT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE [Checks] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    LookupCode NVARCHAR(30) NULL,
+    AccountName NVARCHAR(50) NULL,
+    StatusCode SMALLINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE [CustomButtons] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Number INT NOT NULL DEFAULT 0,
+    Caption NVARCHAR(50) NULL,
+    Command NVARCHAR(255) NULL,
+    Description NVARCHAR(255) NULL,
+    Picture VARBINARY(MAX) NULL,
+    Style INT NOT NULL DEFAULT 0,
+    MaskColor INT NOT NULL DEFAULT 0,
+    UseMask BIT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE [PoleDisplayMessage] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Description NVARCHAR(50) NULL,
+    StoreID INT NOT NULL DEFAULT 0,
+    MessageLine1 NVARCHAR(100) NULL,
+    EffectLine1 SMALLINT NOT NULL DEFAULT 0,
+    UpdateRateLine1 SMALLINT NOT NULL DEFAULT 0,
+    DateAndTimeLine1 BIT NOT NULL DEFAULT 0,
+    ScrollChangeSizeLine1 SMALLINT NOT NULL DEFAULT 0,
+    MessageLine2 NVARCHAR(100) NULL,
+    EffectLine2 SMALLINT NOT NULL DEFAULT 0,
+    UpdateRateLine2 SMALLINT NOT NULL DEFAULT 0,
+    DateAndTimeLine2 BIT NOT NULL DEFAULT 0,
+    ScrollChangeSizeLine2 SMALLINT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE [ReasonCode] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Code NVARCHAR(17) NULL,
+    Description NVARCHAR(50) NULL,
+    Type SMALLINT NOT NULL DEFAULT 0,
+    StartDate DATETIME NULL,
+    EndDate DATETIME NULL
+)
+GO
+
+CREATE TABLE [ReceiptFormat] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Title NVARCHAR(50) NULL,
+    Description NVARCHAR(255) NULL,
+    StoreID INT NOT NULL DEFAULT 0,
+    TemplateCancel NVARCHAR(MAX) NULL,
+    TemplateDrop NVARCHAR(MAX) NULL,
+    TemplateLayaway NVARCHAR(MAX) NULL,
+    TemplatePayment NVARCHAR(MAX) NULL,
+    TemplatePayout NVARCHAR(MAX) NULL,
+    TemplateQuote NVARCHAR(MAX) NULL,
+    TemplateReport NVARCHAR(MAX) NULL,
+    TemplateSale NVARCHAR(MAX) NULL,
+    TemplateWorkOrder NVARCHAR(MAX) NULL
+)
+GO
+
+CREATE TABLE [SalesRep] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    HQID INT NOT NULL DEFAULT 0,
+    StoreID INT NOT NULL DEFAULT 0,
+    Number NVARCHAR(17) NULL,
+    Name NVARCHAR(50) NULL,
+    Telephone NVARCHAR(30) NULL,
+    EmailAddress NVARCHAR(255) NULL,
+    PercentOfSale FLOAT NOT NULL DEFAULT 0,
+    PercentOfProfit FLOAT NOT NULL DEFAULT 0,
+    FixedRate FLOAT NOT NULL DEFAULT 0,
+    LastUpdated DATETIME NULL DEFAULT GETDATE(),
+    SyncGuid UNIQUEIDENTIFIER NULL
+)
+GO
+
+-- Sales tax; Bracket00..Bracket10 hold the partial-dollar table (upper bracket per cent value).
+CREATE TABLE [Tax] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    HQID INT NOT NULL DEFAULT 0,
+    Code NVARCHAR(17) NULL,
+    Description NVARCHAR(50) NULL,
+    Percentage MONEY NOT NULL DEFAULT 0,
+    FixedAmount MONEY NOT NULL DEFAULT 0,
+    ItemMinimum MONEY NOT NULL DEFAULT 0,
+    ItemMaximum MONEY NOT NULL DEFAULT 0,
+    ApplyOverMinimum BIT NOT NULL DEFAULT 0,
+    IncludePreviousTax BIT NOT NULL DEFAULT 0,
+    UsePartialDollar BIT NOT NULL DEFAULT 0,
+    Bracket00 MONEY NOT NULL DEFAULT 0,
+    Bracket01 MONEY NOT NULL DEFAULT 0,
+    Bracket02 MONEY NOT NULL DEFAULT 0,
+    Bracket03 MONEY NOT NULL DEFAULT 0,
+    Bracket04 MONEY NOT NULL DEFAULT 0,
+    Bracket05 MONEY NOT NULL DEFAULT 0,
+    Bracket06 MONEY NOT NULL DEFAULT 0,
+    Bracket07 MONEY NOT NULL DEFAULT 0,
+    Bracket08 MONEY NOT NULL DEFAULT 0,
+    Bracket09 MONEY NOT NULL DEFAULT 0,
+    Bracket10 MONEY NOT NULL DEFAULT 0,
+    Bracket11 MONEY NOT NULL DEFAULT 0,
+    Bracket12 MONEY NOT NULL DEFAULT 0,
+    Bracket13 MONEY NOT NULL DEFAULT 0,
+    Bracket14 MONEY NOT NULL DEFAULT 0,
+    Bracket15 MONEY NOT NULL DEFAULT 0,
+    Bracket16 MONEY NOT NULL DEFAULT 0,
+    Bracket17 MONEY NOT NULL DEFAULT 0,
+    Bracket18 MONEY NOT NULL DEFAULT 0,
+    Bracket19 MONEY NOT NULL DEFAULT 0,
+    Bracket20 MONEY NOT NULL DEFAULT 0,
+    Bracket21 MONEY NOT NULL DEFAULT 0,
+    Bracket22 MONEY NOT NULL DEFAULT 0,
+    Bracket23 MONEY NOT NULL DEFAULT 0,
+    Bracket24 MONEY NOT NULL DEFAULT 0,
+    Bracket25 MONEY NOT NULL DEFAULT 0,
+    Bracket26 MONEY NOT NULL DEFAULT 0,
+    Bracket27 MONEY NOT NULL DEFAULT 0,
+    Bracket28 MONEY NOT NULL DEFAULT 0,
+    Bracket29 MONEY NOT NULL DEFAULT 0,
+    Bracket30 MONEY NOT NULL DEFAULT 0,
+    BracketValue01 MONEY NOT NULL DEFAULT 0,
+    BracketValue02 MONEY NOT NULL DEFAULT 0,
+    BracketValue03 MONEY NOT NULL DEFAULT 0,
+    BracketValue04 MONEY NOT NULL DEFAULT 0,
+    BracketValue05 MONEY NOT NULL DEFAULT 0,
+    BracketValue06 MONEY NOT NULL DEFAULT 0,
+    BracketValue07 MONEY NOT NULL DEFAULT 0,
+    BracketValue08 MONEY NOT NULL DEFAULT 0,
+    BracketValue09 MONEY NOT NULL DEFAULT 0,
+    BracketValue10 MONEY NOT NULL DEFAULT 0,
+    BracketValue11 MONEY NOT NULL DEFAULT 0,
+    BracketValue12 MONEY NOT NULL DEFAULT 0,
+    BracketValue13 MONEY NOT NULL DEFAULT 0,
+    BracketValue14 MONEY NOT NULL DEFAULT 0,
+    BracketValue15 MONEY NOT NULL DEFAULT 0,
+    BracketValue16 MONEY NOT NULL DEFAULT 0,
+    BracketValue17 MONEY NOT NULL DEFAULT 0,
+    BracketValue18 MONEY NOT NULL DEFAULT 0,
+    BracketValue19 MONEY NOT NULL DEFAULT 0,
+    BracketValue20 MONEY NOT NULL DEFAULT 0,
+    BracketValue21 MONEY NOT NULL DEFAULT 0,
+    BracketValue22 MONEY NOT NULL DEFAULT 0,
+    BracketValue23 MONEY NOT NULL DEFAULT 0,
+    BracketValue24 MONEY NOT NULL DEFAULT 0,
+    BracketValue25 MONEY NOT NULL DEFAULT 0,
+    BracketValue26 MONEY NOT NULL DEFAULT 0,
+    BracketValue27 MONEY NOT NULL DEFAULT 0,
+    BracketValue28 MONEY NOT NULL DEFAULT 0,
+    BracketValue29 MONEY NOT NULL DEFAULT 0,
+    BracketValue30 MONEY NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE [TimeClock] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CashierID INT NOT NULL DEFAULT 0,
+    TimeIn DATETIME NOT NULL DEFAULT GETDATE(),
+    TimeOut DATETIME NULL
+)
+GO
+
+-- Cashier: the columns DO-B reads (RoleID = the cashier's POS role, ManagerRoleID = its manager role; UserRoles.ID).
+CREATE TABLE [Cashier] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Number NVARCHAR(9) NULL,
+    Name NVARCHAR(50) NULL,
+    Telephone NVARCHAR(30) NULL,
+    Inactive BIT NOT NULL DEFAULT 0,
+    POSTaskpad INT NOT NULL DEFAULT 0,
+    RoleID INT NOT NULL DEFAULT 0,
+    ManagerRoleID INT NOT NULL DEFAULT 0
+)
+GO
+
+-- Manager users (Users.RoleID = their manager role, UserRoles.ID).
+CREATE TABLE [Users] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Number NVARCHAR(20) NULL,
+    Name NVARCHAR(50) NULL,
+    RoleID INT NOT NULL DEFAULT 0
+)
+GO
+
+-- PrivilegesType: 1 POS (cashier) roles, 0 manager roles.
+CREATE TABLE [UserRoles] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Code NVARCHAR(17) NULL,
+    Name NVARCHAR(50) NULL,
+    PrivilegesType SMALLINT NOT NULL DEFAULT 0,
+    Privileges NVARCHAR(MAX) NULL,
+    OverShortLimitType SMALLINT NOT NULL DEFAULT 0,
+    MaxOverShortAmount FLOAT NOT NULL DEFAULT 0,
+    MaxOverShortPercent MONEY NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE [Customer] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    AccountNumber NVARCHAR(20) NULL,
+    AccountTypeID INT NOT NULL DEFAULT 0,
+    StoreID INT NOT NULL DEFAULT 0,
+    Title NVARCHAR(20) NULL,
+    FirstName NVARCHAR(30) NULL,
+    LastName NVARCHAR(50) NULL,
+    Company NVARCHAR(50) NULL,
+    Address NVARCHAR(50) NULL,
+    Address2 NVARCHAR(50) NULL,
+    City NVARCHAR(50) NULL,
+    State NVARCHAR(20) NULL,
+    Zip NVARCHAR(15) NULL,
+    Country NVARCHAR(20) NULL,
+    PhoneNumber NVARCHAR(30) NULL,
+    FaxNumber NVARCHAR(30) NULL,
+    EmailAddress NVARCHAR(255) NULL,
+    TaxNumber NVARCHAR(20) NULL,
+    PictureName NVARCHAR(50) NULL,
+    Notes NVARCHAR(MAX) NULL,
+    CustomText1 NVARCHAR(30) NULL,
+    CustomText2 NVARCHAR(30) NULL,
+    CustomText3 NVARCHAR(30) NULL,
+    CustomText4 NVARCHAR(30) NULL,
+    CustomText5 NVARCHAR(30) NULL,
+    CustomNumber1 FLOAT NOT NULL DEFAULT 0,
+    CustomNumber2 FLOAT NOT NULL DEFAULT 0,
+    CustomNumber3 FLOAT NOT NULL DEFAULT 0,
+    CustomNumber4 FLOAT NOT NULL DEFAULT 0,
+    CustomNumber5 FLOAT NOT NULL DEFAULT 0,
+    CustomDate1 DATETIME NULL,
+    CustomDate2 DATETIME NULL,
+    CustomDate3 DATETIME NULL,
+    CustomDate4 DATETIME NULL,
+    CustomDate5 DATETIME NULL,
+    GlobalCustomer BIT NOT NULL DEFAULT 0,
+    LimitPurchase BIT NOT NULL DEFAULT 0,
+    LayawayCustomer BIT NOT NULL DEFAULT 0,
+    Employee BIT NOT NULL DEFAULT 0,
+    TaxExempt BIT NOT NULL DEFAULT 0,
+    AssessFinanceCharges BIT NOT NULL DEFAULT 0,
+    AccountBalance MONEY NOT NULL DEFAULT 0,
+    CreditLimit MONEY NOT NULL DEFAULT 0,
+    TotalSales MONEY NOT NULL DEFAULT 0,
+    TotalSavings MONEY NOT NULL DEFAULT 0,
+    LastClosingBalance MONEY NOT NULL DEFAULT 0,
+    AccountOpened DATETIME NOT NULL DEFAULT GETDATE(),
+    LastVisit DATETIME NULL,
+    LastStartingDate DATETIME NULL,
+    LastClosingDate DATETIME NULL,
+    LastUpdated DATETIME NULL,
+    TotalVisits INT NOT NULL DEFAULT 0,
+    CurrentDiscount FLOAT NOT NULL DEFAULT 0,
+    PriceLevel SMALLINT NOT NULL DEFAULT 0,
+    PrimaryShipToID INT NOT NULL DEFAULT 0,
+    DefaultShippingServiceID INT NOT NULL DEFAULT 0,
+    CashierID INT NOT NULL DEFAULT 0,
+    SalesRepID INT NOT NULL DEFAULT 0,
+    SyncGuid UNIQUEIDENTIFIER NULL
+)
+GO
+
+CREATE TABLE [CustomerAlias] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    AccountNumber NVARCHAR(20) NULL,
+    AccountAlias NVARCHAR(30) NULL
+)
+GO
+
+CREATE TABLE [CustomerExt] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CustomerID INT NOT NULL DEFAULT 0,
+    XmlData NVARCHAR(MAX) NULL
+)
+GO
+
+CREATE TABLE [ShipTo] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CustomerID INT NOT NULL DEFAULT 0,
+    StoreID INT NOT NULL DEFAULT 0,
+    Name NVARCHAR(50) NULL,
+    Company NVARCHAR(50) NULL,
+    Address NVARCHAR(50) NULL,
+    Address2 NVARCHAR(50) NULL,
+    City NVARCHAR(50) NULL,
+    State NVARCHAR(20) NULL,
+    Zip NVARCHAR(15) NULL,
+    Country NVARCHAR(20) NULL,
+    PhoneNumber NVARCHAR(30) NULL,
+    FaxNumber NVARCHAR(30) NULL,
+    EmailAddress NVARCHAR(255) NULL,
+    LastUpdated DATETIME NULL DEFAULT GETDATE()
+)
+GO
+
+-- Accounts receivable: account, customer→account link (LinkID = Customer.ID, LinkType = AccountLinkType), groups.
+CREATE TABLE [AR_Account] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Number NVARCHAR(20) NULL,
+    Name NVARCHAR(100) NULL,
+    Title NVARCHAR(20) NULL,
+    FirstName NVARCHAR(30) NULL,
+    LastName NVARCHAR(50) NULL,
+    Company NVARCHAR(50) NULL,
+    Address NVARCHAR(50) NULL,
+    Address2 NVARCHAR(50) NULL,
+    City NVARCHAR(50) NULL,
+    State NVARCHAR(20) NULL,
+    Zip NVARCHAR(15) NULL,
+    Country NVARCHAR(20) NULL,
+    PhoneNumber NVARCHAR(30) NULL,
+    FaxNumber NVARCHAR(30) NULL,
+    Email NVARCHAR(255) NULL,
+    CustomText1 NVARCHAR(30) NULL,
+    CustomText2 NVARCHAR(30) NULL,
+    CustomText3 NVARCHAR(30) NULL,
+    CustomText4 NVARCHAR(30) NULL,
+    CustomText5 NVARCHAR(30) NULL,
+    CustomNumber1 FLOAT NULL,
+    CustomNumber2 FLOAT NULL,
+    CustomNumber3 FLOAT NULL,
+    CustomNumber4 FLOAT NULL,
+    CustomNumber5 FLOAT NULL,
+    CustomDate1 DATETIME NULL,
+    CustomDate2 DATETIME NULL,
+    CustomDate3 DATETIME NULL,
+    CustomDate4 DATETIME NULL,
+    CustomDate5 DATETIME NULL,
+    Notes NVARCHAR(MAX) NULL,
+    PictureName NVARCHAR(50) NULL,
+    GroupID INT NOT NULL DEFAULT 0,
+    CreditLimit MONEY NOT NULL DEFAULT 0,
+    PayTermsID INT NOT NULL DEFAULT 0,
+    FinChargeID INT NOT NULL DEFAULT 0,
+    ManagerID INT NOT NULL DEFAULT 0,
+    ApplicationMethod INT NOT NULL DEFAULT 0,
+    StatementType INT NOT NULL DEFAULT 0,
+    StatementDelivery INT NOT NULL DEFAULT 0,
+    StatementAddress NVARCHAR(255) NULL,
+    StoreID INT NOT NULL DEFAULT 0,
+    DateOpened DATETIME NULL,
+    LastUpdated DATETIME NULL,
+    SyncGuid UNIQUEIDENTIFIER NULL,
+    MiddleName NVARCHAR(30) NULL,
+    Suffix NVARCHAR(10) NULL,
+    CreditLimitCheck BIT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE [AR_AccountLink] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    LinkID INT NOT NULL DEFAULT 0,
+    AccountID INT NOT NULL DEFAULT 0,
+    LinkType INT NOT NULL DEFAULT 0,
+    SyncGuid UNIQUEIDENTIFIER NULL
+)
+GO
+
+CREATE TABLE [AR_AccountGroup] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Code NVARCHAR(17) NULL,
+    Description NVARCHAR(50) NULL,
+    CreditLimit MONEY NOT NULL DEFAULT 0,
+    PayTermsID INT NOT NULL DEFAULT 0,
+    FinChargeID INT NOT NULL DEFAULT 0,
+    ManagerID INT NOT NULL DEFAULT 0,
+    ApplicationMethod INT NOT NULL DEFAULT 0
+)
+GO
+
+-- Application data text; the AR settings are a ':'-separated list (field 0 account group ID, field 5 statement type).
+CREATE TABLE [RR_APPDATA] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Name NVARCHAR(50) NULL,
+    Text NVARCHAR(MAX) NULL
+)
+GO
+
+-- Captions of custom fields: customer styles 1-15 (text 1-5, number 6-10, date 11-15), item styles 16-18.
+CREATE TABLE [CustomCaption] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Style INT NOT NULL DEFAULT 0,
+    Caption NVARCHAR(50) NULL
+)
+GO
+
+CREATE TABLE [ShippingCarrier] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Name NVARCHAR(50) NULL,
+    URL NVARCHAR(255) NULL,
+    TrackingURL NVARCHAR(255) NULL,
+    ShippingURL NVARCHAR(255) NULL,
+    LastUpdated DATETIME NULL DEFAULT GETDATE()
+)
+GO
+
+CREATE TABLE [ShippingService] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    CarrierID INT NOT NULL DEFAULT 0,
+    Name NVARCHAR(50) NULL,
+    ChargeByWeight BIT NOT NULL DEFAULT 0,
+    Interpolate BIT NOT NULL DEFAULT 0,
+    Value1 FLOAT NOT NULL DEFAULT 0,
+    Charge1 MONEY NOT NULL DEFAULT 0,
+    Value2 FLOAT NOT NULL DEFAULT 0,
+    Charge2 MONEY NOT NULL DEFAULT 0,
+    Value3 FLOAT NOT NULL DEFAULT 0,
+    Charge3 MONEY NOT NULL DEFAULT 0,
+    Value4 FLOAT NOT NULL DEFAULT 0,
+    Charge4 MONEY NOT NULL DEFAULT 0,
+    Value5 FLOAT NOT NULL DEFAULT 0,
+    Charge5 MONEY NOT NULL DEFAULT 0,
+    Value6 FLOAT NOT NULL DEFAULT 0,
+    Charge6 MONEY NOT NULL DEFAULT 0,
+    Value7 FLOAT NOT NULL DEFAULT 0,
+    Charge7 MONEY NOT NULL DEFAULT 0,
+    Value8 FLOAT NOT NULL DEFAULT 0,
+    Charge8 MONEY NOT NULL DEFAULT 0,
+    Value9 FLOAT NOT NULL DEFAULT 0,
+    Charge9 MONEY NOT NULL DEFAULT 0,
+    Value10 FLOAT NOT NULL DEFAULT 0,
+    Charge10 MONEY NOT NULL DEFAULT 0,
+    Value11 FLOAT NOT NULL DEFAULT 0,
+    Charge11 MONEY NOT NULL DEFAULT 0,
+    Value12 FLOAT NOT NULL DEFAULT 0,
+    Charge12 MONEY NOT NULL DEFAULT 0,
+    Value13 FLOAT NOT NULL DEFAULT 0,
+    Charge13 MONEY NOT NULL DEFAULT 0,
+    Value14 FLOAT NOT NULL DEFAULT 0,
+    Charge14 MONEY NOT NULL DEFAULT 0,
+    Value15 FLOAT NOT NULL DEFAULT 0,
+    Charge15 MONEY NOT NULL DEFAULT 0,
+    LastUpdated DATETIME NULL DEFAULT GETDATE()
+)
+GO
+
+CREATE TABLE [NetDisplayChannel] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Name NVARCHAR(50) NULL,
+    ShowCurrentItem BIT NOT NULL DEFAULT 0,
+    LastUpdated DATETIME NULL DEFAULT GETDATE()
+)
+GO
+
+CREATE TABLE [NetDisplayURL] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ChannelID INT NOT NULL DEFAULT 0,
+    URL NVARCHAR(255) NULL,
+    Seconds NVARCHAR(10) NULL,
+    OrderPosition INT NOT NULL DEFAULT 0,
+    LastUpdated DATETIME NULL DEFAULT GETDATE()
+)
+GO
+
+CREATE TABLE [MELDADEX_POSProfile] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Code NVARCHAR(17) NULL,
+    Description NVARCHAR(50) NULL,
+    Profile NVARCHAR(MAX) NULL
+)
+GO
+
+CREATE TABLE [RegisterExt] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    RegisterID INT NOT NULL DEFAULT 0,
+    POSProfileID INT NOT NULL DEFAULT 0,
+    ExtendedData NVARCHAR(MAX) NULL
+)
+GO
+
+CREATE TABLE [Taskpad] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    TaskpadName NVARCHAR(50) NULL,
+    Layout INT NOT NULL DEFAULT 2
+)
+GO
+
+CREATE TABLE [TaskpadButtons] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    TaskpadID INT NOT NULL DEFAULT 0,
+    Type SMALLINT NOT NULL DEFAULT 0,
+    FontSize SMALLINT NOT NULL DEFAULT 0,
+    FontName NVARCHAR(50) NULL,
+    Color NVARCHAR(20) NULL,
+    FontColor NVARCHAR(20) NULL,
+    CaptionCustom NVARCHAR(50) NULL,
+    Image VARBINARY(MAX) NULL,
+    ButtonIndex SMALLINT NOT NULL DEFAULT 0,
+    ImageAlignment SMALLINT NOT NULL DEFAULT 0,
+    Command NVARCHAR(255) NULL,
+    ObjectID NVARCHAR(255) NULL
+)
+GO
+
+-- Button layouts of a task pad (columns x rows); the task pad card builds its grid from the ID.
+CREATE TABLE [TaskpadLayout] (
+    ID INT NOT NULL PRIMARY KEY,
+    Name NVARCHAR(50) NOT NULL
+)
+GO
+INSERT INTO TaskpadLayout (ID, Name) VALUES (2, N'10 buttons (1 x 10)')
+INSERT INTO TaskpadLayout (ID, Name) VALUES (3, N'10 buttons (2 x 5)')
+INSERT INTO TaskpadLayout (ID, Name) VALUES (4, N'16 buttons (2 x 8)')
+INSERT INTO TaskpadLayout (ID, Name) VALUES (5, N'20 buttons (2 x 10)')
+INSERT INTO TaskpadLayout (ID, Name) VALUES (6, N'15 buttons (3 x 5)')
+INSERT INTO TaskpadLayout (ID, Name) VALUES (7, N'32 buttons (4 x 8)')
+INSERT INTO TaskpadLayout (ID, Name) VALUES (8, N'40 buttons (4 x 10)')
+INSERT INTO TaskpadLayout (ID, Name) VALUES (9, N'22 buttons (16 + 6)')
+INSERT INTO TaskpadLayout (ID, Name) VALUES (10, N'28 buttons (12 + 16)')
+GO
+
+CREATE TABLE [PSEFTPROFILE] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    PROFILEID NVARCHAR(50) NULL,
+    PROCESSORTYPE INT NOT NULL DEFAULT 0,
+    SERVERADDRESS NVARCHAR(255) NULL,
+    SERVERPORTNUM INT NOT NULL DEFAULT 0,
+    MERCHANTID NVARCHAR(50) NULL,
+    APISERIALNUMBER NVARCHAR(50) NULL,
+    APISERIALPASSWORD NVARCHAR(50) NULL,
+    GLOBALMERCHANTID NVARCHAR(50) NULL,
+    GLOBALAPISERIALNUMBER NVARCHAR(50) NULL,
+    GLOBALAPISERIALPASSWORD NVARCHAR(50) NULL,
+    DESTINATIONZIPCODE NVARCHAR(15) NULL,
+    GLOBALTOKEN INT NOT NULL DEFAULT 0,
+    USERID NVARCHAR(50) NULL,
+    PASSWORD NVARCHAR(50) NULL,
+    TRANSACTIONMODE INT NOT NULL DEFAULT 0,
+    EMV BIT NOT NULL DEFAULT 0,
+    CurrencyCode NVARCHAR(10) NULL,
+    POSTURL NVARCHAR(255) NULL,
+    LINEDISPLAY BIT NOT NULL DEFAULT 0,
+    PROTOCOL INT NOT NULL DEFAULT 0,
+    AUTHTOKEN NVARCHAR(MAX) NULL,
+    ACCESSTOKEN NVARCHAR(MAX) NULL,
+    ISACCESSTOKEN BIT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE [PSEFTDEVICEPROFILE] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    PROFILEID NVARCHAR(50) NULL,
+    PROCESSORTYPE INT NOT NULL DEFAULT 0,
+    GATEWAYCONTROL INT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE [PSEFTFUNCTIONALITYPROFILE] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    PROFILEID NVARCHAR(50) NULL,
+    PROCESSORTYPE INT NULL,
+    ADDRESSVERIFICATION INT NULL,
+    ADDRESSVERIFICATIONLEVEL INT NULL,
+    ADDRESSVERIFICATIONVOIDUNKNOWN INT NULL,
+    CARDVERIFICATIONCHECK INT NULL,
+    CARDVERIFICATIONCHECKALLOWBLANK INT NULL,
+    DEFAULTTENDERTYPEID NVARCHAR(50) NULL,
+    GIFTCARDPROCESSOR INT NULL,
+    GIFTCARDTENDERTYPEID NVARCHAR(50) NULL,
+    CUSTOMERNOTPRESENT INT NULL,
+    ORDERPROMPTMODE INT NULL,
+    CONFIGURATIONXML NVARCHAR(MAX) NULL
+)
+GO
+
+-- Tenders (card types) a functionality profile accepts (ProfileID = PSEFTFUNCTIONALITYPROFILE.ID).
+CREATE TABLE [PSEFTCARDTYPE] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ProfileID INT NOT NULL DEFAULT 0,
+    TenderID INT NOT NULL DEFAULT 0,
+    SupportCashBack SMALLINT NOT NULL DEFAULT 0,
+    CashBackLimit MONEY NOT NULL DEFAULT 0,
+    SignatureLimit MONEY NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE [Tender] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    HQID INT NOT NULL DEFAULT 0,
+    Code NVARCHAR(17) NULL,
+    Description NVARCHAR(50) NULL,
+    AdditionalDetailType SMALLINT NOT NULL DEFAULT 0,
+    VerificationType SMALLINT NOT NULL DEFAULT 0,
+    VerifyViaEDC BIT NOT NULL DEFAULT 0,
+    PreventOverTendering BIT NOT NULL DEFAULT 0,
+    PrinterValidation BIT NOT NULL DEFAULT 0,
+    ValidationLine1 NVARCHAR(50) NULL,
+    ValidationLine2 NVARCHAR(50) NULL,
+    ValidationLine3 NVARCHAR(50) NULL,
+    ValidationMask NVARCHAR(50) NULL,
+    GLAccount NVARCHAR(50) NULL,
+    ScanCode SMALLINT NOT NULL DEFAULT 0,
+    RoundToValue MONEY NOT NULL DEFAULT 0,
+    MaximumAmount MONEY NOT NULL DEFAULT 0,
+    DoNotPopCashDrawer BIT NOT NULL DEFAULT 0,
+    CurrencyID INT NOT NULL DEFAULT 0,
+    DisplayOrder SMALLINT NOT NULL DEFAULT 0,
+    SignatureRequired BIT NOT NULL DEFAULT 0,
+    AllowMultipleEntries BIT NOT NULL DEFAULT 0,
+    DebitSurcharge MONEY NOT NULL DEFAULT 0,
+    SupportCashBack BIT NOT NULL DEFAULT 0,
+    CashBackLimit MONEY NOT NULL DEFAULT 0,
+    CashBackFee MONEY NOT NULL DEFAULT 0,
+    Inactive BIT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE [TenderDenomination] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    TenderID INT NOT NULL DEFAULT 0,
+    Description NVARCHAR(50) NULL,
+    Value FLOAT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE [Register] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Number INT NOT NULL DEFAULT 0,
+    Description NVARCHAR(50) NULL,
+    DefaultPriceLevel SMALLINT NOT NULL DEFAULT 0,
+    POSTaskpad INT NOT NULL DEFAULT 0,
+    DefaultServiceID INT NOT NULL DEFAULT 0,
+    Receipt1ID INT NOT NULL DEFAULT 0,
+    Receipt2ID INT NOT NULL DEFAULT 0,
+    Printer1Type INT NOT NULL DEFAULT 0,
+    Printer2Type INT NOT NULL DEFAULT 0,
+    Printer1Name NVARCHAR(50) NULL,
+    Printer2Name NVARCHAR(50) NULL,
+    Printer1Options INT NOT NULL DEFAULT 0,
+    Printer2Options INT NOT NULL DEFAULT 0,
+    Printer1GiftOptions INT NOT NULL DEFAULT 0,
+    Printer2GiftOptions INT NOT NULL DEFAULT 0,
+    MSREnabled BIT NOT NULL DEFAULT 0,
+    MSRName NVARCHAR(50) NULL,
+    MICREnabled BIT NOT NULL DEFAULT 0,
+    MICRName NVARCHAR(50) NULL,
+    MICRTimeout REAL NOT NULL DEFAULT 0,
+    SignatureCaptureEnabled BIT NOT NULL DEFAULT 0,
+    SignatureCaptureName NVARCHAR(50) NULL,
+    SignatureCaptureFormName NVARCHAR(50) NULL,
+    RealTimeSigCap BIT NOT NULL DEFAULT 0,
+    CashDrawer1Enabled BIT NOT NULL DEFAULT 0,
+    CashDrawer1Name NVARCHAR(50) NULL,
+    CashDrawer1WaitForClose BIT NOT NULL DEFAULT 0,
+    CashDrawer1OpenTimeout INT NOT NULL DEFAULT 0,
+    CashDrawer2Enabled BIT NOT NULL DEFAULT 0,
+    CashDrawer2Name NVARCHAR(50) NULL,
+    CashDrawer2WaitForClose BIT NOT NULL DEFAULT 0,
+    CashDrawer2OpenTimeout INT NOT NULL DEFAULT 0,
+    PoleDisplayEnabled BIT NOT NULL DEFAULT 0,
+    PoleDisplayName NVARCHAR(50) NULL,
+    PoleDisplayMessageID INT NOT NULL DEFAULT 0,
+    NetDisplayEnabled BIT NOT NULL DEFAULT 0,
+    ChannelID INT NOT NULL DEFAULT 0,
+    TouchScreenEnabled BIT NOT NULL DEFAULT 0,
+    KeyboardID INT NOT NULL DEFAULT 0,
+    ScaleEnabled BIT NOT NULL DEFAULT 0,
+    ScaleName NVARCHAR(50) NULL,
+    ScaleTimeout FLOAT NOT NULL DEFAULT 0,
+    ScannerEnabled BIT NOT NULL DEFAULT 0,
+    ScannerName NVARCHAR(50) NULL,
+    PINPadEnabled BIT NOT NULL DEFAULT 0,
+    PINPadName NVARCHAR(50) NULL,
+    TransactionHost INT NOT NULL DEFAULT 0,
+    CurrentBatchNumber INT NOT NULL DEFAULT 0,
+    TERMINALID INT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE [Keyboard] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Name NVARCHAR(50) NULL
+)
+GO
+
+-- Purchase limits: PL (the limit), PLHolder (HolderID = customer, employee or account type ID, as
+-- PL.LimitHolderType says), PLEntry (BaseID = department, category or item ID, as PL.LimitBaseType says).
+CREATE TABLE [PL] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    LimitCode NVARCHAR(17) NULL,
+    LimitDescription NVARCHAR(50) NULL,
+    LimitPeriod INT NOT NULL DEFAULT 0,
+    LimitPoints FLOAT NOT NULL DEFAULT 0,
+    LimitValue FLOAT NOT NULL DEFAULT 0,
+    LimitType INT NOT NULL DEFAULT 0,
+    LimitHolderType INT NOT NULL DEFAULT 0,
+    LimitBaseType INT NOT NULL DEFAULT 0,
+    LimitActive BIT NOT NULL DEFAULT 0,
+    LimitOverride BIT NOT NULL DEFAULT 0,
+    LimitOverrideBase INT NOT NULL DEFAULT 0,
+    LimitOverrideValue FLOAT NOT NULL DEFAULT 0,
+    Deleted BIT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE [PLHolder] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    PLID INT NOT NULL DEFAULT 0,
+    HolderID INT NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE [PLEntry] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    PLID INT NOT NULL DEFAULT 0,
+    BaseID INT NOT NULL DEFAULT 0,
+    Points FLOAT NOT NULL DEFAULT 0
+)
+GO
+
+-- GL account map (see commandAssignGLAccount): Type Batch/Department/Charge/Tax/TenderOpen/Tender/TaxRounding.
+CREATE TABLE [Accounting] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Type NVARCHAR(20) NOT NULL,
+    FieldName NVARCHAR(50) NOT NULL,
+    ItemID INT NOT NULL DEFAULT 0,
+    Description NVARCHAR(100) NULL,
+    CreditAccount NVARCHAR(50) NULL,
+    DebitAccount NVARCHAR(50) NULL,
+    Position INT NOT NULL DEFAULT 0,
+    StoreID INT NOT NULL DEFAULT 0
+)
+GO
+
+-- Charge kinds and the charges taken per transaction.
+CREATE TABLE [Charge] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Code NVARCHAR(17) NULL,
+    Description NVARCHAR(50) NULL
+)
+GO
+
+CREATE TABLE [ChargeEntry] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    StoreID INT NOT NULL DEFAULT 0,
+    TransactionNumber INT NOT NULL DEFAULT 0,
+    ChargeID INT NOT NULL DEFAULT 0,
+    Amount MONEY NOT NULL DEFAULT 0
+)
+GO
+
+-- Batch: Status 0 open, 1 closed; the total columns are the FieldNames of Accounting's Batch rows;
+-- Posted / PostedCentral: exported to the GL (store / central export).
+CREATE TABLE [Batch] (
+    BatchNumber INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    StoreID INT NOT NULL DEFAULT 0,
+    RegisterID INT NOT NULL DEFAULT 0,
+    Status INT NOT NULL DEFAULT 0,
+    OpeningTime DATETIME NULL,
+    ClosingTime DATETIME NULL,
+    OpeningTotal MONEY NOT NULL DEFAULT 0,
+    ClosingTotal MONEY NOT NULL DEFAULT 0,
+    Sales MONEY NOT NULL DEFAULT 0,
+    CostOfGoods MONEY NOT NULL DEFAULT 0,
+    Commission MONEY NOT NULL DEFAULT 0,
+    Tax MONEY NOT NULL DEFAULT 0,
+    PaidToAccount MONEY NOT NULL DEFAULT 0,
+    PaidOnAccount MONEY NOT NULL DEFAULT 0,
+    Dropped MONEY NOT NULL DEFAULT 0,
+    PaidOut MONEY NOT NULL DEFAULT 0,
+    Vouchers MONEY NOT NULL DEFAULT 0,
+    Shipping MONEY NOT NULL DEFAULT 0,
+    DebitSurcharge MONEY NOT NULL DEFAULT 0,
+    CashBackSurcharge MONEY NOT NULL DEFAULT 0,
+    TenderRoundingError MONEY NOT NULL DEFAULT 0,
+    LayawayClosed MONEY NOT NULL DEFAULT 0,
+    LayawayPaid MONEY NOT NULL DEFAULT 0,
+    CustomerDepositMade MONEY NOT NULL DEFAULT 0,
+    CustomerDepositRedeemed MONEY NOT NULL DEFAULT 0,
+    Posted BIT NOT NULL DEFAULT 0,
+    PostedCentral BIT NOT NULL DEFAULT 0
+)
+GO
+
+-- Per batch and tender: opening, closing and over/short amounts.
+CREATE TABLE [TenderTotals] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    StoreID INT NOT NULL DEFAULT 0,
+    BatchNumber INT NOT NULL DEFAULT 0,
+    TenderID INT NOT NULL DEFAULT 0,
+    Opening MONEY NOT NULL DEFAULT 0,
+    Closing MONEY NOT NULL DEFAULT 0,
+    OverShort MONEY NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE [Transaction] (
+    TransactionNumber INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    StoreID INT NOT NULL DEFAULT 0,
+    BatchNumber INT NOT NULL DEFAULT 0,
+    Time DATETIME NOT NULL DEFAULT GETDATE(),
+    CustomerID INT NOT NULL DEFAULT 0,
+    CashierID INT NOT NULL DEFAULT 0,
+    ReferenceNumber NVARCHAR(50) NULL,
+    Total MONEY NOT NULL DEFAULT 0,
+    SalesTax MONEY NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE [TransactionEntry] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    StoreID INT NOT NULL DEFAULT 0,
+    TransactionNumber INT NOT NULL DEFAULT 0,
+    ItemID INT NOT NULL DEFAULT 0,
+    Price MONEY NOT NULL DEFAULT 0,
+    Cost MONEY NOT NULL DEFAULT 0,
+    Commission MONEY NOT NULL DEFAULT 0,
+    Quantity FLOAT NOT NULL DEFAULT 0,
+    SalesTax MONEY NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE [TaxEntry] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    StoreID INT NOT NULL DEFAULT 0,
+    TransactionNumber INT NOT NULL DEFAULT 0,
+    TaxID INT NOT NULL DEFAULT 0,
+    Tax MONEY NOT NULL DEFAULT 0
+)
+GO
+
+CREATE TABLE [TenderEntry] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    StoreID INT NOT NULL DEFAULT 0,
+    BatchNumber INT NOT NULL DEFAULT 0,
+    TransactionNumber INT NOT NULL DEFAULT 0,
+    TenderID INT NOT NULL DEFAULT 0,
+    DropPayoutID INT NOT NULL DEFAULT 0,
+    Description NVARCHAR(50) NULL,
+    Amount MONEY NOT NULL DEFAULT 0,
+    AccountHolder NVARCHAR(50) NULL,
+    AccountNumber NVARCHAR(50) NULL,
+    AccountType NVARCHAR(20) NULL,
+    ApprovalCode NVARCHAR(20) NULL,
+    BankNumber NVARCHAR(30) NULL,
+    TransitNumber NVARCHAR(30) NULL,
+    CheckNumber NVARCHAR(30) NULL,
+    SerialNumber NVARCHAR(30) NULL,
+    CreditCardNumber NVARCHAR(30) NULL,
+    CreditCardExpiration NVARCHAR(10) NULL,
+    PhoneNumber NVARCHAR(30) NULL,
+    State NVARCHAR(20) NULL,
+    License NVARCHAR(30) NULL,
+    BirthDate DATETIME NULL,
+    SignatureData NVARCHAR(MAX) NULL
+)
+GO
+
+-- Journal: one row per receipt; ReferenceID = transaction number, Description = register.
+CREATE TABLE [Journal] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    StoreID INT NOT NULL DEFAULT 0,
+    BatchNumber INT NOT NULL DEFAULT 0,
+    ReferenceID INT NOT NULL DEFAULT 0,
+    TransactionType SMALLINT NOT NULL DEFAULT 0,
+    Time DATETIME NOT NULL DEFAULT GETDATE(),
+    Description NVARCHAR(50) NULL,
+    ReceiptText NVARCHAR(MAX) NULL,
+    ReceiptCompressed NVARCHAR(MAX) NULL
+)
+GO
+
+CREATE TABLE [Currency] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Description NVARCHAR(50) NULL,
+    Code NVARCHAR(10) NULL,
+    LCID INT NOT NULL DEFAULT 0
+)
+GO
+
+-- ===== Extensions and module tables =====
+
+-- Extended properties of sales reps and the customer policy: XML
+-- <ExtendedProperties><Property Name="…" Type="…">value</Property></ExtendedProperties>
+CREATE TABLE [SalesRepExt] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    SalesRepId INT NOT NULL DEFAULT 0,
+    XmlData NVARCHAR(MAX) NULL,
+    SyncGuid UNIQUEIDENTIFIER NULL
+)
+GO
+
+CREATE TABLE [CustomerPolicy] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    XmlData NVARCHAR(MAX) NULL,
+    SyncGuid UNIQUEIDENTIFIER NULL
+)
+GO
+
+CREATE TABLE [Order] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    StoreID INT NOT NULL DEFAULT 0,
+    CustomerID INT NOT NULL DEFAULT 0,
+    Time DATETIME NULL DEFAULT GETDATE()
+)
+GO
+
+-- Card authorisations of the payment module (the receipt reprint list).
+CREATE TABLE [PSAUTHTRANSACTION] (
+    RECID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    TransactionID INT NOT NULL DEFAULT 0,
+    ProfileID INT NOT NULL DEFAULT 0,
+    OperationType INT NOT NULL DEFAULT 0,
+    ProcessorType INT NOT NULL DEFAULT 0,
+    SignatureData NVARCHAR(MAX) NULL,
+    Terminal NVARCHAR(50) NULL,
+    AuthTransDate DATETIME NULL,
+    ApprovalCode NVARCHAR(50) NULL,
+    CardType NVARCHAR(50) NULL,
+    CardTypeID INT NOT NULL DEFAULT 0,
+    Amount MONEY NOT NULL DEFAULT 0,
+    SecondaryAmount MONEY NOT NULL DEFAULT 0,
+    CardReference NVARCHAR(50) NULL,
+    AuthTransID NVARCHAR(50) NULL,
+    ProcessorTransID NVARCHAR(50) NULL
+)
+GO
+
+-- Worksheets (the HQ database's; style 250 is written from the back office).
+CREATE TABLE [Worksheet] (
+    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    Style INT NOT NULL DEFAULT 0,
+    Status INT NOT NULL DEFAULT 0,
+    Title NVARCHAR(50) NULL,
+    Notes NVARCHAR(MAX) NULL
+)
+GO
+
+-- Serial numbers as the POS serial list shows them.
+CREATE VIEW [pop_RMSPOSerailVw] AS
+SELECT ID, ItemID, SerialNumber AS SerialNumber1, SerialNumber2, SerialNumber3, Status, StoreID FROM Serial
+GO
+
+-- ===== The rows the program needs to start =====
+
+INSERT INTO [Store] (ID, StoreCode, Name) VALUES (1, N'1', N'Store')
+GO
+INSERT INTO [Configuration] (StoreID) VALUES (1)
+GO
+-- The manager role with every right: Privileges are '-'-joined keys, "ALL" covers every key.
+INSERT INTO [UserRoles] (Code, Name, PrivilegesType, Privileges) VALUES (N'ADMIN', N'Administrator', 0, N'ALL')
+GO
+-- The user the program runs as (App.config UserID 1): a cashier row with that manager role.
+INSERT INTO [Cashier] (Number, Name, RoleID, ManagerRoleID) VALUES (N'1', N'Administrator', 0, 1)
+GO
+INSERT INTO [Users] (Number, Name, RoleID) VALUES (N'1', N'Administrator', 1)
+GO
