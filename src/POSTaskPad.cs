@@ -87,9 +87,9 @@ namespace MELDADEX.RMSPOP.Forms
                 {
                     // The header table is fetched before the button reader is opened on the same
                     // connection.
-                    DataTable taskpadtable = CommandPOSTaskPad.Load_SelectTaskPad(con, ID);
+                    DataTable taskpadtable = JaldeVia.DbRms.DO.CommandPOSTaskPad.Load_SelectTaskPad(con, ID);
 
-                    SqlDataReader reader = CommandPOSTaskPad.Load_SelectTaskPadButton(con, ID);
+                    SqlDataReader reader = JaldeVia.DbRms.DO.CommandPOSTaskPad.Load_SelectTaskPadButton(con, ID);
 
                     // With no header row, id, name and layout keep their prior values, and the
                     // buttons are still read.
@@ -155,7 +155,7 @@ namespace MELDADEX.RMSPOP.Forms
                 {
                     if (ID != 0)
                     {
-                        DataTable ds = CommandPOSTaskPad.Load_SelectTaskPad(con, ID);
+                        DataTable ds = JaldeVia.DbRms.DO.CommandPOSTaskPad.Load_SelectTaskPad(con, ID);
 
                         DataRow dr = ds.Rows[0];
                         taskpadname = (string.IsNullOrEmpty(Convert.ToString(dr["TaskpadName"])) == true) ? "" : Convert.ToString(dr["TaskpadName"]);
@@ -186,7 +186,7 @@ namespace MELDADEX.RMSPOP.Forms
             SqlConnection con = new SqlConnection(JaldeVia.DbRms.Session.ConnectionString);
             con.Open();
 
-            if (CommandPOSTaskPad.SelectDuplicateTaskPadName(con, this.id, this.TaskPadName) == true)
+            if (JaldeVia.DbRms.DO.CommandPOSTaskPad.SelectDuplicateTaskPadName(con, this.id, this.TaskPadName) == true)
             {
                 con.Close();
                 throw new ValidationException(AppResource.MSG_TASKPADNAME_UNIQUE);

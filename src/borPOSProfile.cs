@@ -64,7 +64,7 @@ namespace MELDADEX.RMSPOP.Forms
                 con.Open();
                 try
                 {
-                    DataSet ds = CommandPOSProfile.SelectAllPOSProfile(con);
+                    DataSet ds = JaldeVia.DbRms.DO.CommandPOSProfile.SelectAllPOSProfile(con);
 
                     con.Close();
 
@@ -91,7 +91,7 @@ namespace MELDADEX.RMSPOP.Forms
                 con.Open();
                 try
                 {
-                    DataSet ds = CommandPOSProfile.SelectPOSProfile(con, ID);
+                    DataSet ds = JaldeVia.DbRms.DO.CommandPOSProfile.SelectPOSProfile(con, ID);
 
                     con.Close();
 

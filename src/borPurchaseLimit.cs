@@ -199,13 +199,13 @@ namespace MELDADEX.RMSPOP.Forms
             SqlConnection con = new SqlConnection(JaldeVia.DbRms.Session.ConnectionString);
             con.Open();
 
-            DataSet dsPurchase = CommandPurchaseLimit.SelectPurchase(con, ID);
-            DataSet dsDepartment = CommandPurchaseLimit.SelectDepartment(con, ID);
-            DataSet dsCategory = CommandPurchaseLimit.SelectCategory(con, ID);
-            DataSet dsItem = CommandPurchaseLimit.SelectItem(con, ID);
-            DataSet dsCustomer = CommandPurchaseLimit.SelectCustomer(con, ID);
-            DataSet dsEmployee = CommandPurchaseLimit.SelectEmployee(con, ID);
-            DataSet dsAccountType = CommandPurchaseLimit.SelectLimitAccountType(con, ID);
+            DataSet dsPurchase = JaldeVia.DbRms.DO.CommandPurchaseLimit.SelectPurchase(con, ID);
+            DataSet dsDepartment = JaldeVia.DbRms.DO.CommandPurchaseLimit.SelectDepartment(con, ID);
+            DataSet dsCategory = JaldeVia.DbRms.DO.CommandPurchaseLimit.SelectCategory(con, ID);
+            DataSet dsItem = JaldeVia.DbRms.DO.CommandPurchaseLimit.SelectItem(con, ID);
+            DataSet dsCustomer = JaldeVia.DbRms.DO.CommandPurchaseLimit.SelectCustomer(con, ID);
+            DataSet dsEmployee = JaldeVia.DbRms.DO.CommandPurchaseLimit.SelectEmployee(con, ID);
+            DataSet dsAccountType = JaldeVia.DbRms.DO.CommandPurchaseLimit.SelectLimitAccountType(con, ID);
 
             con.Close();
 
@@ -277,7 +277,7 @@ namespace MELDADEX.RMSPOP.Forms
         /// </summary>
         private void LoadDepartment(SqlConnection con)
         {
-            DataSet ds = CommandPurchaseLimit.SelectDepartment(con, ID);
+            DataSet ds = JaldeVia.DbRms.DO.CommandPurchaseLimit.SelectDepartment(con, ID);
 
             if (ds.Tables[0].Rows.Count > 0)
             {
@@ -297,7 +297,7 @@ namespace MELDADEX.RMSPOP.Forms
 
         private void LoadCategory(SqlConnection con)
         {
-            DataSet ds = CommandPurchaseLimit.SelectCategory(con, ID);
+            DataSet ds = JaldeVia.DbRms.DO.CommandPurchaseLimit.SelectCategory(con, ID);
 
             if (ds.Tables[0].Rows.Count > 0)
             {
@@ -322,7 +322,7 @@ namespace MELDADEX.RMSPOP.Forms
         /// </summary>
         private void LoadItem(SqlConnection con)
         {
-            DataSet ds = CommandPurchaseLimit.SelectItem(con, ID);
+            DataSet ds = JaldeVia.DbRms.DO.CommandPurchaseLimit.SelectItem(con, ID);
 
             if (ds.Tables[0].Rows.Count > 0)
             {
@@ -348,7 +348,7 @@ namespace MELDADEX.RMSPOP.Forms
 
         private void LoadCustomers(SqlConnection con)
         {
-            DataSet ds = CommandPurchaseLimit.SelectCustomer(con, ID);
+            DataSet ds = JaldeVia.DbRms.DO.CommandPurchaseLimit.SelectCustomer(con, ID);
 
             if (ds.Tables[0].Rows.Count > 0)
             {
@@ -374,7 +374,7 @@ namespace MELDADEX.RMSPOP.Forms
         /// </summary>
         private void LoadEmployee(SqlConnection con)
         {
-            DataSet ds = CommandPurchaseLimit.SelectEmployee(con, ID);
+            DataSet ds = JaldeVia.DbRms.DO.CommandPurchaseLimit.SelectEmployee(con, ID);
 
             if (ds.Tables[0].Rows.Count > 0)
             {
@@ -397,7 +397,7 @@ namespace MELDADEX.RMSPOP.Forms
 
         private void LoadAccountTypes(SqlConnection con)
         {
-            DataSet ds = CommandPurchaseLimit.SelectLimitAccountType(con, ID);
+            DataSet ds = JaldeVia.DbRms.DO.CommandPurchaseLimit.SelectLimitAccountType(con, ID);
 
             if (ds.Tables[0].Rows.Count > 0)
             {
@@ -441,7 +441,7 @@ namespace MELDADEX.RMSPOP.Forms
                 con.Open();
 
                 // The connection is closed on both branches before returning.
-                if(CommandPurchaseLimit.SelectDuplicateCode(con,ID, LimitCode)==true)
+                if(JaldeVia.DbRms.DO.CommandPurchaseLimit.SelectDuplicateCode(con,ID, LimitCode)==true)
                 {
                     con.Close();
                     ValidationResult(new ResetEvents.RREventArgs(0, AppResource.VAL_CODEUNIQUE));

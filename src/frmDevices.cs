@@ -12,6 +12,7 @@ using SelneRia.POS.Core.Shared.Enumerations;
 using MELDADEX.RMSPOP.Forms.Base;
 using MELDADEX.RMSPOP.Common;
 using MELDADEX.APP.Resources;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace MELDADEX.RMSPOP.Forms
 {

@@ -18,6 +18,7 @@ using SelneRia.POP.Logic.Admin.Constants;
 using Infragistics.Win.UltraWinEditors;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace MELDADEX.RMSPOP.Forms
 {

@@ -12,15 +12,16 @@ namespace MELDADEX.RMSPOP.Forms
     using MELDADEX.RMSPOP.Forms.Base;
     using Infragistics.Win.UltraWinEditors;
     using Infragistics.Win.UltraWinGrid;
+    using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
     using System.Collections.Generic;
     using Infragistics.Win;
     using Infragistics.Win.UltraWinToolbars;
     using MELDADEX.APP.BO.Reports;
     using Infragistics.Win.UltraWinTree;
     using System.ComponentModel;
-    using Item = RMSPOP.BO.Item;
+    //using Item = RMSPOP.BO.Item;
     using Order = MELDADEX.RMS.BO.Order;
-    using PreviewData = MELDADEX.RMSPOP.BO.PreviewData;
+    //using PreviewData = MELDADEX.RMSPOP.BO.PreviewData;
     using SelneRia.POS.Core.Shared;
     using MELDADEX.APP.BO;
     using MELDADEX.RMS.BO;

@@ -19,6 +19,7 @@ using MELDADEX.CommonDB;
 using System.Diagnostics.CodeAnalysis;
 using MELDADEX.CardConnect;
 using System.Security;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 
 
@@ -34,7 +35,7 @@ namespace MELDADEX.RMSPOP.Forms
         /// </summary>
         public void ReadXmlConfiguration()
         {
-            XML.XML x = new XML.XML();
+            XML x = new XML();
             XmlNode rootNode = x.CreateDocumentElement(cxmlConfiguration);
 
             XmlNode node1 = x.AddChildNode(rootNode, cxmlOptions);

@@ -18,6 +18,7 @@ using MELDADEX.RMSPOP.Forms.Base;
 using MELDADEX.RMSPOP.Forms.Properties;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace MELDADEX.RMSPOP.Forms
 {
@@ -47,8 +48,8 @@ namespace MELDADEX.RMSPOP.Forms
             functions.Caption = AppResource.LBL_FUCTIONS;
 
             ButtonTool toolRange = new ButtonTool("DATES");
-            toolRange.SharedProps.AppearancesLarge.Appearance.Image = Resources.set_date_1_48;
-            toolRange.SharedProps.AppearancesSmall.Appearance.Image = Resources.set_date_1_24;
+            toolRange.SharedProps.AppearancesLarge.Appearance.Image = Properties.Resources.set_date_1_48;
+            toolRange.SharedProps.AppearancesSmall.Appearance.Image = Properties.Resources.set_date_1_24;
             toolRange.SharedProps.Caption = AppResource.LBL_DATES;
             _toolBar.Tools.Add(toolRange);
             functions.Tools.AddTool("DATES");
@@ -59,8 +60,8 @@ namespace MELDADEX.RMSPOP.Forms
             // the HOME tab.
             _toolBar.Ribbon.Tabs["HOME"].Groups.Insert(1, post);
             ButtonTool tool = new ButtonTool("POST");
-            tool.SharedProps.AppearancesLarge.Appearance.Image = Resources.export_to_Excel_1_48;
-            tool.SharedProps.AppearancesSmall.Appearance.Image = Resources.export_to_Excel_1_24;
+            tool.SharedProps.AppearancesLarge.Appearance.Image = Properties.Resources.export_to_Excel_1_48;
+            tool.SharedProps.AppearancesSmall.Appearance.Image = Properties.Resources.export_to_Excel_1_24;
             tool.SharedProps.Caption = AppResource.LBL_POST;
             _toolBar.Tools.Add(tool);
             post.Tools.AddTool("POST");

@@ -7,11 +7,12 @@ using MELDADEX.RMSPOP.Common;
 using MELDADEX.RMSPOP.DB;
 using MELDADEX.RMSPOP.BO;
 using MELDADEX.RMSPOP.Forms.Base;
-using MELDADEX.RMSPOP.Forms.Common;
+using MELDADEX.RMSPOP.Common;
 using Infragistics.Win.UltraWinGrid;
 using MELDADEX.RMSPOP.Resources;
 using MELDADEX.APP.Resources;
 using Infragistics.Win.UltraWinToolbars;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace MELDADEX.RMSPOP.Forms
 {

@@ -13,6 +13,7 @@ using Infragistics.Win;
 using MELDADEX.RMSPOP.Forms.Base;
 using MELDADEX.RMSPOP.Common;
 using CommonEvents;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace MELDADEX.RMSPOP.Forms
 {

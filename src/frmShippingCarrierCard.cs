@@ -11,6 +11,7 @@ using MELDADEX.RMSPOP.Common;
 using MELDADEX.RMSPOP.Common.ValueObjects;
 using MELDADEX.RMSPOP.Forms.Base;
 using MELDADEX.APP.Resources;
+using ViewStyle = Infragistics.Win.UltraWinGrid.ViewStyle;
 
 namespace MELDADEX.RMSPOP.Forms
 {

@@ -19,6 +19,7 @@ using System.Reflection;
 using Infragistics.Win.Misc;
 using MELDADEX.APP.Forms;
 using System.Data;
+using ColumnStyle = Infragistics.Win.UltraWinGrid.ColumnStyle;
 
 namespace MELDADEX.JALLAFEN.Forms
 {

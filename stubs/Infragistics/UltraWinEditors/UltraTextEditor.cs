@@ -1,0 +1,159 @@
+// Stand-in for the Infragistics WinForms suite (Infragistics.Win.UltraWinEditors.UltraTextEditor), written from this program's callers only.
+using System;
+using System.ComponentModel;
+using System.Windows.Forms;
+
+namespace Infragistics.Win.UltraWinEditors
+{
+    /// <summary>
+    /// A text box with optional buttons at its edges. Value is the text; ValueChanged follows
+    /// every text change; a click on an edge button raises EditorButtonClick with that button.
+    /// </summary>
+    public class UltraTextEditor : TextBox, ISupportInitialize
+    {
+        private readonly EditorButtonHost buttons;
+        private readonly EmbeddableEditorBase editor = new EmbeddableEditorBase();
+        private AppearanceBinding appearanceBinding;
+
+        public UltraTextEditor()
+        {
+            buttons = new EditorButtonHost(this);
+            buttons.Click = OnEditorButtonClick;
+            buttons.BeforeCheck = OnBeforeCheck;
+            buttons.AfterCheck = OnAfterCheck;
+            editor.Attach(this);
+        }
+
+        /// <summary>A transparent (or partly transparent) colour keeps the default back colour, which this box can't show through.</summary>
+        public override System.Drawing.Color BackColor
+        {
+            get { return base.BackColor; }
+            set
+            {
+                if (value.A < 255 && !value.IsEmpty) base.BackColor = System.Drawing.Color.Empty;
+                else base.BackColor = value;
+            }
+        }
+
+        public event EditorButtonEventHandler EditorButtonClick;
+        public event EditorButtonEventHandler AfterEditorButtonCheckStateChanged;
+        public event BeforeCheckStateChangedEventHandler BeforeEditorButtonCheckStateChanged;
+        public event EventHandler ValueChanged;
+        public event EventHandler AfterEnterEditMode;
+        public event EventHandler AfterExitEditMode;
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public EditorButtonsCollection ButtonsRight
+        {
+            get { return buttons.ButtonsRight; }
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public EditorButtonsCollection ButtonsLeft
+        {
+            get { return buttons.ButtonsLeft; }
+        }
+
+        /// <summary>The text; null and DBNull clear it.</summary>
+        public object Value
+        {
+            get { return Text; }
+            set { Text = value == null || value is DBNull ? string.Empty : Convert.ToString(value); }
+        }
+
+        public EmbeddableEditorBase Editor
+        {
+            get { return editor; }
+        }
+
+        public bool IsInEditMode
+        {
+            get { return Focused; }
+        }
+
+        public ImageList ImageList
+        {
+            get { return buttons.ImageList; }
+            set { buttons.ImageList = value; buttons.Rebuild(); }
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public Appearance Appearance
+        {
+            get { return Binding.Appearance; }
+            set { Binding.Appearance = value; }
+        }
+
+        private AppearanceBinding Binding
+        {
+            get { return appearanceBinding ?? (appearanceBinding = new AppearanceBinding(this)); }
+        }
+
+        public bool Nullable { get; set; } = true;
+        public string NullText { get; set; }
+        public ShowInkButton ShowInkButton { get; set; }
+        public bool UseAppStyling { get; set; } = true;
+        public DefaultableBoolean UseOsThemes { get; set; }
+        public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
+        public UIElementBorderStyle BorderStyleEditor { get; set; }
+        public bool AlwaysInEditMode { get; set; }
+        public bool AutoSelect { get; set; }
+
+        /// <summary>Raises EditorButtonClick for the button, as a click on it would.</summary>
+        public void PerformEditorButtonClick(EditorButtonBase button)
+        {
+            OnEditorButtonClick(button);
+        }
+
+        protected virtual void OnEditorButtonClick(EditorButtonBase button)
+        {
+            EditorButtonEventHandler h = EditorButtonClick;
+            if (h != null) h(this, new EditorButtonEventArgs(button, this));
+        }
+
+        private bool OnBeforeCheck(StateEditorButton button, CheckState next)
+        {
+            BeforeCheckStateChangedEventArgs e = new BeforeCheckStateChangedEventArgs(button, next);
+            BeforeCheckStateChangedEventHandler h = BeforeEditorButtonCheckStateChanged;
+            if (h != null) h(this, e);
+            return !e.Cancel;
+        }
+
+        private void OnAfterCheck(StateEditorButton button)
+        {
+            EditorButtonEventHandler h = AfterEditorButtonCheckStateChanged;
+            if (h != null) h(this, new EditorButtonEventArgs(button, this));
+        }
+
+        protected override void OnTextChanged(EventArgs e)
+        {
+            base.OnTextChanged(e);
+            EventHandler h = ValueChanged;
+            if (h != null) h(this, EventArgs.Empty);
+        }
+
+        protected override void OnEnter(EventArgs e)
+        {
+            base.OnEnter(e);
+            EventHandler h = AfterEnterEditMode;
+            if (h != null) h(this, EventArgs.Empty);
+        }
+
+        protected override void OnLeave(EventArgs e)
+        {
+            base.OnLeave(e);
+            EventHandler h = AfterExitEditMode;
+            if (h != null) h(this, EventArgs.Empty);
+        }
+
+        public void BeginInit()
+        {
+        }
+
+        public void EndInit()
+        {
+            buttons.Rebuild();
+            Binding.Apply();
+        }
+    }
+}

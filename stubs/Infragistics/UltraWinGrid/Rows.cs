@@ -1,0 +1,542 @@
+// Stand-in for the Infragistics WinForms grid (UltraWinGrid): rows, cells, their collections and the
+// selection. Written from this program's callers only.
+using System;
+using System.Collections;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+using Infragistics.Win;
+
+namespace Infragistics.Win.UltraWinGrid
+{
+    /// <summary>
+    /// A row of the grid: one item of the bound list (ListObject; a DataRowView for a DataTable).
+    /// Cells read and write that item.
+    /// </summary>
+    public class UltraGridRow : IDisposable
+    {
+        private CellsCollection cells;
+        private bool hidden;
+        private Activation activation = Activation.AllowEdit;
+
+        internal UltraGridRow(UltraGrid grid, UltraGridBand band, object listObject, int listIndex)
+        {
+            Grid = grid;
+            Band = band;
+            ListObject = listObject;
+            ListIndex = listIndex;
+            CellAppearance = new Appearance();
+            Appearance = new Appearance();
+        }
+
+        internal UltraGrid Grid { get; }
+        internal int IndexInternal = -1;
+        internal bool FilteredOut;
+        internal bool AddRowPending;
+        internal bool TemplateRow;
+        internal bool Initialized;
+        internal bool Dirty;
+        internal Dictionary<UltraGridColumn, object> UnboundValues;
+
+        public UltraGridBand Band { get; }
+
+        /// <summary>The item of the bound list behind the row (DataRowView for DataTable/DataView sources).</summary>
+        public object ListObject { get; internal set; }
+
+        /// <summary>Position of the item in the bound list.</summary>
+        public int ListIndex { get; internal set; }
+
+        /// <summary>Position of the row in the grid's Rows (the order shown).</summary>
+        public int Index => IndexInternal;
+
+        public CellsCollection Cells => cells ?? (cells = new CellsCollection(this));
+
+        public bool IsDataRow => !TemplateRow;
+        public bool IsAddRow => AddRowPending || TemplateRow;
+        public bool IsTemplateAddRow => TemplateRow;
+        public bool IsFilteredOut => FilteredOut;
+        public bool IsActiveRow => Grid != null && Grid.ActiveRow == this;
+        public bool IsExpanded => false;
+        public bool Expanded { get { return false; } set { } }
+        public UltraGridRow ParentRow => null;
+        public bool IsGroupByRow => false;
+        public int VisibleIndex => Grid == null ? -1 : Grid.VisibleIndexOf(this);
+
+        public bool Hidden
+        {
+            get { return hidden; }
+            set { hidden = value; Grid?.SyncRowVisibility(this); }
+        }
+
+        public bool Selected
+        {
+            get { return Grid != null && Grid.IsRowSelected(this); }
+            set { Grid?.SetRowSelected(this, value); }
+        }
+
+        public Activation Activation
+        {
+            get { return activation; }
+            set { activation = value; Grid?.SyncRowActivation(this); }
+        }
+
+        public Appearance CellAppearance { get; set; }
+        public Appearance Appearance { get; set; }
+        public Appearance RowSelectorAppearance { get; set; } = new Appearance();
+        public ShowExpansionIndicator ExpansionIndicator { get; set; }
+        public object Tag { get; set; }
+        public string Description { get; set; }
+
+        public bool HasChild() => false;
+        public bool HasChild(bool includeHidden) => false;
+        public bool HasParent() => false;
+        public UltraGridRow GetChild(ChildRow child) => null;
+
+        /// <summary>Makes this the active row.</summary>
+        public bool Activate()
+        {
+            if (Grid == null) return false;
+            Grid.ActiveRow = this;
+            return Grid.ActiveRow == this;
+        }
+
+        public UltraGridRow GetSibling(SiblingRow sibling) => GetSibling(sibling, false);
+
+        /// <summary>A neighbour row among those shown (filtered-out and hidden rows are skipped).</summary>
+        public UltraGridRow GetSibling(SiblingRow sibling, bool spanBands)
+        {
+            return GetSibling(sibling, spanBands, false);
+        }
+
+        public UltraGridRow GetSibling(SiblingRow sibling, bool spanBands, bool includeHidden)
+        {
+            if (Grid == null) return null;
+            List<UltraGridRow> rows = Grid.Rows.ToList();
+            Predicate<UltraGridRow> shown = r => includeHidden || (!r.Hidden && !r.IsFilteredOut);
+            switch (sibling)
+            {
+                case SiblingRow.First: return rows.Find(shown);
+                case SiblingRow.Last: return rows.FindLast(shown);
+                case SiblingRow.Next:
+                    for (int i = Index + 1; i < rows.Count; i++) if (shown(rows[i])) return rows[i];
+                    return null;
+                case SiblingRow.Previous:
+                    for (int i = Index - 1; i >= 0 && i < rows.Count; i--) if (shown(rows[i])) return rows[i];
+                    return null;
+            }
+            return null;
+        }
+
+        public bool HasNextSibling(bool spanBands) => GetSibling(SiblingRow.Next, spanBands) != null;
+        public bool HasNextSibling() => HasNextSibling(false);
+        public bool HasPrevSibling(bool spanBands) => GetSibling(SiblingRow.Previous, spanBands) != null;
+        public bool HasPrevSibling() => HasPrevSibling(false);
+
+        /// <summary>Moves the row to its place under the current sort.</summary>
+        public void RefreshSortPosition()
+        {
+            Grid?.Resort();
+        }
+
+        /// <summary>Shows the item's current values again.</summary>
+        public void Refresh()
+        {
+            Grid?.RefreshRowView(this);
+        }
+
+        /// <summary>Commits the row's pending edits to the bound item.</summary>
+        public bool Update()
+        {
+            return Grid == null || Grid.CommitRow(this);
+        }
+
+        public void CancelUpdate()
+        {
+            Grid?.CancelRow(this);
+        }
+
+        /// <summary>Deletes the item from the bound list.</summary>
+        public bool Delete() => Delete(true);
+
+        public bool Delete(bool displayPrompt)
+        {
+            return Grid != null && Grid.DeleteRows(new[] { this }, displayPrompt);
+        }
+
+        public void Dispose()
+        {
+            cells = null;
+        }
+
+        public override string ToString() => "Row " + Index;
+    }
+
+    /// <summary>A row heading a group of rows. The stand-in grid shows no groups, so none is made by it.</summary>
+    public class UltraGridGroupByRow : UltraGridRow
+    {
+        internal UltraGridGroupByRow(UltraGrid grid, UltraGridBand band) : base(grid, band, null, -1)
+        {
+            ChildBands = new ChildBandsCollection();
+        }
+
+        public ChildBandsCollection ChildBands { get; }
+        public object Value { get; internal set; }
+        public new bool IsDataRow => false;
+    }
+
+    public class ChildBandsCollection : IEnumerable<UltraGridChildBand>
+    {
+        private readonly List<UltraGridChildBand> items = new List<UltraGridChildBand>();
+
+        public int Count => items.Count;
+        public UltraGridChildBand this[int index] => items[index];
+        public UltraGridChildBand[] All => items.ToArray();
+
+        public IEnumerator<UltraGridChildBand> GetEnumerator() => items.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+
+    /// <summary>The rows of one band under a parent row.</summary>
+    public class UltraGridChildBand
+    {
+        internal UltraGridChildBand(RowsCollection rows) { Rows = rows; }
+
+        public RowsCollection Rows { get; }
+        public UltraGridBand Band => null;
+        public UltraGridChildBand this[int index] => this;
+    }
+
+    /// <summary>The rows of the grid in the order shown (sorted when the band is sorted).</summary>
+    public class RowsCollection : IEnumerable<UltraGridRow>
+    {
+        private readonly UltraGrid grid;
+
+        internal RowsCollection(UltraGrid grid)
+        {
+            this.grid = grid;
+            FixedRows = new FixedRowsCollection();
+        }
+
+        internal RowsCollection(List<UltraGridRow> rows)
+        {
+            this.grid = null;
+            fixedList = rows;
+            FixedRows = new FixedRowsCollection();
+        }
+
+        private readonly List<UltraGridRow> fixedList;
+
+        private List<UltraGridRow> List => fixedList ?? grid.RowList;
+
+        public int Count => List.Count;
+
+        public UltraGridRow this[int index] => List[index];
+
+        public FixedRowsCollection FixedRows { get; }
+
+        public object[] All
+        {
+            get
+            {
+                List<UltraGridRow> l = List;
+                object[] a = new object[l.Count];
+                for (int i = 0; i < a.Length; i++) a[i] = l[i];
+                return a;
+            }
+        }
+
+        public UltraGridBand Band => grid?.DisplayLayout.Bands[0];
+
+        public int IndexOf(UltraGridRow row) => List.IndexOf(row);
+
+        public bool Contains(UltraGridRow row) => List.Contains(row);
+
+        /// <summary>The row of the item at this position of the bound list.</summary>
+        public UltraGridRow GetRowWithListIndex(int listIndex)
+        {
+            foreach (UltraGridRow r in List)
+            {
+                if (r.ListIndex == listIndex) return r;
+            }
+            return null;
+        }
+
+        /// <summary>Moves the row to this position of the rows shown.</summary>
+        public void Move(UltraGridRow row, int index)
+        {
+            grid?.MoveRow(row, index);
+        }
+
+        public void Move(UltraGridRow row, int index, bool select)
+        {
+            Move(row, index);
+        }
+
+        public void ExpandAll(bool recursive) { }
+        public void CollapseAll(bool recursive) { }
+
+        /// <summary>Drops the cell objects kept for the rows; they are made again when asked for.</summary>
+        public void DeallocateCells(bool recursive)
+        {
+            foreach (UltraGridRow r in List) r.Dispose();
+        }
+
+        /// <summary>Reads the items again (ReloadData), raises InitializeRow again (FireInitializeRow) or repaints.</summary>
+        public void Refresh(RefreshRow action)
+        {
+            grid?.RefreshRows(action);
+        }
+
+        internal List<UltraGridRow> ToList() => new List<UltraGridRow>(List);
+
+        internal UltraGridRow[] ToArray() => List.ToArray();
+
+        public IEnumerator<UltraGridRow> GetEnumerator() => ToList().GetEnumerator();
+
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+
+    public enum RefreshRow { FireInitializeRow, ReloadData, RefreshDisplay }
+
+    /// <summary>Rows fixed at the top or bottom; the stand-in fixes none.</summary>
+    public class FixedRowsCollection : IEnumerable<UltraGridRow>
+    {
+        private readonly List<UltraGridRow> items = new List<UltraGridRow>();
+
+        public int Count => items.Count;
+        public UltraGridRow this[int index] => items[index];
+        public void Clear() => items.Clear();
+
+        public IEnumerator<UltraGridRow> GetEnumerator() => items.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+
+    /// <summary>The cells of a row, by column key (any case) or column index.</summary>
+    public class CellsCollection : IEnumerable<UltraGridCell>
+    {
+        private readonly UltraGridRow row;
+        private readonly Dictionary<UltraGridColumn, UltraGridCell> made = new Dictionary<UltraGridColumn, UltraGridCell>();
+
+        internal CellsCollection(UltraGridRow row) { this.row = row; }
+
+        public int Count => row.Band.Columns.Count;
+
+        public UltraGridCell this[string key] => Get(row.Band.Columns[key]);
+
+        public UltraGridCell this[int index] => Get(row.Band.Columns[index]);
+
+        public UltraGridCell this[UltraGridColumn column] => Get(column);
+
+        public bool Exists(string key) => row.Band.Columns.Exists(key);
+
+        private UltraGridCell Get(UltraGridColumn column)
+        {
+            UltraGridCell c;
+            if (!made.TryGetValue(column, out c))
+            {
+                c = new UltraGridCell(row, column);
+                made[column] = c;
+            }
+            return c;
+        }
+
+        public IEnumerator<UltraGridCell> GetEnumerator()
+        {
+            List<UltraGridCell> l = new List<UltraGridCell>();
+            foreach (UltraGridColumn c in row.Band.Columns) l.Add(Get(c));
+            return l.GetEnumerator();
+        }
+
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+
+    /// <summary>
+    /// The cell of a row and a column. Value reads the bound item's property; setting it writes the
+    /// item (BeforeCellUpdate may cancel it, AfterCellUpdate follows).
+    /// </summary>
+    public class UltraGridCell
+    {
+        private Activation activation = Activation.AllowEdit;
+        private ColumnStyle style;
+        private IValueList valueList;
+        private bool hidden;
+
+        internal UltraGridCell(UltraGridRow row, UltraGridColumn column)
+        {
+            Row = row;
+            Column = column;
+            Appearance = new Appearance();
+        }
+
+        public UltraGridRow Row { get; }
+        public UltraGridColumn Column { get; }
+        public UltraGridBand Band => Row.Band;
+        public Appearance Appearance { get; set; }
+        public Appearance SelectedAppearance { get; set; } = new Appearance();
+        public object Tag { get; set; }
+        public string ToolTipText { get; set; }
+
+        internal UltraGrid Grid => Row.Grid;
+
+        public object Value
+        {
+            get { return Grid == null ? null : Grid.GetCellValue(this); }
+            set { Grid?.SetCellValue(this, value, true); }
+        }
+
+        /// <summary>The value as shown (the editor's text while the cell is being edited).</summary>
+        public string Text => Grid == null ? Convert.ToString(Value) : Grid.GetCellText(this);
+
+        /// <summary>The value the cell had before the current edit.</summary>
+        public object OriginalValue => Value;
+
+        public bool DataChanged => Grid != null && Grid.IsCellDirty(this);
+
+        /// <summary>Writes the value; storeInUndo is accepted and has no further effect here.</summary>
+        public void SetValue(object value, bool storeInUndo)
+        {
+            Grid?.SetCellValue(this, value, true);
+        }
+
+        public Activation Activation
+        {
+            get { return activation; }
+            set { activation = value; Grid?.SyncCellActivation(this); }
+        }
+
+        public ColumnStyle Style
+        {
+            get { return style; }
+            set { style = value; }
+        }
+
+        /// <summary>A value list for this cell only (instead of the column's).</summary>
+        public IValueList ValueList
+        {
+            get { return valueList; }
+            set { valueList = value; Grid?.RefreshRowView(Row); }
+        }
+
+        public bool Hidden
+        {
+            get { return hidden; }
+            set { hidden = value; Grid?.RefreshRowView(Row); }
+        }
+
+        public bool Selected
+        {
+            get { return Grid != null && Grid.IsCellSelected(this); }
+            set { Grid?.SetCellSelected(this, value); }
+        }
+
+        public bool IsActiveCell => Grid != null && Grid.ActiveCell == this;
+
+        public bool IsInEditMode => IsActiveCell && Grid.IsInEditMode;
+
+        /// <summary>True when the cell can be edited: editing allowed for the grid, column, row and cell.</summary>
+        public bool CanEnterEditMode => Grid != null && Grid.CanEdit(this);
+
+        /// <summary>The editor the cell edits with (the grid's editing control while in edit mode).</summary>
+        public EmbeddableEditorBase EditorResolved => Grid?.GetEditor(this);
+
+        public EmbeddableEditorBase Editor { get; set; }
+
+        public Component EditorComponent { get; set; }
+
+        public Component EditorComponentResolved => EditorComponent;
+
+        /// <summary>Makes this the active cell.</summary>
+        public bool Activate()
+        {
+            if (Grid == null) return false;
+            Grid.ActiveCell = this;
+            return Grid.ActiveCell == this;
+        }
+
+        /// <summary>Drops the edit in progress and shows the value the item holds.</summary>
+        public void CancelUpdate()
+        {
+            Grid?.CancelCellEdit(this);
+        }
+
+        public void Refresh()
+        {
+            Grid?.RefreshRowView(Row);
+        }
+
+        public override string ToString() => Text;
+
+        public override bool Equals(object obj)
+        {
+            UltraGridCell o = obj as UltraGridCell;
+            return o != null && o.Row == Row && o.Column == Column;
+        }
+
+        public override int GetHashCode() => Row.GetHashCode() ^ Column.GetHashCode();
+    }
+
+    /// <summary>What is selected in the grid.</summary>
+    public class Selected
+    {
+        internal Selected(UltraGrid grid)
+        {
+            Rows = new SelectedRowsCollection(grid);
+            Cells = new SelectedCellsCollection(grid);
+        }
+
+        public SelectedRowsCollection Rows { get; }
+        public SelectedCellsCollection Cells { get; }
+    }
+
+    /// <summary>The selected rows, in the order shown.</summary>
+    public class SelectedRowsCollection : IEnumerable<UltraGridRow>
+    {
+        private readonly UltraGrid grid;
+
+        internal SelectedRowsCollection(UltraGrid grid) { this.grid = grid; }
+
+        private List<UltraGridRow> List => grid.GetSelectedRows();
+
+        public int Count => List.Count;
+        public UltraGridRow this[int index] => List[index];
+        public bool Contains(UltraGridRow row) => List.Contains(row);
+
+        public void Clear() => grid.ClearRowSelection();
+
+        public void Add(UltraGridRow row)
+        {
+            if (row != null) row.Selected = true;
+        }
+
+        public void AddRange(UltraGridRow[] rows)
+        {
+            foreach (UltraGridRow r in rows) Add(r);
+        }
+
+        public void Remove(UltraGridRow row)
+        {
+            if (row != null) row.Selected = false;
+        }
+
+        public UltraGridRow[] All => List.ToArray();
+
+        public IEnumerator<UltraGridRow> GetEnumerator() => List.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+
+    public class SelectedCellsCollection : IEnumerable<UltraGridCell>
+    {
+        private readonly UltraGrid grid;
+
+        internal SelectedCellsCollection(UltraGrid grid) { this.grid = grid; }
+
+        private List<UltraGridCell> List => grid.GetSelectedCells();
+
+        public int Count => List.Count;
+        public UltraGridCell this[int index] => List[index];
+        public void Clear() => grid.ClearCellSelection();
+
+        public IEnumerator<UltraGridCell> GetEnumerator() => List.GetEnumerator();
+        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+    }
+}

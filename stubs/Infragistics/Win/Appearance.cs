@@ -1,0 +1,185 @@
+// Stand-in for the Infragistics WinForms suite (Infragistics.Win.Appearance), written from this program's callers only.
+using System;
+using System.ComponentModel;
+using System.Drawing;
+
+namespace Infragistics.Win
+{
+    /// <summary>
+    /// A bag of look settings (colours, image, alignment, font). Only a few are read back by the
+    /// controls of this stand-in (ForeColor, BackColor, Image); the rest are kept as given.
+    /// </summary>
+    [Serializable]
+    public class Appearance
+    {
+        private readonly FontData fontData = new FontData();
+
+        public Appearance()
+        {
+            ForeColor = Color.Empty;
+            BackColor = Color.Empty;
+            BackColor2 = Color.Empty;
+            BorderColor = Color.Empty;
+        }
+
+        public Appearance(string key) : this()
+        {
+            Key = key;
+        }
+
+        public string Key { get; set; }
+
+        /// <summary>Raised when a property shown by the controls (colours, image, alignment) changes.</summary>
+        internal event EventHandler Changed;
+
+        private void OnChanged()
+        {
+            EventHandler h = Changed;
+            if (h != null) h(this, EventArgs.Empty);
+        }
+        public Color ForeColor
+        {
+            get { return foreColor; }
+            set { foreColor = value; OnChanged(); }
+        }
+
+        private Color foreColor;
+
+        public Color ForeColorDisabled { get; set; }
+        public Color BackColor
+        {
+            get { return backColor; }
+            set { backColor = value; OnChanged(); }
+        }
+
+        private Color backColor;
+
+        public Color BackColor2 { get; set; }
+        public Color BackColorDisabled { get; set; }
+        public Color BorderColor { get; set; }
+        public Color BorderColor2 { get; set; }
+        public Alpha BorderAlpha { get; set; }
+        public Alpha BackColorAlpha { get; set; }
+        public Alpha ImageAlpha { get; set; }
+        public Alpha ForegroundAlpha { get; set; }
+        public GradientStyle BackGradientStyle { get; set; }
+        public GradientAlignment BackGradientAlignment { get; set; }
+
+        /// <summary>An image, or a key/index into the owning control's image list.</summary>
+        public object Image
+        {
+            get { return image; }
+            set { image = value; OnChanged(); }
+        }
+
+        private object image;
+
+        public Image ImageBackground { get; set; }
+        public HAlign ImageHAlign { get; set; }
+        public VAlign ImageVAlign { get; set; }
+        public HAlign TextHAlign
+        {
+            get { return textHAlign; }
+            set { textHAlign = value; OnChanged(); }
+        }
+
+        private HAlign textHAlign;
+
+        public VAlign TextVAlign
+        {
+            get { return textVAlign; }
+            set { textVAlign = value; OnChanged(); }
+        }
+
+        private VAlign textVAlign;
+
+        public TextTrimming TextTrimming { get; set; }
+        public System.Windows.Forms.Cursor Cursor { get; set; }
+
+        public string TextHAlignAsString
+        {
+            get { return TextHAlign.ToString(); }
+            set { TextHAlign = ParseEnum(value, HAlign.Default); }
+        }
+
+        public string TextVAlignAsString
+        {
+            get { return TextVAlign.ToString(); }
+            set { TextVAlign = ParseEnum(value, VAlign.Default); }
+        }
+
+        public string ImageHAlignAsString
+        {
+            get { return ImageHAlign.ToString(); }
+            set { ImageHAlign = ParseEnum(value, HAlign.Default); }
+        }
+
+        public string ImageVAlignAsString
+        {
+            get { return ImageVAlign.ToString(); }
+            set { ImageVAlign = ParseEnum(value, VAlign.Default); }
+        }
+
+        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
+        public FontData FontData
+        {
+            get { return fontData; }
+        }
+
+        /// <summary>The image as a System.Drawing.Image, if it is one.</summary>
+        public Image GetImage()
+        {
+            return Image as Image;
+        }
+
+        /// <summary>Sets the colours, image and font of a WinForms control from this appearance.</summary>
+        public void ApplyTo(System.Windows.Forms.Control control)
+        {
+            if (control == null) return;
+            if (!ForeColor.IsEmpty) control.ForeColor = ForeColor;
+            if (!BackColor.IsEmpty && BackColor.A == 255) control.BackColor = BackColor;
+            fontData.ApplyTo(control);
+        }
+
+        private static T ParseEnum<T>(string text, T fallback) where T : struct
+        {
+            T result;
+            if (!string.IsNullOrEmpty(text) && Enum.TryParse(text, true, out result)) return result;
+            return fallback;
+        }
+    }
+
+    /// <summary>Font settings of an <see cref="Appearance"/>.</summary>
+    [Serializable]
+    public class FontData
+    {
+        public DefaultableBoolean Bold { get; set; }
+        public DefaultableBoolean Italic { get; set; }
+        public DefaultableBoolean Underline { get; set; }
+        public DefaultableBoolean Strikeout { get; set; }
+        public string Name { get; set; }
+        public float SizeInPoints { get; set; }
+
+        internal void ApplyTo(System.Windows.Forms.Control control)
+        {
+            if (Bold == DefaultableBoolean.Default && Italic == DefaultableBoolean.Default
+                && Underline == DefaultableBoolean.Default && string.IsNullOrEmpty(Name) && SizeInPoints <= 0)
+                return;
+            Font f = control.Font;
+            FontStyle style = f.Style;
+            style = Apply(style, FontStyle.Bold, Bold);
+            style = Apply(style, FontStyle.Italic, Italic);
+            style = Apply(style, FontStyle.Underline, Underline);
+            style = Apply(style, FontStyle.Strikeout, Strikeout);
+            control.Font = new Font(string.IsNullOrEmpty(Name) ? f.FontFamily.Name : Name,
+                SizeInPoints > 0 ? SizeInPoints : f.SizeInPoints, style);
+        }
+
+        private static FontStyle Apply(FontStyle style, FontStyle flag, DefaultableBoolean value)
+        {
+            if (value == DefaultableBoolean.True) return style | flag;
+            if (value == DefaultableBoolean.False) return style & ~flag;
+            return style;
+        }
+    }
+}

@@ -1,0 +1,46 @@
+// Stand-in for the Infragistics WinForms suite (draw and creation filters), written from this program's callers only.
+using System.Drawing;
+
+namespace Infragistics.Win
+{
+    /// <summary>Lets code take over drawing phases of a control's elements. Kept as a setting here.</summary>
+    public interface IUIElementDrawFilter
+    {
+        DrawPhase GetPhasesToFilter(ref UIElementDrawParams drawParams);
+
+        bool DrawElement(DrawPhase drawPhase, ref UIElementDrawParams drawParams);
+    }
+
+    /// <summary>Lets code change the child elements a control creates. Kept as a setting here.</summary>
+    public interface IUIElementCreationFilter
+    {
+        void AfterCreateChildElements(UIElement parent);
+
+        bool BeforeCreateChildElements(UIElement parent);
+    }
+
+    /// <summary>What a draw filter is told about the element being drawn.</summary>
+    public struct UIElementDrawParams
+    {
+        public UIElementDrawParams(UIElement element, Graphics graphics)
+        {
+            Element = element;
+            Graphics = graphics;
+            AppearanceData = new AppearanceData();
+        }
+
+        public UIElement Element { get; set; }
+        public Graphics Graphics { get; set; }
+
+        /// <summary>The resolved look of the element; filters change it in place.</summary>
+        public AppearanceData AppearanceData;
+    }
+
+    /// <summary>The resolved look of an element while it is drawn.</summary>
+    public struct AppearanceData
+    {
+        public Color ForeColor { get; set; }
+        public Color BackColor { get; set; }
+        public Alpha ThemedElementAlpha { get; set; }
+    }
+}

@@ -1,0 +1,80 @@
+// Stand-in for the Infragistics WinForms suite (Infragistics.Win.ValueListItem), written from this program's callers only.
+using System;
+using System.Windows.Forms;
+
+namespace Infragistics.Win
+{
+    /// <summary>One entry of a value list: the value stored (DataValue) and the text shown (DisplayText).</summary>
+    [Serializable]
+    public class ValueListItem
+    {
+        private object dataValue;
+        private string displayText;
+        private Appearance appearance;
+
+        public ValueListItem()
+        {
+        }
+
+        public ValueListItem(object dataValue)
+        {
+            this.dataValue = dataValue;
+        }
+
+        public ValueListItem(object dataValue, string displayText)
+        {
+            this.dataValue = dataValue;
+            this.displayText = displayText;
+        }
+
+        public object DataValue
+        {
+            get { return dataValue; }
+            set { dataValue = value; NotifyOwner(); }
+        }
+
+        /// <summary>The text shown; when never set it is the data value's text.</summary>
+        public string DisplayText
+        {
+            get { return displayText ?? (dataValue == null || dataValue is DBNull ? string.Empty : Convert.ToString(dataValue)); }
+            set { displayText = value; NotifyOwner(); }
+        }
+
+        public object Tag { get; set; }
+
+        public CheckState CheckState { get; set; }
+
+        public bool Visible { get; set; } = true;
+
+        public Appearance Appearance
+        {
+            get { return appearance ?? (appearance = new Appearance()); }
+            set { appearance = value; }
+        }
+
+        /// <summary>The collection holding this item (null while it is in none).</summary>
+        public ValueListItemsCollection Collection { get; internal set; }
+
+        /// <summary>The value list holding this item (null while it is in none).</summary>
+        public ValueList ValueList
+        {
+            get { return Collection == null ? null : Collection.ValueList; }
+        }
+
+        /// <summary>The item's position in its collection, or -1.</summary>
+        public int Index
+        {
+            get { return Collection == null ? -1 : Collection.IndexOf(this); }
+        }
+
+        public override string ToString()
+        {
+            return DisplayText;
+        }
+
+        private void NotifyOwner()
+        {
+            if (Collection != null) Collection.OnItemChanged(this);
+        }
+    }
+}
