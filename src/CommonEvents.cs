@@ -5,6 +5,9 @@ namespace MELDADEX.RMSPOP.Forms
     /// </summary>
     public class CommonEvents
     {
+        /// <summary>The field a validation message is about (RREventArgs.CustomStatus).</summary>
+        public enum ValidatonField { DimensionName = 0, Description = 1, Code = 2, Attributes = 3 }
+
         public CommonEvents() { }
 
         //1) Input ValidationDelegate

@@ -127,7 +127,7 @@ namespace MELDADEX.RMSPOP.Forms
 		/// </summary>
 		public static void ArrayToValueListCollection(Type type, ValueListItemsCollection list, string[] items, bool clear, int start, int stop)
 		{
-			ConvertExt.CheckEnumType(type);
+			RMSPOP.Common.ConvertExt.CheckEnumType(type);
 			if (list == null) throw new ArgumentNullException("list");
 
 			if (clear) list.Clear();

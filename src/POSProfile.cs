@@ -7,7 +7,7 @@ using MELDADEX.RMSPOP.DB;
 using System.Data.SqlClient;
 
 using DbRms = GlobalRMS.DbRms;
-using DO = GlobalRMS.DbRms.DO;
+using static GlobalRMS.DbRms;
 
 
 namespace MELDADEX.RMSPOP.Forms

@@ -6,7 +6,7 @@ using MELDADEX.RMSPOP.Common;
 using System.Data.SqlClient;
 using MELDADEX.RMSPOP.DB;
 using DbRms = GlobalRMS.DbRms;
-using DO = GlobalRMS.DbRms.DO;
+using static GlobalRMS.DbRms;
 
 namespace MELDADEX.RMSPOP.Forms
 {

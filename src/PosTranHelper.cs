@@ -1,6 +1,6 @@
 using System.Data.SqlClient;
 
-using DO = GlobalRMS.DbRms.DO;
+using static GlobalRMS.DbRms;
 namespace MELDADEX.RMSPOP.Forms
 {
     /// <summary>

@@ -4,7 +4,8 @@ using System.Windows.Forms;
 namespace MELDADEX.RMSPOP.Forms
 {
     /// <summary>
-    /// The start of the store manager: reads the settings, then runs the MDI main window.
+    /// The start of the store manager: reads the settings and opens the session (RmsApplication),
+    /// then runs the MDI main window.
     /// </summary>
     public static class Program
     {
@@ -13,6 +14,7 @@ namespace MELDADEX.RMSPOP.Forms
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            RmsApplication.Start();
             Application.Run(new frmBaseMDI());
         }
     }

@@ -55,7 +55,7 @@ namespace MELDADEX.RMSPOP.Forms
 
     protected virtual void AddStoreParameter()
     {
-      Store storeParams = new Store();
+      var storeParams = new SelneRia.POS.Device.NewReceiptPrinter.Models.Store();
       storeParams.Address1 = GlobalRMS.DbRms.Session.Store.Address.Address1;
       storeParams.Address2 = GlobalRMS.DbRms.Session.Store.Address.Address2;
       storeParams.City = GlobalRMS.DbRms.Session.Store.Address.City;
@@ -150,7 +150,7 @@ namespace MELDADEX.RMSPOP.Forms
 
     protected virtual void AddCustomerParameter()
     {
-      Customer customerParams = new Customer()
+      var customerParams = new SelneRia.POS.Device.NewReceiptPrinter.Models.Customer()
         {
           AccountNumber = "000001",
           FirstName="Jane",

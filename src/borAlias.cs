@@ -1,6 +1,6 @@
 using System.Data.SqlClient;
 using MELDADEX.APP.Core.Shared.Contracts;
-using GlobalRMS.DbRms;
+using static GlobalRMS.DbRms;
 
 namespace MELDADEX.RMSPOP.Forms
 {

@@ -1,7 +1,7 @@
 using System;
 using System.Data;
 using System.Data.SqlClient;
-using GlobalRMS.DbRms;              
+using static GlobalRMS.DbRms;              
 
 namespace MELDADEX.RMSPOP.Forms
 {

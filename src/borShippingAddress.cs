@@ -11,6 +11,9 @@ namespace MELDADEX.RMSPOP.Forms
     /// </summary>
     public class borShippingAddress : IShippingAddress
     {
+        /// <summary>The field Validate reports (RREventArgs.CustomStatus).</summary>
+        public enum ErrorType { NameError = 0, AddressError = 1 }
+
         #region memberdefination
 
         #region Events
@@ -21,7 +24,7 @@ namespace MELDADEX.RMSPOP.Forms
         public CommonEvents.ValidatonResultHandler ValidationResult = null;
         #endregion
         #region Varaible Defination
-        
+
         private int _ID;
         private int _CustomerID;
         private string _FullAddress;

@@ -3,8 +3,8 @@ using System.Collections.Generic;
 using System.Data;
 using System.Data.SqlClient;
 using System.Linq;
-using GlobalRMS.DbRms.DO;
-using GlobalRMS.DbRms;
+using GlobalRMS;
+using static GlobalRMS.DbRms;
 using MELDADEX.RMSPOP.Common;
 using MELDADEX.APP.Resources;
 

@@ -17,6 +17,9 @@ namespace MELDADEX.RMSPOP.Forms
     /// </summary>
     public class borUserRoles
     {
+        /// <summary>The field Validate reports (RREventArgs.CustomStatus).</summary>
+        public static class ValidationResultStatus { public const int Code = 0; public const int Name = 1; }
+
         public CommonEvents.ValidatonResultHandler ValidationResult;
 
         /// <summary>

@@ -159,7 +159,7 @@ namespace MELDADEX.RMSPOP.Forms
         {
             InitCardForm();
 
-            if (_formCard.OpenRecord(CardFormAction.Add))
+            if (_formCard.OpenRecord(CardFormAction.Add, 0))
             {
                 if (_formCard.ShowDialog() == DialogResult.OK) return true;
             }

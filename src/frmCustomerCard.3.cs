@@ -362,7 +362,7 @@ namespace MELDADEX.RMSPOP.Forms
                 // The phone number comes from GetPhoneNumber, and the fax number is cut to the
                 // same phoneNumberMaxLength limit.
                 BO.current.PhoneNumber = GetPhoneNumber();
-                BO.current.FaxNumber = Convert.ToString(txtFaxNumber.Value).SafeLeft(this.phoneNumberMaxLength);
+                BO.current.FaxNumber = Convert.ToString(txtFaxNumber.Value).SafeLeft(phoneNumberMaxLength);
                 BO.current.EmailAddress = Convert.ToString(txtEmailAdd.Value);
                 BO.current.CustomText1 = Convert.ToString(txtChild1.Value);
                 BO.current.CustomText2 = Convert.ToString(txtChild2.Value);

@@ -16,7 +16,7 @@ using MELDADEX.APP.Forms;
 using MELDADEX.APP.Forms.Forms;
 using MELDADEX.APP.Forms.Helpers;
 using MELDADEX.RMSPOP.Forms.Base;
-using MELDADEX.RMSPOP.Forms.Forms;
+using MELDADEX.RMSPOP.Forms;
 using MELDADEX.RMSPOP.Forms.Controls;
 using MELDADEX.RMSPOP.Forms.Properties;
 using MELDADEX.AR.DB;
@@ -40,7 +40,7 @@ using MELDADEX.APP.Core.Service.Contracts.DataContracts.Custom;
 using MELDADEX.RMSPOP.Common.Utilities;
 using MELDADEX.APP.Core.Service.Contracts.DataContracts.Generic;
 using MELDADEX.AR.Core.Shared.Customers.Extentions;
-using MELDADEX.MELDADEX.AR.Core.Shared.Customers.Entities;
+using MELDADEX.AR.Core.Shared.Customers.Entities;
 
 namespace MELDADEX.RMSPOP.Forms {
 
@@ -245,7 +245,7 @@ namespace MELDADEX.RMSPOP.Forms {
             // The button must be in _toolBar.Tools before the ribbon group adds it by the key
             // "ACCOUNT". Both keys must match exactly.
             ButtonTool btnAccountInfo = new ButtonTool("ACCOUNT");
-            btnAccountInfo.SharedProps.AppearancesLarge.Appearance.Image = Resources.Accounts_3_24;
+            btnAccountInfo.SharedProps.AppearancesLarge.Appearance.Image = Properties.Resources.Accounts_3_24;
             btnAccountInfo.SharedProps.Caption = AppResource.FRM_NAME_ACCOUNT;
             _toolBar.Tools.Add(btnAccountInfo);
             ribbon.Tools.AddTool("ACCOUNT");
@@ -257,7 +257,7 @@ namespace MELDADEX.RMSPOP.Forms {
 
             // 0 means no account is linked yet.
             AccountId = 0;
-            Icon = Resources.Accounts_3_16;
+            Icon = Properties.Resources.Accounts_3_16;
             chkGlobalEntCust.Visible = false;
             btnChangeAccNo.Click += BtnChangeAccNo_Click;
             extendedObject = new CustomerModelExt();

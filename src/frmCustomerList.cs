@@ -60,7 +60,7 @@ namespace MELDADEX.RMSPOP.Forms
             InitializeComponent();
 
             Text = AppResource.RADIO_CUSTOMERS;
-            Icon = Resources.Accounts_3_16;
+            Icon = Properties.Resources.Accounts_3_16;
             FormName = GetType().Assembly.GetName().Name + "." + Name;
             CBO = new Customer();
             Shown += FrmCustomerList_Shown;
@@ -122,7 +122,7 @@ namespace MELDADEX.RMSPOP.Forms
         {
             _showRecord = showAccountRecord;
             _cashierList = showCashierList;
-            Icon = Resources.Accounts_3_16;
+            Icon = Properties.Resources.Accounts_3_16;
             FormName = GetType().Assembly.GetName().Name + "." + Name;
             CBO = new Customer();
         }
@@ -139,7 +139,7 @@ namespace MELDADEX.RMSPOP.Forms
             _listData = null;
             _listView = null;
             Text = AppResource.RADIO_CUSTOMERS;
-            Icon = Resources.Accounts_3_16;
+            Icon = Properties.Resources.Accounts_3_16;
             FormName = GetType().Assembly.GetName().Name + "." + Name;
         }
 
@@ -592,7 +592,7 @@ namespace MELDADEX.RMSPOP.Forms
         /// The row must contain ID and AccountNumber. A recCustomerLookup gets the separate name
         /// parts, and any other lookup gets LastName as its Name.
         /// </summary>
-        protected override void RowToObject(ILookupable lookup, DataRowView drv)
+        protected override void RowToObject(RMSPOP.Common.ILookupable lookup, DataRowView drv)
         {
             lookup.ID = Convert.ToInt32(drv["ID"]);
             lookup.Code = Convert.ToString(drv["AccountNumber"]);

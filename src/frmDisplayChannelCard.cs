@@ -604,10 +604,10 @@ namespace MELDADEX.RMSPOP.Forms
                     }
                 }
             }
-            catch (CancellException)
+            catch (RMSPOP.Common.CancellException)
             {
             }
-            catch (ValidationException e)
+            catch (RMSPOP.Common.ValidationException e)
             {
                 this.ActiveControl = txtChannelName;
                 GlobalRMS.HandleError(e.Message);

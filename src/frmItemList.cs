@@ -12,7 +12,7 @@ using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using MELDADEX.APP.Common;
 using MELDADEX.APP.Resources;
-using MELDADEX.RMSPOP.Forms.Common;
+using MELDADEX.RMSPOP.Common;
 using System.Linq;
 
 namespace MELDADEX.RMSPOP.Forms

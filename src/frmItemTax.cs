@@ -213,19 +213,19 @@ namespace MELDADEX.RMSPOP.Forms
         /// Validate reports problems through this callback. Each status moves focus to the field
         /// concerned, and a general error falls back to the description box.
         /// </summary>
-        void borItemTax_ValidationResult(POS.Data.Common.RREventArgs e)
+        void borItemTax_ValidationResult(RREventArgs e)
         {
             GlobalRMS.HandleValidation(e.CustomMessage);
 
             switch (e.CustomStatus)
             {
-                case POS.Data.Common.CustomStatus.FIELD_CODE:
+                case CustomStatus.FIELD_CODE:
                     txtCode.Focus();
                     break;
-                case POS.Data.Common.CustomStatus.FIELD_DESCRIPTION:
+                case CustomStatus.FIELD_DESCRIPTION:
                     txtDescription.Focus();
                     break;
-                case POS.Data.Common.CustomStatus.StatusError:
+                case CustomStatus.StatusError:
                     txtDescription.Focus();
                     break;
             }

@@ -171,7 +171,7 @@ namespace MELDADEX.RMSPOP.Forms
 
         protected override void Navigate(int action)
         {
-            MELDADEX.RMSPOP.Forms.Base.Navigator.Navigate(action, this);
+            Navigator.Navigate(action, this);
         }
 
         protected override void InitRecordControl()

@@ -8,7 +8,7 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using MELDADEX.RMSPOP.DB;
 using MELDADEX.RMSPOP.Forms.Base;
-using MELDADEX.RMSPOP.Forms.Common;
+using MELDADEX.RMSPOP.Common;
 using MELDADEX.RMSPOP.Common;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;

@@ -14,8 +14,8 @@ namespace MELDADEX.RMSPOP.Forms
     using MELDADEX.RMSPOP.BO;
     using MELDADEX.RMSPOP.Common;
     using MELDADEX.RMSPOP.Forms.Base;
-    using MELDADEX.RMSPOP.Forms.Common;
-    using MELDADEX.RMSPOP.Forms.Forms;
+    using MELDADEX.RMSPOP.Common;
+    using MELDADEX.RMSPOP.Forms;
 
     public partial class frmPaymentProfile : frmBaseCard
     {

@@ -1284,7 +1284,7 @@ namespace MELDADEX.RMSPOP.Forms
                     base.Activate();
             }
             catch (CancellException) { }
-            catch (ValidationException ex) { GlobalRMS.HandleError(ex.Message); }
+            catch (RMSPOP.Common.ValidationException ex) { GlobalRMS.HandleError(ex.Message); }
             return _bStatus;
         }
 

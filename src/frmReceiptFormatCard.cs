@@ -257,7 +257,7 @@ namespace MELDADEX.RMSPOP.Forms
             catch (CancellException)
             {
             }
-            catch (ValidationException ex)
+            catch (RMSPOP.Common.ValidationException ex)
             {
                 ActiveControl = txtTitle;
                 GlobalRMS.HandleError(ex.Message);

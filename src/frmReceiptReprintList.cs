@@ -110,13 +110,13 @@ namespace MELDADEX.RMSPOP.Forms
 
             ButtonTool buttonSignature = new ButtonTool("SIGNATURE");
             buttonSignature.SharedProps.Caption = AppResource.LBL_SIGNATURE;
-            buttonSignature.SharedProps.AppearancesLarge.Appearance.Image = Resources.cheque_3_48a;
-            buttonSignature.SharedProps.AppearancesSmall.Appearance.Image = Resources.cheque_3_24a;
+            buttonSignature.SharedProps.AppearancesLarge.Appearance.Image = Properties.Resources.cheque_3_48a;
+            buttonSignature.SharedProps.AppearancesSmall.Appearance.Image = Properties.Resources.cheque_3_24a;
 
             ButtonTool buttonReceipt = new ButtonTool("PRINTRECEIPT");
             buttonReceipt.SharedProps.Caption = AppResource.CMD_PRINT_RECEIPT;
-            buttonReceipt.SharedProps.AppearancesLarge.Appearance.Image = Resources.printer_2_48;
-            buttonReceipt.SharedProps.AppearancesSmall.Appearance.Image = Resources.printer_2_24;
+            buttonReceipt.SharedProps.AppearancesLarge.Appearance.Image = Properties.Resources.printer_2_48;
+            buttonReceipt.SharedProps.AppearancesSmall.Appearance.Image = Properties.Resources.printer_2_24;
 
             // Tools must be registered in the toolbar's collection before the ribbon group can add
             // them by key. These keys must also match the cases in ToolbarClicked.

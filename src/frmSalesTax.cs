@@ -227,7 +227,7 @@ namespace MELDADEX.RMSPOP.Forms
                 borSalesTax borSalesTax = this.GetDetails();
                 // The handler is attached before Validate so that failures move focus to the
                 // offending field.
-                borSalesTax.ValidationResult = new ValidatonResultHandler(borSalesTax_ValidationResult);
+                borSalesTax.ValidationResult = new CommonEvents.ValidatonResultHandler(borSalesTax_ValidationResult);
                 if (borSalesTax.Validate())
                 {
                     BO.Save(borSalesTax);

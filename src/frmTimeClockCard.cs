@@ -9,7 +9,7 @@ using Infragistics.Win.UltraWinEditors;
 using MELDADEX.APP.Common;
 using MELDADEX.APP.Resources;
 using MELDADEX.RMSPOP.Forms.Base;
-using MELDADEX.RMSPOP.Forms.Forms.POS;
+using MELDADEX.RMSPOP.Forms;
 using MELDADEX.RMSPOP.DB;
 using MELDADEX.RMSPOP.Common;
 using System.ComponentModel;

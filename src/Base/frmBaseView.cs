@@ -388,7 +388,7 @@ namespace MELDADEX.RMSPOP.Forms.Base
 				ToolbarClicked(e);
 			}		
 			catch(CancellException){}
-			catch (ValidationException val)
+			catch (RMSPOP.Common.ValidationException val)
 			{
 				GlobalRMS.HandleValidation(val.Message);
 			}

@@ -1,0 +1,129 @@
+using System;
+using System.Data;
+using Infragistics.Win.UltraWinGrid;
+using MELDADEX.APP.Resources;
+using MELDADEX.RMSPOP.Common;
+using MELDADEX.RMSPOP.DB;
+using MELDADEX.RMSPOP.Forms.Base;
+
+namespace MELDADEX.RMSPOP.Forms
+{
+    /// <summary>
+    /// Matrix class lookup; ChangesForFilter limits it to the classes that hold a given item.
+    /// </summary>
+    public class frmItemClass : frmBaseList
+    {
+        /// <summary>
+        /// Column list and FROM clause, without SELECT. RowToObject reads ID, ItemLookupCode and
+        /// Description.
+        /// </summary>
+        private const string SQL_QUERY =
+            " A.ID, A.ItemLookupCode, A.Description, A.ClassType" +
+            " FROM ItemClass A ";
+
+        /// <summary>The query once ChangesForFilter names an item: one row per class holding
+        /// it.</summary>
+        private const string SQL_QUERY_ITEM =
+            " DISTINCT A.ID, A.ItemLookupCode, A.Description, A.ClassType FROM ItemClass A " +
+            " INNER JOIN ItemClassComponent C ON C.ItemClassID = A.ID ";
+
+        private System.ComponentModel.IContainer components = null;
+
+        public frmItemClass()
+        {
+            InitializeComponent();
+
+            // Name is set by InitializeComponent, so FormName must follow it.
+            FormName = GetType().Assembly.GetName().Name + "." + Name;
+        }
+
+        protected override void InitForm()
+        {
+            _listView.Query = new rrQuery(SQL_QUERY);
+            _listView.SortColumn = "A.ItemLookupCode";
+            _listView.FilterColumn = "A.ItemLookupCode";
+        }
+
+        /// <summary>
+        /// With an item ID, only the classes that hold that item as a component; 0 lists every
+        /// class.
+        /// </summary>
+        public void ChangesForFilter(int intItemId)
+        {
+            rrFilterConditions filters = new rrFilterConditions();
+            if (intItemId == 0)
+                _listView.Query = new rrQuery(SQL_QUERY);
+            else
+            {
+                _listView.Query = new rrQuery(SQL_QUERY_ITEM);
+                rrTableColumn column = new rrTableColumn("C.ItemID", "ItemID", rrTableColumnType.Integer);
+                filters.Add(new rrFilterCondition(column, rrFilterComparisionOperator.Equal, intItemId));
+            }
+            _listView.SystFilters = filters;
+        }
+
+        protected override void LayoutForm(bool lookup)
+        {
+            base.LayoutForm(lookup);
+            _toolBar.Tools["FltAdd"].SharedProps.Visible = true;
+            _toolBar.Tools["FltDel"].SharedProps.Visible = true;
+            // No card to open: the data tools stay hidden.
+            _toolBar.Tools["RecAdd"].SharedProps.Visible = false;
+            _toolBar.Tools["RecEdit"].SharedProps.Visible = false;
+            _toolBar.Tools["RecCopy"].SharedProps.Visible = false;
+            _toolBar.Tools["RecDel"].SharedProps.Visible = false;
+        }
+
+        protected override void LayOutGrid(InitializeLayoutEventArgs e)
+        {
+            e.Layout.Override.HeaderClickAction = HeaderClickAction.ExternalSortSingle;
+            e.Layout.AutoFitStyle = AutoFitStyle.ResizeAllColumns;
+
+            foreach (UltraGridColumn column in e.Layout.Bands[0].Columns)
+            {
+                switch (column.Key)
+                {
+                    case "ItemLookupCode":
+                        column.Header.Caption = AppResource.ITEM_COLCAP_ITEMLC;
+                        break;
+                    case "Description":
+                        column.Header.Caption = AppResource.LBL_GENERAL_DESCRIPTION;
+                        break;
+                    default:
+                        column.Hidden = true;
+                        column.ExcludeFromColumnChooser = ExcludeFromColumnChooser.True;
+                        break;
+                }
+            }
+            GridAutoResize(e.Layout);
+        }
+
+        protected override void RowToObject(ILookupable lookup, DataRowView drv)
+        {
+            lookup.ID = Convert.ToInt32(drv["ID"]);
+            lookup.Code = Convert.ToString(drv["ItemLookupCode"]);
+            lookup.Name = Convert.ToString(drv["Description"]);
+            lookup.ObjectType = drv;
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(593, 377);
+            this.Name = "frmItemClass";
+            this.Text = "Item Classes";
+            this.ResumeLayout(false);
+        }
+    }
+}

@@ -1,0 +1,101 @@
+using System;
+using System.Data;
+using Infragistics.Win.UltraWinGrid;
+using MELDADEX.APP.Resources;
+using MELDADEX.RMSPOP.Common;
+using MELDADEX.RMSPOP.DB;
+using MELDADEX.RMSPOP.Forms.Base;
+
+namespace MELDADEX.RMSPOP.Forms
+{
+    /// <summary>
+    /// Touch screen keyboard lookup for the register card. There is no keyboard card, so the list
+    /// only selects.
+    /// </summary>
+    public class frmKeyboardConfigList : frmBaseList
+    {
+        /// <summary>
+        /// Column list and FROM clause, without SELECT. RowToObject reads ID and Name.
+        /// </summary>
+        private const string SQL_QUERY = " A.ID, A.Name FROM Keyboard A ";
+
+        private System.ComponentModel.IContainer components = null;
+
+        public frmKeyboardConfigList()
+        {
+            InitializeComponent();
+
+            // Name is set by InitializeComponent, so FormName must follow it.
+            FormName = GetType().Assembly.GetName().Name + "." + Name;
+        }
+
+        protected override void InitForm()
+        {
+            _listView.Query = new rrQuery(SQL_QUERY);
+            _listView.SortColumn = "A.Name";
+            _listView.FilterColumn = "A.Name";
+        }
+
+        protected override void LayoutForm(bool lookup)
+        {
+            base.LayoutForm(lookup);
+            // The list is opened with the pole display table, whose filter columns are not in this
+            // query, so the filter tools stay hidden.
+            _toolBar.Tools["FltAdd"].SharedProps.Visible = false;
+            _toolBar.Tools["FltDel"].SharedProps.Visible = false;
+            // No card to open: the data tools stay hidden.
+            _toolBar.Tools["RecAdd"].SharedProps.Visible = false;
+            _toolBar.Tools["RecEdit"].SharedProps.Visible = false;
+            _toolBar.Tools["RecCopy"].SharedProps.Visible = false;
+            _toolBar.Tools["RecDel"].SharedProps.Visible = false;
+        }
+
+        protected override void LayOutGrid(InitializeLayoutEventArgs e)
+        {
+            e.Layout.Override.HeaderClickAction = HeaderClickAction.ExternalSortSingle;
+            e.Layout.AutoFitStyle = AutoFitStyle.ResizeAllColumns;
+
+            foreach (UltraGridColumn column in e.Layout.Bands[0].Columns)
+            {
+                switch (column.Key)
+                {
+                    case "Name":
+                        column.Header.Caption = AppResource.FRM_SELECT_NAME;
+                        break;
+                    default:
+                        column.Hidden = true;
+                        column.ExcludeFromColumnChooser = ExcludeFromColumnChooser.True;
+                        break;
+                }
+            }
+            GridAutoResize(e.Layout);
+        }
+
+        protected override void RowToObject(ILookupable lookup, DataRowView drv)
+        {
+            lookup.ID = Convert.ToInt32(drv["ID"]);
+            lookup.Code = Convert.ToString(drv["Name"]);
+            lookup.Name = Convert.ToString(drv["Name"]);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(593, 377);
+            this.Name = "frmKeyboardConfigList";
+            this.Text = "Touch Screen Keyboards";
+            this.ResumeLayout(false);
+        }
+    }
+}

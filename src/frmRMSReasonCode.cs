@@ -1,0 +1,115 @@
+using System;
+using System.Data;
+using Infragistics.Win.UltraWinGrid;
+using MELDADEX.APP.Resources;
+using MELDADEX.RMSPOP.Common;
+using MELDADEX.RMSPOP.DB;
+using MELDADEX.RMSPOP.Forms.Base;
+
+namespace MELDADEX.RMSPOP.Forms
+{
+    /// <summary>
+    /// Reason code lookup filtered by reason code type (ChangesForFilter). Reason codes have no
+    /// card, so the list only selects.
+    /// </summary>
+    public class frmRMSReasonCode : frmBaseList
+    {
+        /// <summary>
+        /// Column list and FROM clause, without SELECT. RowToObject reads ID, Code and Description.
+        /// </summary>
+        private const string SQL_QUERY = " A.ID, A.Code, A.Description, A.Type FROM ReasonCode A ";
+
+        private System.ComponentModel.IContainer components = null;
+
+        public frmRMSReasonCode()
+        {
+            InitializeComponent();
+
+            // Name is set by InitializeComponent, so FormName must follow it.
+            FormName = GetType().Assembly.GetName().Name + "." + Name;
+        }
+
+        protected override void InitForm()
+        {
+            _listView.Query = new rrQuery(SQL_QUERY);
+            _listView.SortColumn = "A.Code";
+            _listView.FilterColumn = "A.Code";
+        }
+
+        /// <summary>
+        /// Lists only the reason codes of that type; it replaces any earlier type filter.
+        /// </summary>
+        public void ChangesForFilter(int reasonCodeType)
+        {
+            rrFilterConditions filters = new rrFilterConditions();
+            rrTableColumn column = new rrTableColumn("A.Type", "Type", rrTableColumnType.Integer);
+            filters.Add(new rrFilterCondition(column, rrFilterComparisionOperator.Equal, reasonCodeType));
+            _listView.SystFilters = filters;
+        }
+
+        protected override void LayoutForm(bool lookup)
+        {
+            base.LayoutForm(lookup);
+            // The list is opened with the serial table, whose filter columns are not in this
+            // query, so the filter tools stay hidden.
+            _toolBar.Tools["FltAdd"].SharedProps.Visible = false;
+            _toolBar.Tools["FltDel"].SharedProps.Visible = false;
+            // No card to open: the data tools stay hidden.
+            _toolBar.Tools["RecAdd"].SharedProps.Visible = false;
+            _toolBar.Tools["RecEdit"].SharedProps.Visible = false;
+            _toolBar.Tools["RecCopy"].SharedProps.Visible = false;
+            _toolBar.Tools["RecDel"].SharedProps.Visible = false;
+        }
+
+        protected override void LayOutGrid(InitializeLayoutEventArgs e)
+        {
+            e.Layout.Override.HeaderClickAction = HeaderClickAction.ExternalSortSingle;
+            e.Layout.AutoFitStyle = AutoFitStyle.ResizeAllColumns;
+
+            foreach (UltraGridColumn column in e.Layout.Bands[0].Columns)
+            {
+                switch (column.Key)
+                {
+                    case "Code":
+                        column.Header.Caption = AppResource.FRM_SELECT_CODE;
+                        break;
+                    case "Description":
+                        column.Header.Caption = AppResource.LBL_GENERAL_DESCRIPTION;
+                        break;
+                    default:
+                        column.Hidden = true;
+                        column.ExcludeFromColumnChooser = ExcludeFromColumnChooser.True;
+                        break;
+                }
+            }
+            GridAutoResize(e.Layout);
+        }
+
+        protected override void RowToObject(ILookupable lookup, DataRowView drv)
+        {
+            lookup.ID = Convert.ToInt32(drv["ID"]);
+            lookup.Code = Convert.ToString(drv["Code"]);
+            lookup.Name = Convert.ToString(drv["Description"]);
+        }
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void InitializeComponent()
+        {
+            this.SuspendLayout();
+            this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
+            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
+            this.ClientSize = new System.Drawing.Size(593, 377);
+            this.Name = "frmRMSReasonCode";
+            this.Text = "Reason Codes";
+            this.ResumeLayout(false);
+        }
+    }
+}
