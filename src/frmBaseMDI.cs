@@ -38,6 +38,7 @@ namespace MELDADEX.RMSPOP.Forms
             Size = new System.Drawing.Size(1024, 700);
             WindowState = FormWindowState.Maximized;
             _menu.Name = "mnuMain";
+            _menu.LayoutStyle = ToolStripLayoutStyle.Flow;
             foreach (string heading in new[] { "&Customers", "&Items", "Sales &Tax", "T&enders", "&Registers", "&Payment",
                 "P&eople && Security", "S&hipping", "&Journal && Batches", "Purchase &Limits", "&Window" })
             {
@@ -209,6 +210,7 @@ namespace MELDADEX.RMSPOP.Forms
             {
                 list.MdiParent = this;
                 list.StatusChanged += Child_StatusChanged;
+                list.FormClosed += Child_FormClosed;
                 if (list.Open())
                 {
                     list.Show();
@@ -393,6 +395,16 @@ namespace MELDADEX.RMSPOP.Forms
             // The child reports its status again (StatusChanged).
             if (child != null)
                 child.ActivateChild();
+        }
+
+        private void Child_FormClosed(object sender, FormClosedEventArgs e)
+        {
+            // The next child activated reports its own status.
+            if (ActiveMdiChild == null || ReferenceEquals(sender, ActiveMdiChild))
+            {
+                _statusText.Text = string.Empty;
+                _statusFilter.Text = string.Empty;
+            }
         }
 
         private void Child_StatusChanged(object sender, StatusChangeEventArgs e)

@@ -110,9 +110,7 @@ namespace MELDADEX.RMSPOP.Forms
         {
 
             base.LayoutForm(lookup);
-            // The OK tool is forced visible so the choice can be returned, while every edit right
-            // stays off.
-            _toolBar.Tools["OK"].SharedProps.Visible = true;
+            // Every edit right stays off.
             _hasAccessAdd = false;
             _hasAccessEdit = false;
             _hasAccessDelete = false;
