@@ -47,6 +47,7 @@ namespace MELDADEX.RMSPOP.Forms
 
             // The tools have to be in the menu before they can be indexed by key. The two flags
             // start the export/print group and the reset/refresh group.
+            manager.Tools.AddRange(new ToolBase[] { menu, btn0, btn1, btn2, btn3, btn4, btn5, btn6, btn7 });
             menu.Tools.AddRange(new ToolBase[] { btn0, btn1, btn2, btn3, btn4, btn5, btn6, btn7 });
             menu.Tools[TOOL_EXPORT1].InstanceProps.IsFirstInGroup = true;
             menu.Tools[TOOL_SORT].InstanceProps.IsFirstInGroup = true;

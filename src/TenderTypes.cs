@@ -198,7 +198,6 @@ namespace MELDADEX.RMSPOP.Forms
                 {
                     tran = cnn.BeginTransaction();
 
-                    GlobalRMS.DbRms.DO.CommandTenderTypes.DeleteTenderDenomination(tran, TenderID);
                     GlobalRMS.DbRms.DO.CommandTenderTypes.DeleteTenderTypes(tran, TenderID);
 
                     tran.Commit();

@@ -90,6 +90,7 @@ namespace MELDADEX.RMSPOP.Forms
             AddEntry("Items", "&Dimension Sets...", () => OpenCard(new frmDimensionSet(), CardFormAction.Add, 0), 11);
             AddEntry("Items", "&Lot Matrix Items...", OpenLotMatrixItems, 12);
             AddEntry("Items", "&Departments", () => OpenList(new frmCrDepartmentList(), "Department"), 13);
+            AddEntry("Items", "Ca&tegories", () => OpenList(new frmCrCategoryList(), "Category"));
             AddEntry("Items", "Item &Custom Properties", () => OpenList(new frmItemCustomPropertyList(), "ItemCustomProperty"), 14);
             AddEntry("Items", "&Items", () => OpenList(new frmItemList(enumListType.RMS), "ItemList"), 15);
             AddEntry("Items", "&Serial Numbers...", OpenSerialNumbers, 16);
@@ -257,7 +258,7 @@ namespace MELDADEX.RMSPOP.Forms
             // The ship-to lookup lists the addresses of the customer whose ID it is given.
             var shipTo = new recLookup { ID = customer.ID };
             if (GlobalRMS.Lookup.ShippingAddress(shipTo, DateTime.Now))
-                _statusText.Text = "Customer " + name + ", ship to " + shipTo.Name;
+                _statusText.Text = "Customer " + name + ", ship to " + Convert.ToString(((System.Data.DataRowView)shipTo.ObjectType)["Name"]);
             else
                 _statusText.Text = "Customer " + name;
         }

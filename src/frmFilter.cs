@@ -67,11 +67,11 @@ namespace MELDADEX.RMSPOP.Forms
             this.cmdCancel.Name = "cmdCancel";
             this.cmdCancel.Size = new Size(80, 24);
             this.cmdCancel.TabIndex = 1;
-            // pnlButtons
+            // pnlButtons (sized to the dialog's width before the right-anchored buttons go in)
+            this.pnlButtons.Size = new Size(376, 36);
             this.pnlButtons.Controls.Add(this.cmdOK);
             this.pnlButtons.Controls.Add(this.cmdCancel);
             this.pnlButtons.Dock = DockStyle.Bottom;
-            this.pnlButtons.Height = 36;
             this.pnlButtons.Name = "pnlButtons";
             // frmFilter
             this.AcceptButton = this.cmdOK;

@@ -161,12 +161,12 @@ namespace MELDADEX.RMSPOP.Forms
             this.cmdCancel.Name = "cmdCancel";
             this.cmdCancel.Size = new Size(80, 24);
             this.cmdCancel.TabIndex = 2;
-            // pnlButtons
+            // pnlButtons (sized to the form's width before the right-anchored buttons go in)
+            this.pnlButtons.Size = new Size(686, 36);
             this.pnlButtons.Controls.Add(this.cmdSelectAll);
             this.pnlButtons.Controls.Add(this.cmdOK);
             this.pnlButtons.Controls.Add(this.cmdCancel);
             this.pnlButtons.Dock = DockStyle.Bottom;
-            this.pnlButtons.Height = 36;
             this.pnlButtons.Name = "pnlButtons";
             // frmItemPreview
             this.CancelButton = this.cmdCancel;

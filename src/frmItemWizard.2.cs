@@ -153,6 +153,7 @@ namespace MELDADEX.RMSPOP.Forms
             {
                 case enumWizardItemType.Matrix:
                 case enumWizardItemType.SchoolPhotoMatrix:
+                case enumWizardItemType.MatrixItemsCreation:
                     _borItemBatch.borMatrix.DimensionsCount = Convert.ToInt16(txtDimension.Value);
 
                     // The parent lookup code and description are built before the component ones,
@@ -529,7 +530,7 @@ namespace MELDADEX.RMSPOP.Forms
         }
         private void frmItemWizard_Load(object sender, EventArgs e)
         {
-
+            FillUserFields();
         }
         public void InitForm()
         {

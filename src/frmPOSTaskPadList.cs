@@ -150,14 +150,17 @@ namespace MELDADEX.RMSPOP.Forms
             return false;
         }
 
+        /// <summary>
+        /// A fresh card each time: the card lets go of its task pad (BO) when it closes
+        /// (frmPOSTaskPadCard.FormUnloaded), so a closed card cannot open another record.
+        /// </summary>
         private void InitCardForm()
         {
-            if (_formCard == null)
-            {
-                _formCard = new frmPOSTaskPadCard();
-                _formCard.RecordOwner = this;
-                _formCard.Navigator = this;
-            }
+            if (_formCard != null)
+                _formCard.Dispose();
+            _formCard = new frmPOSTaskPadCard();
+            _formCard.RecordOwner = this;
+            _formCard.Navigator = this;
         }
 
         protected override void Dispose(bool disposing)

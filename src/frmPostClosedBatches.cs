@@ -671,9 +671,9 @@ namespace MELDADEX.RMSPOP.Forms
 
             //Close Element
             if (!element.HasElements)
-                writer.Insert(writer.Length - 2, " />");
+                writer.Insert(writer.Length - Environment.NewLine.Length, " />");
             else
-                writer.Insert(writer.Length - 2, ">");
+                writer.Insert(writer.Length - Environment.NewLine.Length, ">");
 
             //Add inner elements recursively
             foreach (XElement inner in element.Elements())

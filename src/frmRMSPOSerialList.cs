@@ -121,7 +121,7 @@ namespace MELDADEX.RMSPOP.Forms
 					// committed.
 					if (!CheckDuplicateSerialNo(sqlTran, serialNumber))
 					{
-						return;
+						sqlTran.Rollback(); conn.Close(); return;
 					}
 
 					item.ItemID = ItemID;

@@ -49,7 +49,7 @@ namespace MELDADEX.RMSPOP.Forms
         }
 
         /// <summary>
-        /// Printer 1's type and receipt format matter only when it prints something: its type can
+        /// Printer 1's type, device and receipt format matter only when it prints something: its type and device can
         /// be chosen once it prints sales or gift receipts, its format once it prints anything
         /// (journal receipts included).
         /// </summary>
@@ -57,7 +57,8 @@ namespace MELDADEX.RMSPOP.Forms
         {
             bool prints = ComboNumber(cmbReceiptP1Scale) != 0 || ComboNumber(cmbReceiptP1Gift) != 0;
             optReceiptP1PRType.Enabled = prints;
-            txtReceiptP1Format.Enabled = prints || chkReceiptP1Journal.Checked;
+            txtReceiptP1DevName.Enabled = lblReceiptP1DevName.Enabled = prints;
+            txtReceiptP1Format.Enabled = lblReceiptP1Format.Enabled = prints || chkReceiptP1Journal.Checked;
         }
 
         /// <summary>As ReceiptPrinter1PrinterType, for printer 2.</summary>

@@ -3,15 +3,16 @@ namespace MELDADEX.RMSPOP.Forms.Base
     /// <summary>
     /// What a card is opened for (frmBaseCard.OpenRecord/InitRecord): a new record, an existing one
     /// to change or only to look at, or a copy of an existing one (ViewCopy: a copy opened from a
-    /// lookup list).
+    /// lookup list). The cards make a copy as a new record filled from the one whose ID they get
+    /// (Add with a nonzero ID), so Copy and ViewCopy are Add.
     /// </summary>
     public enum CardFormAction
     {
         Add = 0,
         Edit = 1,
         View = 2,
-        Copy = 3,
-        ViewCopy = 4
+        Copy = Add,
+        ViewCopy = Add
     }
 
     /// <summary>

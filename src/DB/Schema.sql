@@ -1108,6 +1108,11 @@ INSERT INTO TaskpadLayout (ID, Name) VALUES (8, N'40 buttons (4 x 10)')
 INSERT INTO TaskpadLayout (ID, Name) VALUES (9, N'22 buttons (16 + 6)')
 INSERT INTO TaskpadLayout (ID, Name) VALUES (10, N'28 buttons (12 + 16)')
 GO
+-- Task pads 1 and 2 are built in: the task pad list leaves IDs up to 2 out and its card refuses to
+-- edit them; the register card offers pad 2 as the classic POS view.
+INSERT INTO [Taskpad] (TaskpadName, Layout) VALUES (N'None', 2)
+INSERT INTO [Taskpad] (TaskpadName, Layout) VALUES (N'Classic POS', 2)
+GO
 
 CREATE TABLE [PSEFTPROFILE] (
     ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,

@@ -33,6 +33,12 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             Assert.True(File.Exists(FileName), "sqlcmd made no database: " + output);
             SetStoreConnection("Data Source=" + FileName);
             RmsApplication.Start();
+            // What the program reads once per run still holds the previous test class's session:
+            // the settings' connection string, and the access manager of the lists and cards.
+            typeof(MELDADEX.APP.Core.Shared.AppSettings).GetField("_database", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            object access = MELDADEX.APP.Core.Shared.ServiceProvider.Instance.GetObject(typeof(MELDADEX.APP.Forms.Common.ContextAccessManager));
+            foreach (Type form in new[] { typeof(frmBaseList), typeof(frmBaseCard) })
+                form.GetField("_accessMgr", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, access);
         }
 
         /// <summary>The database file.</summary>
@@ -43,10 +49,10 @@ namespace MELDADEX.RMSPOP.Forms.Tests
         {
             get
             {
-                string root = AppDomain.CurrentDomain.BaseDirectory;
-                while (root != null && !File.Exists(Path.Combine(root, "src", "DB", "Schema.sql")))
+                string root = Path.GetDirectoryName(typeof(StoreDatabase).Assembly.Location);
+                while (!string.IsNullOrEmpty(root) && !File.Exists(Path.Combine(root, "src", "DB", "Schema.sql")))
                     root = Path.GetDirectoryName(root.TrimEnd(Path.DirectorySeparatorChar));
-                Assert.True(root != null, "no src/DB/Schema.sql above " + AppDomain.CurrentDomain.BaseDirectory);
+                Assert.True(root != null, "no src/DB/Schema.sql above " + typeof(StoreDatabase).Assembly.Location);
                 return root;
             }
         }

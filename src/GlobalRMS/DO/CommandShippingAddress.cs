@@ -35,8 +35,18 @@ namespace GlobalRMS.DO
                 "ShipTo", P("@CustomerID", customerID));
         }
 
+        /// <summary>
+        /// Updates the address with the Hashtable's ID while it belongs to the Hashtable's
+        /// customer; a copied customer's addresses (still carrying the source's IDs) change
+        /// nothing here, so the caller inserts them as new rows.
+        /// </summary>
         public int UpdateShippingAddress(SqlTransaction tran, Hashtable hsShipTo)
         {
+            if (!Exists(tran, "SELECT 1 FROM ShipTo WHERE ID = @ID AND CustomerID = @CustomerID",
+                P("@ID", hsShipTo["ID"]), P("@CustomerID", hsShipTo["CustomerID"])))
+            {
+                return 0;
+            }
             return Update(tran, "ShipTo", Stamped(hsShipTo), "ID");
         }
 

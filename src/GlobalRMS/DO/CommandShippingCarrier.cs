@@ -18,11 +18,14 @@ namespace GlobalRMS.DO
                 "ShippingCarrier", P("@ID", id));
         }
 
-        /// <summary>The services of one carrier.</summary>
+        /// <summary>The services of one carrier, with their charge schedules (Value1/Charge1 … Value15/Charge15).</summary>
         public DataSet SelectShippingService(SqlConnection conn, int carrierID)
         {
             return Fill(conn,
-                "SELECT ID, CarrierID, Name, ChargeByWeight, Interpolate, LastUpdated FROM ShippingService " +
+                "SELECT ID, CarrierID, Name, ChargeByWeight, Interpolate, LastUpdated, " +
+                "Value1, Charge1, Value2, Charge2, Value3, Charge3, Value4, Charge4, Value5, Charge5, " +
+                "Value6, Charge6, Value7, Charge7, Value8, Charge8, Value9, Charge9, Value10, Charge10, " +
+                "Value11, Charge11, Value12, Charge12, Value13, Charge13, Value14, Charge14, Value15, Charge15 FROM ShippingService " +
                 "WHERE CarrierID = @CarrierID ORDER BY ID",
                 "ShippingService", P("@CarrierID", carrierID));
         }
@@ -63,9 +66,19 @@ namespace GlobalRMS.DO
             return Delete(tran, "ShippingCarrier", "ID", id);
         }
 
+        /// <summary>
+        /// The row with LastUpdated stamped; an empty bracket of the charge schedule (a null
+        /// ValueN or ChargeN) is stored as 0, as the columns hold it and the carrier's load reads it.
+        /// </summary>
         private static Hashtable Stamped(Hashtable hs)
         {
             Hashtable copy = new Hashtable(hs);
+            foreach (DictionaryEntry e in hs)
+            {
+                string key = Convert.ToString(e.Key);
+                if (e.Value == null && (key.StartsWith("Value", StringComparison.OrdinalIgnoreCase) || key.StartsWith("Charge", StringComparison.OrdinalIgnoreCase)))
+                    copy[e.Key] = 0;
+            }
             copy["LastUpdated"] = DateTime.Now;
             return copy;
         }

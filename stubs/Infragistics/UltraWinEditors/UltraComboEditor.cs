@@ -40,6 +40,7 @@ namespace Infragistics.Win.UltraWinEditors
         private bool readOnly;
         private int lastIndex = -1;
         private object lastValue;
+        private object unmatchedValue;
         private AppearanceBinding appearanceBinding;
         private readonly EmbeddableEditorBase editor = new EmbeddableEditorBase();
         private readonly EditorButtonHost buttons;
@@ -131,6 +132,7 @@ namespace Infragistics.Win.UltraWinEditors
             set
             {
                 // An index past the items (an empty list, for example) clears the selection.
+                unmatchedValue = null;
                 if (value < -1 || value >= base.Items.Count) value = -1;
                 base.SelectedIndex = value;
                 if (value == -1 && base.DropDownStyle != ComboBoxStyle.DropDownList) base.Text = string.Empty;
@@ -145,7 +147,7 @@ namespace Infragistics.Win.UltraWinEditors
             {
                 ValueListItem item = SelectedItem;
                 if (item != null) return item.DataValue;
-                if (base.DropDownStyle == ComboBoxStyle.DropDownList) return null;
+                if (base.DropDownStyle == ComboBoxStyle.DropDownList) return unmatchedValue;
                 string t = base.Text;
                 if (string.IsNullOrEmpty(t)) return null;
                 int i = valueList.FindStringExact(t);
@@ -154,6 +156,7 @@ namespace Infragistics.Win.UltraWinEditors
             }
             set
             {
+                unmatchedValue = null;
                 if (value == null || value is DBNull)
                 {
                     base.SelectedIndex = -1;
@@ -168,6 +171,8 @@ namespace Infragistics.Win.UltraWinEditors
                     }
                     else
                     {
+                        // A drop-down list keeps a value it has no item for (nothing is shown).
+                        if (base.DropDownStyle == ComboBoxStyle.DropDownList) unmatchedValue = value;
                         base.SelectedIndex = -1;
                         if (base.DropDownStyle != ComboBoxStyle.DropDownList) base.Text = Convert.ToString(value);
                     }
@@ -258,6 +263,7 @@ namespace Infragistics.Win.UltraWinEditors
         /// <summary>Removes all items and the value.</summary>
         public void Clear()
         {
+            unmatchedValue = null;
             valueList.ValueListItems.Clear();
             base.Text = string.Empty;
             RaiseValueChangedIfNeeded();
@@ -326,7 +332,12 @@ namespace Infragistics.Win.UltraWinEditors
             {
                 refilling = false;
             }
-            RaiseValueChangedIfNeeded();
+            // Items taken out of the list take the selection with them without a ValueChanged
+            // (the value was not changed); choosing an item again raises it.
+            if (selected != null && SelectedItem == null)
+                lastValue = Value;
+            else
+                RaiseValueChangedIfNeeded();
         }
 
         private void ApplyAutoComplete()
@@ -377,6 +388,7 @@ namespace Infragistics.Win.UltraWinEditors
                 return;
             }
             lastIndex = base.SelectedIndex;
+            if (lastIndex >= 0) unmatchedValue = null;
             base.OnSelectedIndexChanged(e);
             EventHandler h = SelectionChanged;
             if (h != null) h(this, EventArgs.Empty);

@@ -95,6 +95,31 @@ namespace Infragistics.Win.UltraWinEditors
             }
         }
 
+        /// <summary>
+        /// The value as the editor shows it (the date, the time or both, by its mask), whether or
+        /// not the editor is on screen; empty while empty.
+        /// </summary>
+        public override string Text
+        {
+            get
+            {
+                if (isNull) return string.Empty;
+                System.Globalization.DateTimeFormatInfo f = System.Globalization.CultureInfo.CurrentCulture.DateTimeFormat;
+                switch (normalFormat)
+                {
+                    case DateTimePickerFormat.Time:
+                        return base.Value.ToString(f.LongTimePattern, f);
+                    case DateTimePickerFormat.Custom:
+                        return base.Value.ToString(normalCustomFormat, f);
+                    case DateTimePickerFormat.Long:
+                        return base.Value.ToString(f.LongDatePattern, f);
+                    default:
+                        return base.Value.ToString(f.ShortDatePattern, f);
+                }
+            }
+            set { base.Text = value; }
+        }
+
         /// <summary>The date (DateTimePicker's MinDate while empty).</summary>
         public DateTime DateTime
         {

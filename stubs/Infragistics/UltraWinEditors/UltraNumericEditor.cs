@@ -28,6 +28,7 @@ namespace Infragistics.Win.UltraWinEditors
         private object maxValue;
         private bool isNull;
         private bool settingValue;
+        private bool updatingText;
         private AppearanceBinding appearanceBinding;
 
         public UltraNumericEditorBase()
@@ -234,13 +235,38 @@ namespace Infragistics.Win.UltraWinEditors
 
         protected override void UpdateEditText()
         {
-            if (isNull && !settingValue)
+            updatingText = true;
+            try
             {
-                Text = string.Empty;
-                return;
+                if (isNull && !settingValue)
+                {
+                    Text = string.Empty;
+                    return;
+                }
+                if (isNull) return;
+                base.UpdateEditText();
+                // The box marks its own text update as not typed; when the text did not change
+                // nothing clears that mark, and the next typed text would be taken as its own.
+                ChangingText = false;
             }
-            if (isNull) return;
-            base.UpdateEditText();
+            finally
+            {
+                updatingText = false;
+            }
+        }
+
+        /// <summary>
+        /// Text set by code counts as typed, so Value reads it back (the box's own flag for its
+        /// updates can be left set and would drop it, as when a card fills it before showing).
+        /// </summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set
+            {
+                base.Text = value;
+                if (!updatingText) UserEdit = true;
+            }
         }
 
         protected override void OnEnter(EventArgs e)

@@ -140,6 +140,7 @@ namespace Infragistics.Win.UltraWinEditors
             foreach (RadioButton r in radios)
             {
                 Size pref = r.PreferredSize;
+                r.Size = pref;
                 if (vertical)
                 {
                     if (y + pref.Height > ClientSize.Height && y > ItemOrigin.Y)

@@ -215,13 +215,16 @@ namespace Infragistics.Win.UltraWinGrid
 
         public int Count => Math.Max(1, items.Count);
 
-        /// <summary>Band 0 always exists (empty before the first binding).</summary>
+        /// <summary>
+        /// Band 0 always exists (empty before the first binding); a deeper level than the grid
+        /// shows has no band (null), as callers that configure each level of a tree test for.
+        /// </summary>
         public UltraGridBand this[int index]
         {
             get
             {
                 if (index == 0) return Band0;
-                return items[index];
+                return index > 0 && index < items.Count ? items[index] : null;
             }
         }
 

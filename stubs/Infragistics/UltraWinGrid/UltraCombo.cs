@@ -20,6 +20,7 @@ namespace Infragistics.Win.UltraWinGrid
         private int initCount;
         private object pendingValue;
         private bool hasPendingValue;
+        private bool binding;
 
         public UltraCombo()
         {
@@ -47,7 +48,7 @@ namespace Infragistics.Win.UltraWinGrid
             get { return base.DataSource; }
             set
             {
-                base.DataSource = value;
+                Bind(() => base.DataSource = value);
                 OnBound();
             }
         }
@@ -55,13 +56,32 @@ namespace Infragistics.Win.UltraWinGrid
         public new string DisplayMember
         {
             get { return base.DisplayMember; }
-            set { base.DisplayMember = value; ApplyPendingValue(); }
+            set { Bind(() => base.DisplayMember = value); ApplyPendingValue(); }
         }
 
         public new string ValueMember
         {
             get { return base.ValueMember; }
-            set { base.ValueMember = value; ApplyPendingValue(); }
+            set { Bind(() => base.ValueMember = value); ApplyPendingValue(); }
+        }
+
+        /// <summary>
+        /// Binding chooses no row: the first row the list box selects when bound is taken back,
+        /// and no ValueChanged is raised for it.
+        /// </summary>
+        private void Bind(Action bind)
+        {
+            int before = SelectedIndex;
+            binding = true;
+            try
+            {
+                bind();
+                if (before < 0 && SelectedIndex >= 0) SelectedIndex = -1;
+            }
+            finally
+            {
+                binding = false;
+            }
         }
 
         /// <summary>The chosen item's ValueMember value (the item itself without ValueMember); null when none.</summary>
@@ -126,6 +146,7 @@ namespace Infragistics.Win.UltraWinGrid
         protected override void OnSelectedIndexChanged(EventArgs e)
         {
             base.OnSelectedIndexChanged(e);
+            if (binding) return;
             if (SelectedIndex >= 0) hasPendingValue = false;
             ValueChanged?.Invoke(this, EventArgs.Empty);
         }

@@ -293,6 +293,23 @@ namespace Infragistics.Win.UltraWinTabControl
         {
             get { return Tab == null ? null : Tab.TabControl; }
         }
+
+        /// <summary>
+        /// Controls put on the page after the shared controls page moved in (the designer fills
+        /// the pages after selecting the first tab) stay in front of it.
+        /// </summary>
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            foreach (Control c in Controls)
+            {
+                if (c is UltraTabSharedControlsPage && c != e.Control)
+                {
+                    c.SendToBack();
+                    break;
+                }
+            }
+        }
     }
 
     /// <summary>Controls shown on every tab: the page moves to whichever tab is selected.</summary>

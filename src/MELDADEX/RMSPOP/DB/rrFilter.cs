@@ -146,10 +146,10 @@ namespace MELDADEX.RMSPOP.DB
 
     /// <summary>
     /// A list of filter conditions (the user's or a list's fixed ones). Bound to the filter grid,
-    /// stored as XML with the list settings.
+    /// which follows its changes; stored as XML with the list settings.
     /// </summary>
     [XmlRoot("Filters")]
-    public class rrFilterConditions : List<rrFilterCondition>
+    public class rrFilterConditions : BindingList<rrFilterCondition>
     {
         public rrFilterConditions()
         {

@@ -91,7 +91,8 @@ namespace MELDADEX.APP.Core.Shared.Contracts
         Sold = 1,
         Offlined = 2,
         Transferred = 3,
-        Unsold = 4
+        /// <summary>Not sold: a new serial number is available.</summary>
+        Unsold = Available
     }
 
     public enum TaxSystemEnum
@@ -149,8 +150,9 @@ namespace MELDADEX.APP.Core.Shared.Contracts
     }
 
     /// <summary>
-    /// How many serial numbers an item keeps (Zero..Three, Single, Count01) and how serialised
-    /// quantities count (EACH_ITEM, EACH_COST, EACH_CASE).
+    /// How many serial numbers an item keeps (Zero..Three, Single, Count01); the serial number
+    /// dialog names the counts it asks boxes for EACH_ITEM (box 1), EACH_COST (boxes 1-2) and
+    /// EACH_CASE (boxes 1-3).
     /// </summary>
     public enum enumSerialNumberCount
     {
@@ -160,8 +162,8 @@ namespace MELDADEX.APP.Core.Shared.Contracts
         Three = 3,
         Single = One,
         Count01 = One,
-        EACH_ITEM = 10,
-        EACH_COST = 11,
-        EACH_CASE = 12
+        EACH_ITEM = One,
+        EACH_COST = Two,
+        EACH_CASE = Three
     }
 }

@@ -1,0 +1,153 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Windows.Forms;
+using MELDADEX.APP.Resources;
+using MELDADEX.RMSPOP.Forms.Base;
+using Xunit;
+
+namespace MELDADEX.RMSPOP.Forms.Tests
+{
+    /// <summary>
+    /// Payment (EFT) setup (jobs 30-33): processor, device and functionality profiles saved on
+    /// their cards from the main window's lists, and the card transactions of a profile.
+    /// </summary>
+    public class PaymentTests : IClassFixture<StoreDatabase>
+    {
+        private readonly StoreDatabase _db;
+
+        public PaymentTests(StoreDatabase db)
+        {
+            _db = db;
+        }
+
+        [Fact]
+        public void PaymentProfileSavedWithItsProcessorSettingsIsListedAndLoadsAgain()
+        {
+            using (frmBaseMDI mdi = StoreDatabase.MainWindow())
+            {
+                var list = Screen.OpenList<frmPaymentProfileList>(mdi, 30);
+                using (var card = new frmPaymentProfile { RecordOwner = list, Navigator = list })
+                {
+                    Assert.True(card.OpenRecord(CardFormAction.Add, 0));
+                    Screen.Type(card, "cmbProcessorType", EftProcessorType.Heartland);
+                    Screen.Type(card, "txtEFTProfile", "LANE1");
+                    Screen.Type(card, "txtDeviceIPHeartland", "10.0.0.7");
+                    Screen.Type(card, "txtSeverPortHearland", "9001");
+                    Screen.Save(card);
+                }
+                StoreDatabase.Click(list, "Refresh");
+                int id = Screen.ListedID(list, "PROFILEID", "LANE1");
+                using (var card = new frmPaymentProfile())
+                {
+                    Assert.True(card.OpenRecord(CardFormAction.Edit, id));
+                    Assert.Equal(EftProcessorType.Heartland, (EftProcessorType)Screen.Value(card, "cmbProcessorType"));
+                    Assert.Equal("10.0.0.7", Screen.Find(card, "txtDeviceIPHeartland").Text);
+                    Assert.Equal("9001", Screen.Find(card, "txtSeverPortHearland").Text);
+                }
+            }
+        }
+
+        [Fact]
+        public void PaymentProfileCardRefusesAPortThatIsNoNumberAndAProfileIDInUse()
+        {
+            _db.Query("INSERT INTO PSEFTPROFILE (PROFILEID, PROCESSORTYPE, SERVERADDRESS, SERVERPORTNUM) VALUES ('MAIN', 3, '10.0.0.1', 9000)");
+            using (frmBaseMDI mdi = StoreDatabase.MainWindow())
+            {
+                var list = Screen.OpenList<frmPaymentProfileList>(mdi, 30);
+                foreach (var entry in new[] { new[] { "SIDE", "90x1" }, new[] { "MAIN", "9002" } })
+                {
+                    using (var card = new frmPaymentProfile { RecordOwner = list, Navigator = list })
+                    {
+                        Assert.True(card.OpenRecord(CardFormAction.Add, 0));
+                        Screen.Type(card, "cmbProcessorType", EftProcessorType.Heartland);
+                        Screen.Type(card, "txtEFTProfile", entry[0]);
+                        Screen.Type(card, "txtDeviceIPHeartland", "10.0.0.8");
+                        Screen.Type(card, "txtSeverPortHearland", entry[1]);
+                        List<string> shown = StoreDatabase.Modals(() => StoreDatabase.Click(card, "SAVE1"), null, DialogResult.OK);
+                        // Refused with one message saying why: the port, then the profile ID in use.
+                        string why = entry[0] == "SIDE" ? AppResource.VAL_PORT_MUSTBE_NUMBER : AppResource.VAL_PAYMENTPROFILEUNIQUE;
+                        Assert.True(card.DialogResult != DialogResult.OK && shown.Count == 1 && shown[0].Contains(why), entry[0] + ": " + string.Join(" | ", shown));
+                    }
+                }
+                Assert.Equal("1", _db.Scalar("SELECT COUNT(*) FROM PSEFTPROFILE WHERE PROFILEID IN ('MAIN', 'SIDE')"));
+            }
+        }
+
+        [Fact]
+        public void DeviceProfileSavedIsListedAndLoadsAgain()
+        {
+            using (frmBaseMDI mdi = StoreDatabase.MainWindow())
+            {
+                var list = Screen.OpenList<frmPaymentDeviceProfileList>(mdi, 31);
+                using (var card = new frmPaymentDeviceProfile { RecordOwner = list, Navigator = list })
+                {
+                    Assert.True(card.OpenRecord(CardFormAction.Add, 0));
+                    Screen.Type(card, "txtEFTProfile", "PINPAD");
+                    Screen.Type(card, "cmbProcessorType", EftProcessorType.Cayan);
+                    Screen.Save(card);
+                }
+                StoreDatabase.Click(list, "Refresh");
+                int id = Screen.ListedID(list, "PROFILEID", "PINPAD");
+                // The card shows the processor type once it is on screen: reopened as the list's Edit opens it.
+                Screen.Reopen<frmPaymentDeviceProfile>(list, id, card =>
+                    Assert.Equal(EftProcessorType.Cayan, (EftProcessorType)Screen.Value(card, "cmbProcessorType")));
+            }
+        }
+
+        [Fact]
+        public void FunctionalityProfileSavedWithATickedCardTenderLoadsItTicked()
+        {
+            _db.Query("INSERT INTO Tender (Code, Description, AdditionalDetailType) VALUES ('VISA', 'Visa', 3)");
+            using (frmBaseMDI mdi = StoreDatabase.MainWindow())
+            {
+                var list = Screen.OpenList<frmPaymentFunctionalityProfileList>(mdi, 32);
+                using (var card = new frmPaymentFunctionalityProfile { RecordOwner = list, Navigator = list })
+                {
+                    Assert.True(card.OpenRecord(CardFormAction.Add, 0));
+                    Screen.Type(card, "txtEFTProfile", "CARDS");
+                    var tenders = (Infragistics.Win.UltraWinGrid.UltraGrid)Screen.Find(card, "grdCardTypes");
+                    var visa = tenders.Rows.FirstOrDefault(r => Convert.ToString(r.Cells["Description"].Value) == "Visa");
+                    Assert.True(visa != null, "the card tenders grid does not list Visa");
+                    visa.Cells["Select"].Value = 1;
+                    Screen.Save(card);
+                }
+                StoreDatabase.Click(list, "Refresh");
+                int id = Screen.ListedID(list, "PROFILEID", "CARDS");
+                using (var card = new frmPaymentFunctionalityProfile())
+                {
+                    Assert.True(card.OpenRecord(CardFormAction.Edit, id));
+                    var tenders = (Infragistics.Win.UltraWinGrid.UltraGrid)Screen.Find(card, "grdCardTypes");
+                    Assert.Equal(1, Convert.ToInt32(tenders.Rows.Single(r => Convert.ToString(r.Cells["Description"].Value) == "Visa").Cells["Select"].Value));
+                }
+            }
+        }
+
+        [Fact]
+        public void ReceiptHistoryListsTheProfilesCardTransactionsOfClosedSales()
+        {
+            _db.Query("INSERT INTO PSEFTPROFILE (PROFILEID, PROCESSORTYPE) VALUES ('HIST', 3)");
+            string profile = _db.Scalar("SELECT ID FROM PSEFTPROFILE WHERE PROFILEID = 'HIST'");
+            _db.Query("INSERT INTO [Transaction] (BatchNumber, Total) VALUES (4, 30)");
+            string sale = _db.Scalar("SELECT MAX(TransactionNumber) FROM [Transaction]");
+            _db.Query("INSERT INTO PSAUTHTRANSACTION (TransactionID, ProfileID, OperationType, Amount, ApprovalCode, CardReference, SignatureData) VALUES ("
+                + sale + ", " + profile + ", 2, 30, 'A1B2', '4242', '')");
+            // A balance enquiry and another profile's sale are not listed.
+            _db.Query("INSERT INTO PSAUTHTRANSACTION (TransactionID, ProfileID, OperationType, Amount, ApprovalCode) VALUES (" + sale + ", " + profile + ", 12, 0, 'X')");
+            _db.Query("INSERT INTO PSAUTHTRANSACTION (TransactionID, ProfileID, OperationType, Amount, ApprovalCode) VALUES (" + sale + ", " + profile + " + 1, 2, 5, 'Y')");
+            using (frmBaseMDI mdi = StoreDatabase.MainWindow())
+            using (var list = new frmReceiptReprintList(Convert.ToInt32(profile)))
+            {
+                // As the main window opens it (the list asks for its filter first).
+                Assert.True(list.Initialize(GlobalRMS.TableSchema["ReceiptReprint"], false));
+                list.MdiParent = mdi;
+                bool opened = false;
+                List<string> shown = StoreDatabase.Modals(() => opened = list.Open(), null, DialogResult.OK);
+                Assert.True(opened, string.Join(" | ", shown));
+                Assert.Equal(new[] { "A1B2" }, StoreDatabase.Listed(list, "Approvalcode"));
+                Assert.Equal(new[] { "Sale" }, StoreDatabase.Listed(list, "TransactionType"));
+                Assert.Equal(30m, Convert.ToDecimal(list.GetGrid().Rows.Single().Cells["Amount"].Value));
+            }
+        }
+    }
+}
