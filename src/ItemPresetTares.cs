@@ -51,7 +51,7 @@ namespace MELDADEX.RMSPOP.Forms
 
         public void Load(SqlConnection con, int itemID)
         {
-            var ds = CommandItem.GetItemPresetTares(con, itemID);
+            var ds = GlobalRMS.DbRms.DO.CommandItem.GetItemPresetTares(con, itemID);
             if (ds == null) return;
 
             _tare = ds.Tables["PresetTare"].AsEnumerable().Select(rec =>
@@ -91,7 +91,7 @@ namespace MELDADEX.RMSPOP.Forms
             hs.Add("ALLOWOPENTARE", _tare.AllowOpenTare);
             hs.Add("ROUNDING", _tare.Rounding);
 
-            var presetTareId = CommandItem.UpdateItemPresetTare(trn, hs);
+            var presetTareId = GlobalRMS.DbRms.DO.CommandItem.UpdateItemPresetTare(trn, hs);
             var rows = new List<Hashtable>();
             foreach (var t in _tare.TareDetails.Where(td=>!td.Deleted))
             {
@@ -100,7 +100,7 @@ namespace MELDADEX.RMSPOP.Forms
                 rows.Add(hs);
             }
 
-            CommandItem.UpdateItemPresetTareDetails(trn, presetTareId, rows);
+            GlobalRMS.DbRms.DO.CommandItem.UpdateItemPresetTareDetails(trn, presetTareId, rows);
 
         }
 
@@ -109,7 +109,7 @@ namespace MELDADEX.RMSPOP.Forms
             using (SqlConnection con = new SqlConnection(GlobalRMS.DbRms.Session.ConnectionString))
             {
                 con.Open();
-                _dsTareConfig = CommandItem.GetTareConfig(con);
+                _dsTareConfig = GlobalRMS.DbRms.DO.CommandItem.GetTareConfig(con);
                 con.Close();
             }
         }

@@ -111,7 +111,7 @@ namespace MELDADEX.RMSPOP.Forms
                 try
                 {
                     DataSet ds = GlobalRMS.DbRms.DO.CommandTenderTypes.SelectTenderTypes(cn, ID);
-                    DataSet dssub = CommandTenderTypes.SelectTenderDennominations(cn, ID);
+                    DataSet dssub = DO.CommandTenderTypes.SelectTenderDennominations(cn, ID);
                     cn.Close();
                     if (ds.Tables[0].Rows.Count > 0)
                     {

@@ -94,7 +94,7 @@ namespace MELDADEX.RMSPOP.Forms
 		{
 			// Duplicates are checked within the current item only. The warning is shown here, so
 			// callers only stop on false.
-			if (CommandItem.DuplicateSerialNo(con, serialNo, ItemID))
+			if (GlobalRMS.DbRms.DO.CommandItem.DuplicateSerialNo(con, serialNo, ItemID))
 			{
 				String strMsg = String.Format(AppResource.MSG_DUPLICATE_SERIAL_NO, serialNo);
 				MessageBox.Show(strMsg, AppResource.APP_PRODCT_NAME, MessageBoxButtons.OK, MessageBoxIcon.Warning);

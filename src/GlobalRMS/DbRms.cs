@@ -35,12 +35,6 @@ namespace GlobalRMS
             get { return _maskGenerator; }
         }
 
-        /// <summary>The tender-type commands (DO.CommandTenderTypes), for code that names them without DO.</summary>
-        public static global::GlobalRMS.DO.CommandTenderTypes CommandTenderTypes
-        {
-            get { return _do.CommandTenderTypes; }
-        }
-
         /// <summary>How a new database file grows.</summary>
         public enum FileGrowth
         {
