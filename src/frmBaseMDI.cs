@@ -25,12 +25,6 @@ namespace MELDADEX.RMSPOP.Forms
         /// <summary>The menu headings, by their text.</summary>
         public Dictionary<string, ToolStripMenuItem> Headings { get; } = new Dictionary<string, ToolStripMenuItem>();
 
-        /// <summary>
-        /// The menu entry of each job of the job list (jobs 1-42); jobs done in the same form
-        /// share one entry.
-        /// </summary>
-        public Dictionary<int, ToolStripMenuItem> Jobs { get; } = new Dictionary<int, ToolStripMenuItem>();
-
         public frmBaseMDI()
         {
             Text = "Store Operations Manager";
@@ -67,15 +61,15 @@ namespace MELDADEX.RMSPOP.Forms
 
         private void AddEntries()
         {
-            AddEntry("Customers", "&Customers", () => OpenList(new frmCustomerList(ShowAccount, ShowCashierList), "Customer"), 1, 3);
-            AddEntry("Customers", "&New Customer...", () => OpenCustomerCard(0), 2);
+            AddEntry("Customers", "&Customers", () => OpenList(new frmCustomerList(ShowAccount, ShowCashierList), "Customer"));
+            AddEntry("Customers", "&New Customer...", () => OpenCustomerCard(0));
             AddEntry("Customers", "Customer &Account, Addresses and History...", () =>
             {
                 var customer = new recLookup();
                 if (GlobalRMS.Lookup.Customer(customer, DateTime.Now))
                     OpenCustomerCard(customer.ID);
-            }, 4, 5, 6);
-            AddEntry("Customers", "Find Customer &Ship-To...", FindCustomerShipTo, 7);
+            });
+            AddEntry("Customers", "Find Customer &Ship-To...", FindCustomerShipTo);
 
             AddEntry("Items", "Item &Wizard...", () =>
             {
@@ -84,66 +78,66 @@ namespace MELDADEX.RMSPOP.Forms
                     wizard.InitForm();
                     wizard.ShowDialog(this);
                 }
-            }, 8);
-            AddEntry("Items", "&Mask Profiles", () => OpenList(new frmMaskProfileList(), "MaskProfile"), 9);
-            AddEntry("Items", "Mask &Options...", () => ShowModal(new frmMaskOptions()), 10);
-            AddEntry("Items", "&Dimension Sets...", () => OpenCard(new frmDimensionSet(), CardFormAction.Add, 0), 11);
-            AddEntry("Items", "&Lot Matrix Items...", OpenLotMatrixItems, 12);
-            AddEntry("Items", "&Departments", () => OpenList(new frmCrDepartmentList(), "Department"), 13);
+            });
+            AddEntry("Items", "&Mask Profiles", () => OpenList(new frmMaskProfileList(), "MaskProfile"));
+            AddEntry("Items", "Mask &Options...", () => ShowModal(new frmMaskOptions()));
+            AddEntry("Items", "&Dimension Sets...", () => OpenCard(new frmDimensionSet(), CardFormAction.Add, 0));
+            AddEntry("Items", "&Lot Matrix Items...", OpenLotMatrixItems);
+            AddEntry("Items", "&Departments", () => OpenList(new frmCrDepartmentList(), "Department"));
             AddEntry("Items", "Ca&tegories", () => OpenList(new frmCrCategoryList(), "Category"));
-            AddEntry("Items", "Item &Custom Properties", () => OpenList(new frmItemCustomPropertyList(), "ItemCustomProperty"), 14);
-            AddEntry("Items", "&Items", () => OpenList(new frmItemList(enumListType.RMS), "ItemList"), 15);
-            AddEntry("Items", "&Serial Numbers...", OpenSerialNumbers, 16);
-            ToolStripMenuItem kits = AddEntry("Items", "&Kits", null, 17);
+            AddEntry("Items", "Item &Custom Properties", () => OpenList(new frmItemCustomPropertyList(), "ItemCustomProperty"));
+            AddEntry("Items", "&Items", () => OpenList(new frmItemList(enumListType.RMS), "ItemList"));
+            AddEntry("Items", "&Serial Numbers...", OpenSerialNumbers);
+            ToolStripMenuItem kits = AddEntry("Items", "&Kits", null);
             AddSubEntry(kits, "&Build Kit...", () => BuildOrBreakKit(enumKitAction.Build));
             AddSubEntry(kits, "B&reak Out Kit...", () => BuildOrBreakKit(enumKitAction.Break));
 
-            AddEntry("Sales Tax", "&Sales Taxes", () => OpenList(new frmSalesTaxList(), "Tax"), 18);
-            AddEntry("Sales Tax", "&Item Taxes", () => OpenList(new frmCrItemTaxList(), "ItemTax"), 19);
+            AddEntry("Sales Tax", "&Sales Taxes", () => OpenList(new frmSalesTaxList(), "Tax"));
+            AddEntry("Sales Tax", "&Item Taxes", () => OpenList(new frmCrItemTaxList(), "ItemTax"));
 
-            AddEntry("Tenders", "&Tender Types", () => OpenList(new frmRMSTenderList(), "Tender"), 20);
+            AddEntry("Tenders", "&Tender Types", () => OpenList(new frmRMSTenderList(), "Tender"));
             AddEntry("Tenders", "Transaction T&enders...", () =>
             {
                 var journal = new recLookup();
                 if (GlobalRMS.Lookup.Lookup_Journal(journal, DateTime.Now))
                     ShowModal(new frmTenders(journal.ID));
-            }, 21);
+            });
 
-            AddEntry("Registers", "&New Register...", () => OpenCard(new frmRegistersCard(), CardFormAction.Add, 0), 22);
-            AddEntry("Registers", "&Receipt Formats", () => OpenList(new frmReceiptFormatList(), "receiptformat"), 23);
-            AddEntry("Registers", "&Pole Display Messages", () => OpenList(new frmPoleDisplayList(), "PoleDisplayMessage"), 24);
-            AddEntry("Registers", "&Display Channels", () => OpenList(new frmDisplayChannelsList(), "NetDisplayChannel"), 25);
-            AddEntry("Registers", "POS Pr&ofiles", () => OpenList(new frmPOSProfileList(), "posprofile"), 26);
-            AddEntry("Registers", "&Task Pads", () => OpenList(new frmPOSTaskPadList(), "TaskPad"), 27);
-            AddEntry("Registers", "&Custom Buttons", () => OpenList(new frmCustomButtonList(), "CustomButtons"), 28);
-            AddEntry("Registers", "De&vices...", () => ShowModal(new frmDevices()), 29);
+            AddEntry("Registers", "&New Register...", () => OpenCard(new frmRegistersCard(), CardFormAction.Add, 0));
+            AddEntry("Registers", "&Receipt Formats", () => OpenList(new frmReceiptFormatList(), "receiptformat"));
+            AddEntry("Registers", "&Pole Display Messages", () => OpenList(new frmPoleDisplayList(), "PoleDisplayMessage"));
+            AddEntry("Registers", "&Display Channels", () => OpenList(new frmDisplayChannelsList(), "NetDisplayChannel"));
+            AddEntry("Registers", "POS Pr&ofiles", () => OpenList(new frmPOSProfileList(), "posprofile"));
+            AddEntry("Registers", "&Task Pads", () => OpenList(new frmPOSTaskPadList(), "TaskPad"));
+            AddEntry("Registers", "&Custom Buttons", () => OpenList(new frmCustomButtonList(), "CustomButtons"));
+            AddEntry("Registers", "De&vices...", () => ShowModal(new frmDevices()));
 
-            AddEntry("Payment", "&Payment Profiles", OpenPaymentProfiles, 30);
-            AddEntry("Payment", "&Device Profiles", () => OpenList(new frmPaymentDeviceProfileList(), "PSEFTDEVICEPROFILE"), 31);
-            AddEntry("Payment", "&Functionality Profiles", () => OpenList(new frmPaymentFunctionalityProfileList(), "PSEFTFUNCTIONALITYPROFILE"), 32);
+            AddEntry("Payment", "&Payment Profiles", OpenPaymentProfiles);
+            AddEntry("Payment", "&Device Profiles", () => OpenList(new frmPaymentDeviceProfileList(), "PSEFTDEVICEPROFILE"));
+            AddEntry("Payment", "&Functionality Profiles", () => OpenList(new frmPaymentFunctionalityProfileList(), "PSEFTFUNCTIONALITYPROFILE"));
             AddEntry("Payment", "&Receipt History...", () =>
             {
                 var profile = new recLookup();
                 if (GlobalRMS.Lookup.PaymentProfile(profile, DateTime.Now))
                     ShowReceiptHistory(profile.ID);
-            }, 33);
+            });
 
-            AddEntry("People and Security", "&Sales Representatives", () => OpenList(new frmSalesRepresentativeList(), "SalesRepresentative"), 34);
+            AddEntry("People and Security", "&Sales Representatives", () => OpenList(new frmSalesRepresentativeList(), "SalesRepresentative"));
             AddEntry("People and Security", "&Time Clock...", () =>
             {
                 var card = new frmTimeClockCard();
                 card.OpenCashier += ShowCashierList;
                 OpenCard(card, CardFormAction.Add, 0);
-            }, 35);
-            AddEntry("People and Security", "New User &Role...", () => OpenCard(new frmPrivilegesEditor(), CardFormAction.Add, 0), 36);
+            });
+            AddEntry("People and Security", "New User &Role...", () => OpenCard(new frmPrivilegesEditor(), CardFormAction.Add, 0));
             AddEntry("People and Security", "&Cashiers...", () =>
             {
                 var cashier = new recLookup();
                 if (GlobalRMS.Lookup.Cashier(cashier, DateTime.Now))
                     _statusText.Text = "Cashier " + cashier.Code + " " + cashier.Name;
-            }, 37);
+            });
 
-            AddEntry("Shipping", "&Shipping Carriers", () => OpenList(new frmShippingCarrierList(), "shippingcarrier"), 38);
+            AddEntry("Shipping", "&Shipping Carriers", () => OpenList(new frmShippingCarrierList(), "shippingcarrier"));
 
             AddEntry("Journal and Batches", "&Journal Viewer...", () =>
             {
@@ -152,12 +146,12 @@ namespace MELDADEX.RMSPOP.Forms
                     viewer.Init();
                     viewer.ShowDialog(this);
                 }
-            }, 39);
+            });
             AddEntry("Journal and Batches", "&Post Closed Batches...", () => ShowModal(new frmPostClosedBatches(GlobalRMS.DbRms.Session.ConnectionString,
-                GlobalRMS.DbRms.Session.UserID, ApplicationSession.Configuration.StoreType.ToString())), 40);
-            AddEntry("Journal and Batches", "&Show Receipt...", ShowReceipt, 41);
+                GlobalRMS.DbRms.Session.UserID, ApplicationSession.Configuration.StoreType.ToString())));
+            AddEntry("Journal and Batches", "&Show Receipt...", ShowReceipt);
 
-            ToolStripMenuItem holders = AddEntry("Purchase Limits", "Purchase Limit &Holders", null, 42);
+            ToolStripMenuItem holders = AddEntry("Purchase Limits", "Purchase Limit &Holders", null);
             AddSubEntry(holders, "&Customers", () => OpenList(new frmPurchaseCustomerList(), "Customer"));
             AddSubEntry(holders, "&Employees", () => OpenList(new frmPurchaseEmployeeList(), "Customer"));
             AddSubEntry(holders, "&Account Types", () => OpenList(new frmPurchaseAccountTypeList(), "AccountType"));
@@ -166,14 +160,11 @@ namespace MELDADEX.RMSPOP.Forms
         }
 
         /// <summary>
-        /// Adds an entry under a heading for the given jobs; a null action makes a sub-menu.
+        /// Adds an entry under a heading; a null action makes a sub-menu.
         /// </summary>
-        private ToolStripMenuItem AddEntry(string heading, string text, Action open, params int[] jobs)
+        private ToolStripMenuItem AddEntry(string heading, string text, Action open)
         {
-            ToolStripMenuItem item = AddSubEntry(Headings[heading], text, open);
-            foreach (int job in jobs)
-                Jobs[job] = item;
-            return item;
+            return AddSubEntry(Headings[heading], text, open);
         }
 
         private ToolStripMenuItem AddSubEntry(ToolStripMenuItem parent, string text, Action open)

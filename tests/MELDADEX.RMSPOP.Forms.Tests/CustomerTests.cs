@@ -12,7 +12,7 @@ using static MELDADEX.RMSPOP.Forms.Tests.StoreDatabase;
 namespace MELDADEX.RMSPOP.Forms.Tests
 {
     /// <summary>
-    /// The customer jobs (job list §4, jobs 1-7), driven from the main window's menu on a fresh
+    /// The customer jobs, driven from the main window's menu on a fresh
     /// store database: values typed into the cards, saved through their own save, read back from
     /// the lists, the cards and the database.
     /// </summary>
@@ -25,7 +25,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             _db = db;
         }
 
-        /// <summary>Job 1: the list shows active, inactive or all customers and finds one by its alias.</summary>
+        /// <summary>The list shows active, inactive or all customers and finds one by its alias.</summary>
         [Fact]
         public void CustomerListFiltersActiveInactiveAllAndFindsByAlias()
         {
@@ -37,7 +37,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             using (frmBaseMDI mdi = MainWindow())
             {
                 frmCustomerList list = null;
-                List<string> shown = Modals(() => list = (frmCustomerList)OpenList(mdi, 1));
+                List<string> shown = Modals(() => list = (frmCustomerList)OpenList(mdi, "Customers/Customers"));
                 Assert.Equal(new[] { "L100" }, Listed(list, "AccountNumber").Where(a => a.StartsWith("L")));
                 var filter = (ComboBoxTool)Toolbar(list).Tools["cmbFilter"];
                 shown.AddRange(Modals(() => filter.SelectedIndex = 1));
@@ -57,13 +57,13 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             }
         }
 
-        /// <summary>Job 2: a customer typed into a new card is saved, edited from the list and copied.</summary>
+        /// <summary>A customer typed into a new card is saved, edited from the list and copied.</summary>
         [Fact]
         public void NewCustomerIsSavedThenEditedAndCopiedFromTheList()
         {
             using (frmBaseMDI mdi = MainWindow())
             {
-                List<string> shown = Modals(() => mdi.Jobs[2].PerformClick(), f => Save(f, new Dictionary<string, string>
+                List<string> shown = Modals(() => Entry(mdi, "Customers/New Customer...").PerformClick(), f => Save(f, new Dictionary<string, string>
                 {
                     { "txtAccountNum", "C200" }, { "txtFirstName", "Ada" }, { "txtLastName", "Lovelace" },
                     { "txtCompany", "Engines Ltd" }, { "txtCity", "London" }, { "txtEmailAdd", "ada@example.com" }
@@ -73,7 +73,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
                     _db.Query("SELECT FirstName, LastName, Company, City, EmailAddress FROM Customer WHERE AccountNumber = 'C200'").Single());
 
                 frmCustomerList list = null;
-                shown = Modals(() => list = (frmCustomerList)OpenList(mdi, 1));
+                shown = Modals(() => list = (frmCustomerList)OpenList(mdi, "Customers/Customers"));
                 Activate(list, "AccountNumber", "C200");
                 shown.AddRange(Modals(() => Click(list, "RecEdit"), f =>
                 {
@@ -100,7 +100,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             }
         }
 
-        /// <summary>Job 3: Delete in the list removes the customer with its alias and ship-to addresses.</summary>
+        /// <summary>Delete in the list removes the customer with its alias and ship-to addresses.</summary>
         [Fact]
         public void DeletedCustomerLeavesTheListAndTheDatabase()
         {
@@ -110,7 +110,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             using (frmBaseMDI mdi = MainWindow())
             {
                 frmCustomerList list = null;
-                List<string> shown = Modals(() => list = (frmCustomerList)OpenList(mdi, 3));
+                List<string> shown = Modals(() => list = (frmCustomerList)OpenList(mdi, "Customers/Customers"));
                 Activate(list, "AccountNumber", "D300");
                 shown.AddRange(Modals(() => Click(list, "RecDel")));
                 Assert.Single(shown);   // the confirmation, answered Yes
@@ -120,7 +120,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
                 + " + (SELECT COUNT(*) FROM ShipTo WHERE CustomerID = " + id + ")"));
         }
 
-        /// <summary>Job 4: the card's Change button takes a new account number, which the save stores.</summary>
+        /// <summary>The card's Change button takes a new account number, which the save stores.</summary>
         [Fact]
         public void ChangedAccountNumberIsSaved()
         {
@@ -137,7 +137,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             Assert.Equal("A401", _db.Scalar("SELECT AccountNumber FROM Customer WHERE ID = " + id));
         }
 
-        /// <summary>Job 5: a ship-to address and an alias added on the card are saved with the customer.</summary>
+        /// <summary>A ship-to address and an alias added on the card are saved with the customer.</summary>
         [Fact]
         public void ShippingAddressAndAliasAreSavedWithTheCustomer()
         {
@@ -167,7 +167,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             Assert.Equal("S500", _db.Scalar("SELECT AccountNumber FROM CustomerAlias WHERE AccountAlias = 'BIGSHIP'"));
         }
 
-        /// <summary>Job 6: the card lists the customer's purchases; a double-click opens the receipt.</summary>
+        /// <summary>The card lists the customer's purchases; a double-click opens the receipt.</summary>
         [Fact]
         public void PurchaseHistoryOpensTheReceipt()
         {
@@ -200,7 +200,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             Assert.Equal("6001", number);
         }
 
-        /// <summary>Job 7: other forms pick a customer, and then one of its ship-to addresses, through the lookups.</summary>
+        /// <summary>Other forms pick a customer, and then one of its ship-to addresses, through the lookups.</summary>
         [Fact]
         public void LookupsPickACustomerAndItsShipToAddress()
         {
@@ -249,7 +249,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
 
             // A blank number is made from the store and its next customer number when the user agrees.
             _db.Query("UPDATE Configuration SET NextCustomerNumber = 9100");
-            FromMenu(2, f => Save(f, new Dictionary<string, string> { { "txtLastName", "Numbered" } }));
+            FromMenu("Customers/New Customer...", f => Save(f, new Dictionary<string, string> { { "txtLastName", "Numbered" } }));
             Assert.Equal("000010009100", _db.Scalar("SELECT AccountNumber FROM Customer WHERE LastName = 'Numbered'"));   // store, number
         }
 
@@ -275,7 +275,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             Assert.Equal("N901", _db.Scalar("SELECT AccountNumber FROM Customer WHERE ID = " + id));
 
             bool offered = true;
-            Centralized(() => FromMenu(2, f =>
+            Centralized(() => FromMenu("Customers/New Customer...", f =>
             {
                 if (!(f is frmCustomerCard))
                     return false;
@@ -300,7 +300,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             using (frmBaseMDI mdi = MainWindow())
             {
                 frmCustomerList list = null;
-                List<string> shown = Modals(() => list = (frmCustomerList)OpenList(mdi, 1));
+                List<string> shown = Modals(() => list = (frmCustomerList)OpenList(mdi, "Customers/Customers"));
                 Activate(list, "ID", id.ToString());
                 shown.AddRange(Modals(() => Click(list, "RecEdit"), f =>
                 {
@@ -356,7 +356,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
         private static List<string> Refused(Dictionary<string, string> values)
         {
             bool open = false;
-            List<string> shown = FromMenu(2, f =>
+            List<string> shown = FromMenu("Customers/New Customer...", f =>
             {
                 if (!Save(f, values))
                     return false;

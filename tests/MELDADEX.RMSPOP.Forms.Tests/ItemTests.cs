@@ -15,7 +15,7 @@ using static MELDADEX.RMSPOP.Forms.Tests.StoreDatabase;
 namespace MELDADEX.RMSPOP.Forms.Tests
 {
     /// <summary>
-    /// The item and merchandising jobs (job list §4, jobs 8-17), driven from the main window's
+    /// The item and merchandising jobs, driven from the main window's
     /// menu on a fresh store database: values typed into the forms, saved through their own save,
     /// read back from the lists and the database.
     /// </summary>
@@ -29,7 +29,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
         }
 
         /// <summary>
-        /// Job 8: the item wizard builds an item from its masks (the running number continues after
+        /// The item wizard builds an item from its masks (the running number continues after
         /// the codes in use), previews it, and saves it.
         /// </summary>
         [Fact]
@@ -52,7 +52,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
         }
 
         /// <summary>
-        /// Jobs 8 and 11: the wizard makes a matrix from a stored dimension set, one component item
+        /// The wizard makes a matrix from a stored dimension set, one component item
         /// per attribute, previewed and saved.
         /// </summary>
         [Fact]
@@ -79,7 +79,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
                 + "INNER JOIN Item I ON I.ID = C.ItemID WHERE C.ItemClassID = " + matrix + " ORDER BY I.ItemLookupCode").Select(r => string.Join(" ", r)));
         }
 
-        /// <summary>Job 9: a mask profile added in the list is saved and listed; the wizard's list picks it.</summary>
+        /// <summary>A mask profile added in the list is saved and listed; the wizard's list picks it.</summary>
         [Fact]
         public void MaskProfileIsAddedAndPicked()
         {
@@ -87,7 +87,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             using (frmBaseMDI mdi = MainWindow())
             {
                 Form list = null;
-                shown = Modals(() => list = OpenList(mdi, 9));
+                shown = Modals(() => list = OpenList(mdi, "Items/Mask Profiles"));
                 shown.AddRange(Modals(() => Click(list, "RecAdd"), f =>
                 {
                     if (!(f is frmMaskProfile))
@@ -113,11 +113,11 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             Assert.Empty(shown);
         }
 
-        /// <summary>Job 10: mask options set in their dialog are stored and read back by the next session.</summary>
+        /// <summary>Mask options set in their dialog are stored and read back by the next session.</summary>
         [Fact]
         public void MaskOptionsAreStored()
         {
-            List<string> shown = FromMenu(10, f =>
+            List<string> shown = FromMenu("Items/Mask Options...", f =>
             {
                 if (!(f is frmMaskOptions))
                     return false;
@@ -143,11 +143,11 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             }
         }
 
-        /// <summary>Job 11: a dimension set with its attributes typed into the card is saved.</summary>
+        /// <summary>A dimension set with its attributes typed into the card is saved.</summary>
         [Fact]
         public void DimensionSetIsSavedWithItsAttributes()
         {
-            List<string> shown = FromMenu(11, f =>
+            List<string> shown = FromMenu("Items/Dimension Sets...", f =>
             {
                 if (!(f is frmDimensionSet))
                     return false;
@@ -162,7 +162,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
                 _db.Query("SELECT Attribute, Code, DisplayOrder FROM DimensionAttribute WHERE DimensionID = " + id + " ORDER BY DisplayOrder").Select(r => string.Join(" ", r)));
         }
 
-        /// <summary>Job 12: the items of a lot matrix, picked from the item classes, are edited in its preview and saved.</summary>
+        /// <summary>The items of a lot matrix, picked from the item classes, are edited in its preview and saved.</summary>
         [Fact]
         public void LotMatrixItemsAreEditedAndSaved()
         {
@@ -171,7 +171,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             int small = AddItem("LOT-12-S", 4, 0), large = AddItem("LOT-12-L", 2, 0);
             _db.Query("INSERT INTO ItemClassComponent (ItemClassID, ItemID, Quantity, Detail1) VALUES (" + lot + ", " + small + ", 1, 'S')");
             _db.Query("INSERT INTO ItemClassComponent (ItemClassID, ItemID, Quantity, Detail1) VALUES (" + lot + ", " + large + ", 1, 'L')");
-            List<string> shown = FromMenu(12, f =>
+            List<string> shown = FromMenu("Items/Lot Matrix Items...", f =>
             {
                 if (f is frmItemClass)
                     return Pick(f, "ItemLookupCode", "LOT-12");
@@ -188,7 +188,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
         }
 
         /// <summary>
-        /// Job 13: a department added in the list gets a category on its card (a configuration
+        /// A department added in the list gets a category on its card (a configuration
         /// centre's); both are saved, and the category list offers it.
         /// </summary>
         [Fact]
@@ -202,7 +202,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
                 using (frmBaseMDI mdi = MainWindow())
                 {
                     Form list = null;
-                    shown.AddRange(Modals(() => list = OpenList(mdi, 13)));
+                    shown.AddRange(Modals(() => list = OpenList(mdi, "Items/Departments")));
                     shown.AddRange(Modals(() => Click(list, "RecAdd"), f => Save(f, new Dictionary<string, string> { { "txtCode", "D13" }, { "txtName", "Garden" } })));
                     Assert.Contains("D13", Listed(list, "Code"));
 
@@ -232,7 +232,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             Assert.Equal(_db.Scalar("SELECT ID FROM Category WHERE Code = 'C13'"), category.ID.ToString());
         }
 
-        /// <summary>Job 14: an item custom property is added, edited and deleted in its list.</summary>
+        /// <summary>An item custom property is added, edited and deleted in its list.</summary>
         [Fact]
         public void ItemCustomPropertyIsAddedEditedAndDeleted()
         {
@@ -240,7 +240,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             using (frmBaseMDI mdi = MainWindow())
             {
                 Form list = null;
-                shown = Modals(() => list = OpenList(mdi, 14));
+                shown = Modals(() => list = OpenList(mdi, "Items/Item Custom Properties"));
                 shown.AddRange(Modals(() => Click(list, "RecAdd"), f =>
                 {
                     if (!(f is frmItemCustomPropertyCard))
@@ -266,7 +266,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             Assert.Equal("0", _db.Scalar("SELECT COUNT(*) FROM ItemCustomProperty WHERE Name = 'Fabric'"));
         }
 
-        /// <summary>Job 15: the item list shows all items; the non-inventory lookup only those, and picks one.</summary>
+        /// <summary>The item list shows all items; the non-inventory lookup only those, and picks one.</summary>
         [Fact]
         public void ItemListsShowAllOrNonInventoryItems()
         {
@@ -276,7 +276,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             using (frmBaseMDI mdi = MainWindow())
             {
                 Form list = null;
-                shown = Modals(() => list = OpenList(mdi, 15));
+                shown = Modals(() => list = OpenList(mdi, "Items/Items"));
                 Assert.Equal(new[] { "LK-NI", "LK-STD" }, Listed(list, "ItemLookupCode").Where(c => c.StartsWith("LK-")).OrderBy(c => c));
             }
             var item = new recLookup();
@@ -291,13 +291,13 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             Assert.Equal("LK-NI", item.Code);
         }
 
-        /// <summary>Job 16: serial numbers generated for an item are listed, one deleted, and the serial lookup picks another.</summary>
+        /// <summary>Serial numbers generated for an item are listed, one deleted, and the serial lookup picks another.</summary>
         [Fact]
         public void SerialNumbersAreGeneratedDeletedAndLookedUp()
         {
             int item = AddItem("SER-16", 0, 1);
             var inner = new List<string>();
-            List<string> shown = FromMenu(16, f =>
+            List<string> shown = FromMenu("Items/Serial Numbers...", f =>
             {
                 if (f is frmItemList)
                     return Pick(f, "ItemLookupCode", "SER-16");
@@ -341,7 +341,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             Assert.Contains(serials[1][1], serial.Name);
         }
 
-        /// <summary>Job 17: building kits takes the components out of stock; breaking one out puts them back.</summary>
+        /// <summary>Building kits takes the components out of stock; breaking one out puts them back.</summary>
         [Fact]
         public void KitsAreBuiltAndBrokenOut()
         {
@@ -351,10 +351,10 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             _db.Query("INSERT INTO KitComponent (KitItemID, ComponentItemID, Quantity) VALUES (" + kit + ", " + bolt + ", 2)");
             _db.Query("INSERT INTO KitComponent (KitItemID, ComponentItemID, Quantity) VALUES (" + kit + ", " + nut + ", 3)");
             string offered = null;
-            List<string> shown = Kit(0, 2, f => offered = Convert.ToString(Find<UltraNumericEditor>(f, "txtCompExist").Value));
+            List<string> shown = Kit("Build Kit...", 2, f => offered = Convert.ToString(Find<UltraNumericEditor>(f, "txtCompExist").Value));
             Assert.Equal("3", offered);   // the nuts make three kits
             Assert.Equal(new double[] { 2, 6, 3 }, Column("Quantity", kit, bolt, nut));
-            shown.AddRange(Kit(1, 1, f => offered = Convert.ToString(Find<UltraNumericEditor>(f, "txtCompExist").Value)));
+            shown.AddRange(Kit("Break Out Kit...", 1, f => offered = Convert.ToString(Find<UltraNumericEditor>(f, "txtCompExist").Value)));
             Assert.Equal("2", offered);   // kits on hand
             Assert.Equal(new double[] { 1, 8, 6 }, Column("Quantity", kit, bolt, nut));
             Assert.Empty(shown);
@@ -377,11 +377,11 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             using (frmBaseMDI mdi = MainWindow())
             {
                 Form departments = null, profiles = null;
-                Modals(() => departments = OpenList(mdi, 13));
+                Modals(() => departments = OpenList(mdi, "Items/Departments"));
                 Assert.Contains(Resource("VAL_CODEBLANCK"), Refused(() => Click(departments, "RecAdd"), f => Type(f, "txtName", "Blank")));
                 Assert.Contains(Resource("VAL_CODEUNIQUE"), Refused(() => Click(departments, "RecAdd"), f => Type(f, "txtCode", "R1")));
 
-                Modals(() => profiles = OpenList(mdi, 9));
+                Modals(() => profiles = OpenList(mdi, "Items/Mask Profiles"));
                 Assert.Contains(Resource("VAL_CODEUNIQUE"), Refused(() => Click(profiles, "RecAdd"), f =>
                 {
                     Type(f, "txtCode", "R1");
@@ -389,12 +389,12 @@ namespace MELDADEX.RMSPOP.Forms.Tests
                 }));
                 Assert.Contains(Resource("SELECT"), Refused(() => Click(profiles, "RecAdd"), f => Type(f, "txtCode", "R2")));
 
-                Assert.Contains(Resource("MSG_DIMENSIONNAME_UNIQUE"), Refused(() => mdi.Jobs[11].PerformClick(), f =>
+                Assert.Contains(Resource("MSG_DIMENSIONNAME_UNIQUE"), Refused(() => Entry(mdi, "Items/Dimension Sets...").PerformClick(), f =>
                 {
                     Type(f, "txtSet", "Taken set");
                     Type(f, "txtDimension", "Taken");
                 }));
-                Assert.Contains(Resource("VAL_DIM_ATLEAST_ONE_ATTR"), Refused(() => mdi.Jobs[11].PerformClick(), f =>
+                Assert.Contains(Resource("VAL_DIM_ATLEAST_ONE_ATTR"), Refused(() => Entry(mdi, "Items/Dimension Sets...").PerformClick(), f =>
                 {
                     Type(f, "txtSet", "Empty set");
                     Type(f, "txtDimension", "Empty");
@@ -451,10 +451,10 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             return items.Select(i => Convert.ToDouble(_db.Scalar("SELECT " + column + " FROM Item WHERE ID = " + i), CultureInfo.InvariantCulture)).ToArray();
         }
 
-        /// <summary>The Kits menu's build (0) or break-out (1) entry on KIT-17 for count kits; see gets the kit dialog first.</summary>
-        private static List<string> Kit(int entry, int count, Action<Form> see)
+        /// <summary>The Kits menu's build or break-out entry on KIT-17 for count kits; see gets the kit dialog first.</summary>
+        private static List<string> Kit(string entry, int count, Action<Form> see)
         {
-            return FromMenu(17, f =>
+            return FromMenu("Items/Kits/" + entry, f =>
             {
                 if (f is frmItemList)
                     return Pick(f, "ItemLookupCode", "KIT-17");
@@ -464,7 +464,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
                 Find<UltraNumericEditor>(f, "txtNumberToBuild").Value = count;
                 Find<Button>(f, "btnOK").PerformClick();
                 return true;
-            }, entry);
+            });
         }
 
         /// <summary>
@@ -475,7 +475,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
         /// </summary>
         private static List<string> Wizard(enumWizardItemType type, Func<Form, bool> fill, List<string> previewed, Func<Form, bool> other = null)
         {
-            return FromMenu(8, f =>
+            return FromMenu("Items/Item Wizard...", f =>
             {
                 if (f is frmItemPreview)
                 {
@@ -550,7 +550,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
     }
 
     /// <summary>
-    /// Job 16's rule: a serial number the item has already is refused, and a free one is taken
+    /// The serial-number rule: a serial number the item has already is refused, and a free one is taken
     /// next. Its own database, so that a refusal that leaves the database locked fails only here.
     /// </summary>
     public class SerialNumberTests : IClassFixture<StoreDatabase>
@@ -569,7 +569,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             _db.Query("INSERT INTO Serial (ItemID, SerialNumber) VALUES (" + item + ", 'SN-1')");
             var messages = new List<string>();
             var serials = new List<string>();
-            FromMenu(16, f =>
+            FromMenu("Items/Serial Numbers...", f =>
             {
                 if (f is frmItemList)
                     return Pick(f, "ItemLookupCode", "SER-DUP");

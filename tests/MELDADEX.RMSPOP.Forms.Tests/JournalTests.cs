@@ -13,7 +13,7 @@ using Xunit;
 namespace MELDADEX.RMSPOP.Forms.Tests
 {
     /// <summary>
-    /// Journal, batches and accounting (jobs 21, 39-41): the tenders of a transaction, the
+    /// Journal, batches and accounting: the tenders of a transaction, the
     /// journal viewer, posting closed batches to a file, receipts rendered from the journal.
     /// </summary>
     public class JournalTests : IClassFixture<StoreDatabase>

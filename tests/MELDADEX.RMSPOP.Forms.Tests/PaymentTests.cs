@@ -9,7 +9,7 @@ using Xunit;
 namespace MELDADEX.RMSPOP.Forms.Tests
 {
     /// <summary>
-    /// Payment (EFT) setup (jobs 30-33): processor, device and functionality profiles saved on
+    /// Payment (EFT) setup: processor, device and functionality profiles saved on
     /// their cards from the main window's lists, and the card transactions of a profile.
     /// </summary>
     public class PaymentTests : IClassFixture<StoreDatabase>
@@ -26,7 +26,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
         {
             using (frmBaseMDI mdi = StoreDatabase.MainWindow())
             {
-                var list = Screen.OpenList<frmPaymentProfileList>(mdi, 30);
+                var list = Screen.OpenList<frmPaymentProfileList>(mdi, "Payment/Payment Profiles");
                 using (var card = new frmPaymentProfile { RecordOwner = list, Navigator = list })
                 {
                     Assert.True(card.OpenRecord(CardFormAction.Add, 0));
@@ -54,7 +54,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             _db.Query("INSERT INTO PSEFTPROFILE (PROFILEID, PROCESSORTYPE, SERVERADDRESS, SERVERPORTNUM) VALUES ('MAIN', 3, '10.0.0.1', 9000)");
             using (frmBaseMDI mdi = StoreDatabase.MainWindow())
             {
-                var list = Screen.OpenList<frmPaymentProfileList>(mdi, 30);
+                var list = Screen.OpenList<frmPaymentProfileList>(mdi, "Payment/Payment Profiles");
                 foreach (var entry in new[] { new[] { "SIDE", "90x1" }, new[] { "MAIN", "9002" } })
                 {
                     using (var card = new frmPaymentProfile { RecordOwner = list, Navigator = list })
@@ -79,7 +79,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
         {
             using (frmBaseMDI mdi = StoreDatabase.MainWindow())
             {
-                var list = Screen.OpenList<frmPaymentDeviceProfileList>(mdi, 31);
+                var list = Screen.OpenList<frmPaymentDeviceProfileList>(mdi, "Payment/Device Profiles");
                 using (var card = new frmPaymentDeviceProfile { RecordOwner = list, Navigator = list })
                 {
                     Assert.True(card.OpenRecord(CardFormAction.Add, 0));
@@ -101,7 +101,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             _db.Query("INSERT INTO Tender (Code, Description, AdditionalDetailType) VALUES ('VISA', 'Visa', 3)");
             using (frmBaseMDI mdi = StoreDatabase.MainWindow())
             {
-                var list = Screen.OpenList<frmPaymentFunctionalityProfileList>(mdi, 32);
+                var list = Screen.OpenList<frmPaymentFunctionalityProfileList>(mdi, "Payment/Functionality Profiles");
                 using (var card = new frmPaymentFunctionalityProfile { RecordOwner = list, Navigator = list })
                 {
                     Assert.True(card.OpenRecord(CardFormAction.Add, 0));

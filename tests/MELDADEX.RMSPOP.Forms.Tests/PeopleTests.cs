@@ -16,7 +16,7 @@ using Xunit;
 namespace MELDADEX.RMSPOP.Forms.Tests
 {
     /// <summary>
-    /// People and security (jobs 34-37) and purchase-limit holders (job 42): sales reps, time
+    /// People and security and purchase-limit holders: sales reps, time
     /// clock, user roles and the rights they give, the cashier lookup, the holder pickers.
     /// </summary>
     public class PeopleTests : IClassFixture<StoreDatabase>
@@ -33,7 +33,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
         {
             using (frmBaseMDI mdi = StoreDatabase.MainWindow())
             {
-                var list = Screen.OpenList<frmSalesRepresentativeList>(mdi, 34);
+                var list = Screen.OpenList<frmSalesRepresentativeList>(mdi, "People and Security/Sales Representatives");
                 foreach (string name in new[] { "Ann Lee", "Bob Ray" })
                 {
                     using (var card = new frmSalesRepresentativeCard { RecordOwner = list, Navigator = list })
@@ -147,16 +147,16 @@ namespace MELDADEX.RMSPOP.Forms.Tests
                 using (frmBaseMDI mdi = StoreDatabase.MainWindow())
                 {
                     // View-only for sales taxes: the list offers no add or delete; full access elsewhere.
-                    Assert.False(Screen.Enabled(Screen.OpenList<frmSalesTaxList>(mdi, 18), "RecAdd"));
+                    Assert.False(Screen.Enabled(Screen.OpenList<frmSalesTaxList>(mdi, "Sales Tax/Sales Taxes"), "RecAdd"));
                     Assert.False(Screen.Enabled(mdi.MdiChildren.OfType<frmSalesTaxList>().Single(), "RecDel"));
-                    Assert.True(Screen.Enabled(Screen.OpenList<frmCrItemTaxList>(mdi, 19), "RecAdd"));
+                    Assert.True(Screen.Enabled(Screen.OpenList<frmCrItemTaxList>(mdi, "Sales Tax/Item Taxes"), "RecAdd"));
                 }
 
                 _db.Query("UPDATE UserRoles SET Privileges = 'ALL:V' WHERE ID = " + role);
                 access.Reload();
                 Assert.True(access.HasViewOnlyAccess);
                 using (frmBaseMDI mdi = StoreDatabase.MainWindow())
-                    Assert.False(Screen.Enabled(Screen.OpenList<frmCrItemTaxList>(mdi, 19), "RecAdd"));
+                    Assert.False(Screen.Enabled(Screen.OpenList<frmCrItemTaxList>(mdi, "Sales Tax/Item Taxes"), "RecAdd"));
 
                 // A user whose role is gone has no rights at all.
                 _db.Query("DELETE FROM UserRoles WHERE ID = " + role);
@@ -189,7 +189,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             _db.Query("INSERT INTO Department (Code, Name) VALUES ('D2', 'Bakery')");
             using (frmBaseMDI mdi = StoreDatabase.MainWindow())
             {
-                ToolStripMenuItem departments = mdi.Jobs[42].DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text == "&Departments");
+                ToolStripMenuItem departments = StoreDatabase.Entry(mdi, "Purchase Limits/Purchase Limit Holders/Departments");
                 StoreDatabase.Modals(() => departments.PerformClick(), null, DialogResult.OK);
                 var picker = mdi.MdiChildren.OfType<frmPurchaseDepartmentList>().Single();
                 Assert.Equal(new[] { "D1", "D2" }, StoreDatabase.Listed(picker, "Code").OrderBy(c => c));

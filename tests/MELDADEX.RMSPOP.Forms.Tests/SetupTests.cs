@@ -9,7 +9,7 @@ using Xunit;
 namespace MELDADEX.RMSPOP.Forms.Tests
 {
     /// <summary>
-    /// Sales tax, item tax, tenders, POS hardware setup (jobs 18-28) and shipping (job 38): each list is
+    /// Sales tax, item tax, tenders, POS hardware setup and shipping: each list is
     /// opened from the main window's menu, its card opened as the list opens it, typed into and
     /// saved with the card's own Save &amp; Close, and the record is then listed and loads again.
     /// </summary>
@@ -27,7 +27,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
         {
             using (frmBaseMDI mdi = StoreDatabase.MainWindow())
             {
-                var list = Screen.OpenList<frmSalesTaxList>(mdi, 18);
+                var list = Screen.OpenList<frmSalesTaxList>(mdi, "Sales Tax/Sales Taxes");
                 using (var card = new frmSalesTax { RecordOwner = list, Navigator = list })
                 {
                     Assert.True(card.OpenRecord(CardFormAction.Add, 0));
@@ -51,7 +51,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
         {
             using (frmBaseMDI mdi = StoreDatabase.MainWindow())
             {
-                var list = Screen.OpenList<frmSalesTaxList>(mdi, 18);
+                var list = Screen.OpenList<frmSalesTaxList>(mdi, "Sales Tax/Sales Taxes");
                 foreach (var entry in new[] { new[] { "", "No code" }, new[] { "STATE", "" }, new[] { "STATE", "State tax" }, new[] { "STATE", "Other" } })
                 {
                     using (var card = new frmSalesTax { RecordOwner = list, Navigator = list })
@@ -82,7 +82,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             string taxID = _db.Scalar("SELECT ID FROM Tax WHERE Code = 'GST'");
             using (frmBaseMDI mdi = StoreDatabase.MainWindow())
             {
-                var list = Screen.OpenList<frmCrItemTaxList>(mdi, 19);
+                var list = Screen.OpenList<frmCrItemTaxList>(mdi, "Sales Tax/Item Taxes");
                 using (var card = new frmItemTax { RecordOwner = list, Navigator = list })
                 {
                     Assert.True(card.OpenRecord(CardFormAction.Add, 0));
@@ -106,7 +106,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
         {
             using (frmBaseMDI mdi = StoreDatabase.MainWindow())
             {
-                var list = Screen.OpenList<frmRMSTenderList>(mdi, 20);
+                var list = Screen.OpenList<frmRMSTenderList>(mdi, "Tenders/Tender Types");
                 using (var card = new frmRMSTenderCard { RecordOwner = list, Navigator = list })
                 {
                     Assert.True(card.OpenRecord(CardFormAction.Add, 0));
@@ -131,7 +131,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
         {
             using (frmBaseMDI mdi = StoreDatabase.MainWindow())
             {
-                var list = Screen.OpenList<frmPOSProfileList>(mdi, 26);
+                var list = Screen.OpenList<frmPOSProfileList>(mdi, "Registers/POS Profiles");
                 foreach (string description in new[] { "Front counter", "Second" })
                 {
                     using (var card = new frmPOSProfileCard { RecordOwner = list, Navigator = list })
@@ -166,7 +166,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
         {
             using (frmBaseMDI mdi = StoreDatabase.MainWindow())
             {
-                var list = Screen.OpenList<frmReceiptFormatList>(mdi, 23);
+                var list = Screen.OpenList<frmReceiptFormatList>(mdi, "Registers/Receipt Formats");
                 using (var card = new frmReceiptFormatCard { RecordOwner = list, Navigator = list })
                 {
                     Assert.True(card.OpenRecord(CardFormAction.Add, 0));
@@ -189,7 +189,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
         {
             using (frmBaseMDI mdi = StoreDatabase.MainWindow())
             {
-                var list = Screen.OpenList<frmPoleDisplayList>(mdi, 24);
+                var list = Screen.OpenList<frmPoleDisplayList>(mdi, "Registers/Pole Display Messages");
                 foreach (string second in new[] { "Welcome", "Goodbye" })
                 {
                     using (var card = new frmPoleDisplayCard { RecordOwner = list, Navigator = list })
@@ -218,7 +218,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
         {
             using (frmBaseMDI mdi = StoreDatabase.MainWindow())
             {
-                var list = Screen.OpenList<frmDisplayChannelsList>(mdi, 25);
+                var list = Screen.OpenList<frmDisplayChannelsList>(mdi, "Registers/Display Channels");
                 using (var card = new frmDisplayChannelCard { RecordOwner = list, Navigator = list })
                 {
                     Assert.True(card.OpenRecord(CardFormAction.Add, 0));
@@ -241,7 +241,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
         {
             using (frmBaseMDI mdi = StoreDatabase.MainWindow())
             {
-                var list = Screen.OpenList<frmPOSTaskPadList>(mdi, 27);
+                var list = Screen.OpenList<frmPOSTaskPadList>(mdi, "Registers/Task Pads");
                 using (var card = new frmPOSTaskPadCard { RecordOwner = list, Navigator = list })
                 {
                     Assert.True(card.OpenRecord(CardFormAction.Add, 0));
@@ -270,7 +270,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
         {
             using (frmBaseMDI mdi = StoreDatabase.MainWindow())
             {
-                var list = Screen.OpenList<frmCustomButtonList>(mdi, 28);
+                var list = Screen.OpenList<frmCustomButtonList>(mdi, "Registers/Custom Buttons");
                 foreach (string command in new[] { "NOSALE", "", "OPENDRAWER" })
                 {
                     using (var card = new frmCustomButtonCard { RecordOwner = list, Navigator = list })
@@ -300,7 +300,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
         {
             using (frmBaseMDI mdi = StoreDatabase.MainWindow())
             {
-                var list = Screen.OpenList<frmShippingCarrierList>(mdi, 38);
+                var list = Screen.OpenList<frmShippingCarrierList>(mdi, "Shipping/Shipping Carriers");
                 foreach (string url in new[] { "http://parcels.example/", "http://other.example/" })
                 {
                     using (var card = new frmShippingCarrierCard { RecordOwner = list, Navigator = list })
@@ -330,17 +330,17 @@ namespace MELDADEX.RMSPOP.Forms.Tests
     }
 
     /// <summary>
-    /// What the tests of jobs 18-42 add to StoreDatabase's helpers: typed values into editors,
+    /// What the setup, payment and people tests add to StoreDatabase's helpers: typed values into editors,
     /// a card's Save &amp; Close that must succeed, the ID of a listed row.
     /// </summary>
     internal static class Screen
     {
-        /// <summary>Clicks the main window's menu entry of a job and returns the list it opened; fails on any message.</summary>
-        public static T OpenList<T>(frmBaseMDI mdi, int job) where T : frmBaseList
+        /// <summary>Clicks the main window's menu entry at path and returns the list it opened; fails on any message.</summary>
+        public static T OpenList<T>(frmBaseMDI mdi, string path) where T : frmBaseList
         {
             Form list = null;
-            List<string> shown = StoreDatabase.Modals(() => list = StoreDatabase.OpenList(mdi, job), null, DialogResult.OK);
-            Assert.True(list is T && shown.Count == 0, "job " + job + ": " + string.Join(" | ", shown));
+            List<string> shown = StoreDatabase.Modals(() => list = StoreDatabase.OpenList(mdi, path), null, DialogResult.OK);
+            Assert.True(list is T && shown.Count == 0, path + ": " + string.Join(" | ", shown));
             return (T)list;
         }
 

@@ -169,25 +169,38 @@ namespace MELDADEX.RMSPOP.Forms.Tests
         }
 
         /// <summary>
-        /// In a new main window, clicks the menu entry of a job (or its sub-entry) and handles the
-        /// windows it opens as Modals does.
+        /// The main window's menu entry at path: its heading and entry texts joined by "/", without
+        /// their access-key marks ("Items/Kits/Build Kit...").
         /// </summary>
-        public static List<string> FromMenu(int job, Func<Form, bool> handle, int subEntry = -1)
+        public static ToolStripMenuItem Entry(frmBaseMDI mdi, string path)
+        {
+            string[] texts = path.Split('/');
+            ToolStripMenuItem entry = mdi.Headings[texts[0]];
+            foreach (string text in texts.Skip(1))
+                entry = entry.DropDownItems.OfType<ToolStripMenuItem>().Single(i => i.Text.Replace("&&", "and").Replace("&", "") == text);
+            return entry;
+        }
+
+        /// <summary>
+        /// In a new main window, clicks the menu entry at path (see Entry) and handles the windows it
+        /// opens as Modals does.
+        /// </summary>
+        public static List<string> FromMenu(string path, Func<Form, bool> handle)
         {
             using (frmBaseMDI mdi = MainWindow())
             {
-                ToolStripItem entry = subEntry < 0 ? mdi.Jobs[job] : mdi.Jobs[job].DropDownItems[subEntry];
+                ToolStripItem entry = Entry(mdi, path);
                 return Modals(() => entry.PerformClick(), handle);
             }
         }
 
-        /// <summary>Clicks the main window's menu entry of a job and returns the list it opened.</summary>
-        public static Form OpenList(frmBaseMDI mdi, int job)
+        /// <summary>Clicks the main window's menu entry at path (see Entry) and returns the list it opened.</summary>
+        public static Form OpenList(frmBaseMDI mdi, string path)
         {
             int before = mdi.MdiChildren.Length;
-            mdi.Jobs[job].PerformClick();
+            Entry(mdi, path).PerformClick();
             Application.DoEvents();
-            Assert.True(mdi.MdiChildren.Length > before, "the menu entry of job " + job + " opened no list");
+            Assert.True(mdi.MdiChildren.Length > before, "the menu entry " + path + " opened no list");
             return mdi.MdiChildren.Last();
         }
 
