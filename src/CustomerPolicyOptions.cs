@@ -4,7 +4,6 @@ using MELDADEX.APP.Core;
 using MELDADEX.RMSPOP.Common;
 using MELDADEX.RMSPOP.Forms;
 using MELDADEX.RMSPOP.Forms.Base;
-using MELDADEX.RMSPOP.Common;
 using MELDADEX.APP.Admin.Core;
 
 namespace MELDADEX.RMSPOP.Forms

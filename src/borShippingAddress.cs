@@ -24,7 +24,7 @@ namespace MELDADEX.RMSPOP.Forms
         public CommonEvents.ValidatonResultHandler ValidationResult = null;
         #endregion
         #region Varaible Defination
-
+        
         private int _ID;
         private int _CustomerID;
         private string _FullAddress;

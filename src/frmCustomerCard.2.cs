@@ -15,7 +15,6 @@ using MELDADEX.Base.Common.UIService;
 using MELDADEX.APP.Resources;
 using MELDADEX.APP.Common;
 using MELDADEX.APP.BO;
-using MELDADEX.RMSPOP.Common;
 using MELDADEX.APP.Common.Controls;
 using MELDADEX.RMSPOP.Forms.Base;
 using MELDADEX.RMS.BO;

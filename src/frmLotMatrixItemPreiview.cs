@@ -19,9 +19,7 @@ namespace MELDADEX.RMSPOP.Forms
     using MELDADEX.APP.BO.Reports;
     using Infragistics.Win.UltraWinTree;
     using System.ComponentModel;
-    //using Item = RMSPOP.BO.Item;
     using Order = MELDADEX.RMS.BO.Order;
-    //using PreviewData = MELDADEX.RMSPOP.BO.PreviewData;
     using SelneRia.POS.Core.Shared;
     using MELDADEX.APP.BO;
     using MELDADEX.RMS.BO;

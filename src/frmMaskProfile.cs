@@ -6,7 +6,6 @@ using MELDADEX.RMSPOP.Common;
 using MELDADEX.WF.Base;
 using JCS;
 using MELDADEX.RMSPOP.Forms.Base;
-//using MELDADEX.Component.ErrorHandling;
 
 namespace MELDADEX.RMSPOP.Forms
 {

@@ -9,7 +9,6 @@ using System.Data.SqlClient;
 using MELDADEX.RMSPOP.DB;
 using MELDADEX.RMSPOP.Forms.Base;
 using MELDADEX.RMSPOP.Common;
-using MELDADEX.RMSPOP.Common;
 using Infragistics.Win;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;

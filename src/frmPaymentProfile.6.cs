@@ -14,7 +14,6 @@ namespace MELDADEX.RMSPOP.Forms
     using MELDADEX.RMSPOP.BO;
     using MELDADEX.RMSPOP.Common;
     using MELDADEX.RMSPOP.Forms.Base;
-    using MELDADEX.RMSPOP.Common;
     using MELDADEX.RMSPOP.Forms;
 
     public partial class frmPaymentProfile : frmBaseCard

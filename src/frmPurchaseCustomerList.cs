@@ -7,7 +7,6 @@ using MELDADEX.RMSPOP.Common;
 using MELDADEX.RMSPOP.DB;
 using MELDADEX.RMSPOP.BO;
 using MELDADEX.RMSPOP.Forms.Base;
-using MELDADEX.RMSPOP.Common;
 using Infragistics.Win.UltraWinGrid;
 using MELDADEX.RMSPOP.Resources;
 using MELDADEX.APP.Resources;

@@ -6,7 +6,6 @@ using MELDADEX.RMSPOP.Common;
 using MELDADEX.RMSPOP.DB;
 using GlobalRMS;
 using static GlobalRMS.DbRms;
-using GlobalRMS;
 using GlobalRetail.DataAccess;
 using MELDADEX.APP.Resources;
 using MELDADEX.RMSPOP.Forms.Base;
@@ -121,7 +120,9 @@ namespace MELDADEX.RMSPOP.Forms
 					// committed.
 					if (!CheckDuplicateSerialNo(sqlTran, serialNumber))
 					{
-						sqlTran.Rollback(); conn.Close(); return;
+						sqlTran.Rollback();
+						conn.Close();
+						return;
 					}
 
 					item.ItemID = ItemID;
