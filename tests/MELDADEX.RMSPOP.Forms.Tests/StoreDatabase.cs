@@ -59,11 +59,12 @@ namespace MELDADEX.RMSPOP.Forms.Tests
 
         /// <summary>
         /// The rows a query returns (sqlcmd -Q), each as its cells in invariant text, NULL for null.
-        /// Also runs statements that change the database (they return no rows).
+        /// Also runs statements that change the database (they return no rows). file names another
+        /// database file than this one.
         /// </summary>
-        public List<string[]> Query(string sql)
+        public List<string[]> Query(string sql, string file = null)
         {
-            string[] lines = SqlCmd("-Q \"" + sql.Replace("\"", "\\\"") + "\"").Replace("\r", "").Split('\n');
+            string[] lines = SqlCmd("-Q \"" + sql.Replace("\"", "\\\"") + "\"", file).Replace("\r", "").Split('\n');
             return lines.Skip(1).Where(l => l.Length > 0 && !(l.StartsWith("(") && l.EndsWith(" rows)")))
                 .Select(l => l.Split('\t')).ToList();
         }
@@ -357,11 +358,11 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             File.Delete(FileName);
         }
 
-        private string SqlCmd(string arguments)
+        private string SqlCmd(string arguments, string file = null)
         {
             string exe = Path.Combine(Root, "stubs", "sqlcmd", "bin", "Debug", "net48", "sqlcmd.exe");
             Assert.True(File.Exists(exe), exe + " is missing: dotnet build stubs/sqlcmd/sqlcmd.csproj");
-            var start = new ProcessStartInfo("mono", "\"" + exe + "\" -S \"" + FileName + "\" " + arguments)
+            var start = new ProcessStartInfo("mono", "\"" + exe + "\" -S \"" + (file ?? FileName) + "\" " + arguments)
             {
                 UseShellExecute = false,
                 RedirectStandardOutput = true,
