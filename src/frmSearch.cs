@@ -65,6 +65,7 @@ namespace MELDADEX.RMSPOP.Forms
 		{
 			// Closing only hides the dialog, so the same instance keeps its grid, search history
 			// and choices for the next use.
+			if (this.Modal) return;	// a modal dialog is only hidden by Close (hiding it here leaves its owner disabled under Mono)
 			e.Cancel = true;
 			this.Hide();
 		}

@@ -108,6 +108,7 @@ namespace Infragistics.Win.UltraWinEditors
         private void Rebuild()
         {
             if (checkedIndex >= Items.Count) checkedIndex = -1;
+            for (int i = 0; i < Items.Count; i++) if (Items[i].CheckState == CheckState.Checked) checkedIndex = i;
             if (building) return;
             SuspendLayout();
             foreach (RadioButton r in radios)

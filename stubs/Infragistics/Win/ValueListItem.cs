@@ -11,6 +11,7 @@ namespace Infragistics.Win
         private object dataValue;
         private string displayText;
         private Appearance appearance;
+        private CheckState checkState;
 
         public ValueListItem()
         {
@@ -42,7 +43,12 @@ namespace Infragistics.Win
 
         public object Tag { get; set; }
 
-        public CheckState CheckState { get; set; }
+        /// <summary>Checked checks the item in the option set holding it.</summary>
+        public CheckState CheckState
+        {
+            get { return checkState; }
+            set { checkState = value; NotifyOwner(); }
+        }
 
         public bool Visible { get; set; } = true;
 
