@@ -324,6 +324,7 @@ namespace MELDADEX.RMSPOP.Forms
             this.btnTenderOk.Size = new System.Drawing.Size(75, 23);
             this.btnTenderOk.TabIndex = 1;
             this.btnTenderOk.Text = "Ok";
+            this.btnTenderOk.DialogResult = System.Windows.Forms.DialogResult.OK;
             // 
             // frmTenders
             // 

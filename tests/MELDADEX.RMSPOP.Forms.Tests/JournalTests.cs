@@ -49,17 +49,30 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             return batch;
         }
 
+        /// <summary>
+        /// Tenders > Transaction Tenders...: the sale picked in the journal lookup shows its
+        /// transaction number (not the check's transit number) and its tender; OK closes the form.
+        /// </summary>
         [Fact]
         public void TendersOfAJournalledSaleAreShown()
         {
             int batch = SalesBatch(null);
             string journal = _db.Scalar("SELECT MAX(ID) FROM Journal WHERE BatchNumber = " + batch);
-            using (var tenders = new frmTenders(Convert.ToInt32(journal)))
+            _db.Query("UPDATE TenderEntry SET TransitNumber = '021000021' WHERE BatchNumber = " + batch);
+            bool seen = false;
+            List<string> shown = StoreDatabase.FromMenu("Tenders/Transaction Tenders...", f =>
             {
-                Assert.Equal("Cash", Screen.Find(tenders, "lblDesc").Text);
-                Assert.Equal(60m, Convert.ToDecimal(Screen.Find(tenders, "lblAmt").Text));
-                Assert.Equal("Holder 1", Screen.Find(tenders, "lblAccHolder").Text);
-            }
+                if (f is frmJournalList)
+                    return StoreDatabase.Pick(f, "ID", journal);
+                Assert.Equal(_db.Scalar("SELECT ReferenceID FROM Journal WHERE ID = " + journal), Screen.Find(f, "lblTran").Text);
+                Assert.Equal("Cash", Screen.Find(f, "lblDesc").Text);
+                Assert.Equal(60m, Convert.ToDecimal(Screen.Find(f, "lblAmt").Text));
+                Assert.Equal("Holder 1", Screen.Find(f, "lblAccHolder").Text);
+                ((Button)Screen.Find(f, "btnTenderOk")).PerformClick();
+                seen = true;
+                return true;
+            });
+            Assert.True(seen && shown.Count == 0, string.Join(" | ", shown));   // not left open
         }
 
         [Fact]

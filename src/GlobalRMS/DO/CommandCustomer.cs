@@ -351,14 +351,14 @@ namespace GlobalRMS.DO
 
         /// <summary>
         /// The tenders of the journal entry's transaction. The column order is fixed (the tender
-        /// form reads by position): 6 transit number, 9 description, 12 amount, 13 account holder,
+        /// form reads by position): 6 transaction number, 9 description, 12 amount, 13 account holder,
         /// 17 bank number, 18 serial number, 19 state, 20 license, 21 birth date.
         /// </summary>
         public DataSet SelectReceiptTender(SqlConnection conn, int journalID)
         {
             return Fill(conn,
-                "SELECT TE.ID, TE.StoreID, TE.BatchNumber, TE.TransactionNumber, TE.TenderID, J.ID AS JournalID, " +
-                "TE.TransitNumber, TE.AccountNumber, TE.ApprovalCode, ISNULL(T.Description, TE.Description) AS Description, " +
+                "SELECT TE.ID, TE.StoreID, TE.BatchNumber, TE.TransitNumber, TE.TenderID, J.ID AS JournalID, " +
+                "TE.TransactionNumber, TE.AccountNumber, TE.ApprovalCode, ISNULL(T.Description, TE.Description) AS Description, " +
                 "TE.CreditCardExpiration, TE.CreditCardNumber, TE.Amount, TE.AccountHolder, TE.AccountType, TE.CheckNumber, " +
                 "TE.PhoneNumber, TE.BankNumber, TE.SerialNumber, TE.State, TE.License, TE.BirthDate " +
                 "FROM Journal J INNER JOIN TenderEntry TE ON TE.TransactionNumber = J.ReferenceID AND TE.BatchNumber = J.BatchNumber " +
