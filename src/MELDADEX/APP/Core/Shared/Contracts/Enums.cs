@@ -97,8 +97,9 @@ namespace MELDADEX.APP.Core.Shared.Contracts
 
     public enum TaxSystemEnum
     {
-        FixedAmount = 0,
-        VAT = 1
+        SalesTax = 0,
+        VAT = 1,
+        FixedAmount = 2
     }
 
     public enum enumCommissionMode
