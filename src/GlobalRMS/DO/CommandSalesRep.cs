@@ -27,6 +27,7 @@ namespace GlobalRMS.DO
 
         public int DeleteSalesRep(SqlTransaction tran, int id)
         {
+            Delete(tran, "SalesRepExt", "SalesRepId", id);
             return Delete(tran, "SalesRep", "ID", id);
         }
     }
