@@ -968,9 +968,10 @@ CREATE TABLE [AR_AccountGroup] (
 )
 GO
 
--- Application data text; the AR settings are a ':'-separated list (field 0 account group ID, field 5 statement type).
+-- Application data text by record ID; the AR settings (record 101100001) are a ':'-separated list
+-- (field 0 account group ID, above 0 to offer AR accounts; field 5 statement type).
 CREATE TABLE [RR_APPDATA] (
-    ID INT IDENTITY(1,1) NOT NULL PRIMARY KEY,
+    ID INT NOT NULL PRIMARY KEY,
     Name NVARCHAR(50) NULL,
     Text NVARCHAR(MAX) NULL
 )
@@ -1549,4 +1550,9 @@ GO
 INSERT INTO [Cashier] (Number, Name, RoleID, ManagerRoleID) VALUES (N'1', N'Administrator', 0, 1)
 GO
 INSERT INTO [Users] (Number, Name, RoleID) VALUES (N'1', N'Administrator', 1)
+GO
+-- The plainest AR settings: new customers' AR accounts go into account group 1.
+INSERT INTO [AR_AccountGroup] (Code, Description) VALUES (N'GENERAL', N'General')
+GO
+INSERT INTO [RR_APPDATA] (ID, Name, Text) VALUES (101100001, N'AR', N'1')
 GO

@@ -57,20 +57,35 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             }
         }
 
-        /// <summary>A customer typed into a new card is saved, edited from the list and copied.</summary>
+        /// <summary>
+        /// A customer typed into a new card, its receivables account ticked, is saved with that
+        /// account (in the account group the AR settings name), edited from the list and copied
+        /// (the copy gets an account of its own).
+        /// </summary>
         [Fact]
         public void NewCustomerIsSavedThenEditedAndCopiedFromTheList()
         {
             using (frmBaseMDI mdi = MainWindow())
             {
-                List<string> shown = Modals(() => Entry(mdi, "Customers/New Customer...").PerformClick(), f => Save(f, new Dictionary<string, string>
+                List<string> shown = Modals(() => Entry(mdi, "Customers/New Customer...").PerformClick(), f =>
                 {
-                    { "txtAccountNum", "C200" }, { "txtFirstName", "Ada" }, { "txtLastName", "Lovelace" },
-                    { "txtCompany", "Engines Ltd" }, { "txtCity", "London" }, { "txtEmailAdd", "ada@example.com" }
-                }));
-                Assert.Empty(shown);
+                    if (f is frmCustomerCard)
+                    {
+                        var receivables = Find<CheckBox>(f, "chkCreateARAccount");
+                        Assert.True(receivables.Enabled, "no receivables account offered");
+                        receivables.Checked = true;
+                    }
+                    return Save(f, new Dictionary<string, string>
+                    {
+                        { "txtAccountNum", "C200" }, { "txtFirstName", "Ada" }, { "txtLastName", "Lovelace" },
+                        { "txtCompany", "Engines Ltd" }, { "txtCity", "London" }, { "txtEmailAdd", "ada@example.com" }
+                    });
+                });
+                Assert.True(shown.Count == 1 && shown[0].Contains(string.Format(Resource("MSG_CREATE_ACCRECEIVABLEFOR_CUST"), "C200")), string.Join(" | ", shown));
                 Assert.Equal(new[] { "Ada", "Lovelace", "Engines Ltd", "London", "ada@example.com" },
                     _db.Query("SELECT FirstName, LastName, Company, City, EmailAddress FROM Customer WHERE AccountNumber = 'C200'").Single());
+                Assert.Equal(new[] { "Ada Lovelace", "1" }, _db.Query("SELECT A.Name, A.GroupID FROM AR_Account A INNER JOIN AR_AccountLink L ON L.AccountID = A.ID"
+                    + " INNER JOIN Customer C ON C.ID = L.LinkID WHERE C.AccountNumber = 'C200'").Single());
 
                 frmCustomerList list = null;
                 shown = Modals(() => list = (frmCustomerList)OpenList(mdi, "Customers/Customers"));
@@ -93,7 +108,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
                     Assert.Equal("", Find<Control>(f, "txtAccountNum").Text);
                     return Save(f, new Dictionary<string, string> { { "txtAccountNum", "C201" }, { "txtLastName", "Copy" } });
                 }));
-                Assert.Empty(shown);
+                Assert.True(shown.Count == 1 && shown[0].Contains(string.Format(Resource("MSG_CREATE_ACCRECEIVABLEFOR_CUST"), "C201")), string.Join(" | ", shown));
                 Assert.Equal(new[] { "Ada", "Copy", "Cambridge" },
                     _db.Query("SELECT FirstName, LastName, City FROM Customer WHERE AccountNumber = 'C201'").Single());
                 Assert.Contains("C201", Listed(list, "AccountNumber"));
@@ -126,12 +141,12 @@ namespace MELDADEX.RMSPOP.Forms.Tests
         {
             int id = AddCustomer("A400", "Renamed");
             var asked = new List<string>();
-            List<string> shown = Centralized(() => EditCustomer(id, card =>
+            List<string> shown = EditCustomer(id, card =>
             {
                 asked = ChangeAccountNumber(card, "A401");
                 Assert.Equal("A401", Find<Control>(card, "txtAccountNum").Text);
                 Save(card, new Dictionary<string, string>());
-            }));
+            });
             Assert.Empty(shown);
             Assert.Single(asked);   // are you sure?
             Assert.Equal("A401", _db.Scalar("SELECT AccountNumber FROM Customer WHERE ID = " + id));
@@ -263,26 +278,26 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             AddCustomer("N900", "Holder");
             int id = AddCustomer("N901", "Changer");
             var messages = new List<string>();
-            Centralized(() => EditCustomer(id, card =>
+            EditCustomer(id, card =>
             {
                 messages.AddRange(ChangeAccountNumber(card, ""));
                 messages.AddRange(ChangeAccountNumber(card, "N900"));
                 messages.AddRange(ChangeAccountNumber(card, "N901"));
                 Click(card, "CLOSE");
-            }));
+            });
             Assert.Contains(messages, m => m.Contains(Resource("CHECK_ACCNUM_BLANK")));
             Assert.Contains(messages, m => m.Contains(Resource("VAL_DUPLICATE_ACC_NUM")));
             Assert.Equal("N901", _db.Scalar("SELECT AccountNumber FROM Customer WHERE ID = " + id));
 
             bool offered = true;
-            Centralized(() => FromMenu("Customers/New Customer...", f =>
+            FromMenu("Customers/New Customer...", f =>
             {
                 if (!(f is frmCustomerCard))
                     return false;
                 offered = Find<Control>(f, "btnChangeAccNo").Visible;
                 Click(f, "CLOSE");
                 return true;
-            }));
+            });
             Assert.False(offered);
         }
 
@@ -319,22 +334,6 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             var tabs = Find<Infragistics.Win.UltraWinTabControl.UltraTabControl>(card, "tabCustomer");
             tabs.SelectedTab = tabs.Tabs[key];
             Call(tabs, "OnClick", EventArgs.Empty);
-        }
-
-        /// <summary>Runs work on a store whose database is Centralized (the account number can be changed there).</summary>
-        private static T Centralized<T>(Func<T> work)
-        {
-            var settings = MELDADEX.APP.Core.Shared.AppSettings.Database;
-            var type = settings.DatabaseType;
-            settings.DatabaseType = MELDADEX.APP.Core.Shared.Contracts.DatabaseType.Centralized;
-            try
-            {
-                return work();
-            }
-            finally
-            {
-                settings.DatabaseType = type;
-            }
         }
 
         /// <summary>Clicks the card's Change button, agrees, types the number and clicks OK; returns the messages shown.</summary>

@@ -6,6 +6,7 @@ using System.Linq;
 using System.Reflection;
 using System.Runtime.ExceptionServices;
 using System.Windows.Forms;
+using System.Xml.Linq;
 using Infragistics.Win.UltraWinGrid;
 using Infragistics.Win.UltraWinToolbars;
 using MELDADEX.RMSPOP.Forms;
@@ -19,9 +20,9 @@ namespace MELDADEX.RMSPOP.Forms.Tests
 {
     /// <summary>
     /// A fresh temporary store database built from src/DB/Schema.sql with stubs/sqlcmd, the "Store"
-    /// connection pointed at it and the session started (RmsApplication.Start) as the program starts
-    /// it. Use it as a class fixture (IClassFixture&lt;StoreDatabase&gt;): each test class gets its own
-    /// database. Needs stubs/sqlcmd built (dotnet build stubs/sqlcmd/sqlcmd.csproj) and a display
+    /// connection pointed at it, the program's DatabaseType (src/App.config) in force and the session
+    /// started (RmsApplication.Start) as the program starts it. Use it as a class fixture
+    /// (IClassFixture&lt;StoreDatabase&gt;): each test class gets its own database. Needs stubs/sqlcmd built (dotnet build stubs/sqlcmd/sqlcmd.csproj) and a display
     /// (xvfb-run -a).
     /// </summary>
     public sealed class StoreDatabase : IDisposable
@@ -36,6 +37,9 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             // What the program reads once per run still holds the previous test class's session:
             // the settings' connection string, and the access manager of the lists and cards.
             typeof(MELDADEX.APP.Core.Shared.AppSettings).GetField("_database", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
+            // The runner's configuration has no appSettings: the program's DatabaseType is set as it reads it.
+            string databaseType = XDocument.Load(Path.Combine(Root, "src", "App.config")).Descendants("add").Single(a => (string)a.Attribute("key") == "DatabaseType").Attribute("value").Value;
+            MELDADEX.APP.Core.Shared.AppSettings.Database.DatabaseType = (MELDADEX.APP.Core.Shared.Contracts.DatabaseType)Enum.Parse(typeof(MELDADEX.APP.Core.Shared.Contracts.DatabaseType), databaseType, true);
             object access = MELDADEX.APP.Core.Shared.ServiceProvider.Instance.GetObject(typeof(MELDADEX.APP.Forms.Common.ContextAccessManager));
             foreach (Type form in new[] { typeof(frmBaseList), typeof(frmBaseCard) })
                 form.GetField("_accessMgr", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, access);
