@@ -118,6 +118,8 @@ namespace MELDADEX.RMSPOP.Forms
                 {
                     transaction = conn.BeginTransaction();
                     AssignAccType(borAccType);
+                    if (GlobalRMS.DbRms.DO.CommandAccountType.UpdateAccountType(transaction, hsaccType) == 0)
+                        borAccType.ID = GlobalRMS.DbRms.DO.CommandAccountType.InsertAccountType(transaction, hsaccType);
                     transaction.Commit();
                     conn.Close();
                     //return actual value from database
@@ -156,13 +158,13 @@ namespace MELDADEX.RMSPOP.Forms
 
         #region Delete Record
         /// <summary>
-        /// Delete the customer with the given ID inside a transaction.
+        /// Delete the account type with the given ID inside a transaction.
         /// </summary>        
         /// <returns>
         /// blnCommit = true: data deleted, 
         /// blnCommit = false: data not delete
         /// </returns>
-        public bool Delete(int CustomerID)
+        public bool Delete(int ID)
         {
             // Failures are swallowed here without reporting. The caller sees only false.
             bool blnCommit = false;
@@ -173,7 +175,7 @@ namespace MELDADEX.RMSPOP.Forms
                 try
                 {
                     transaction = conn.BeginTransaction();
-                    GlobalRMS.DbRms.DO.CommandCustomer.DeleteCustomer(transaction, CustomerID);
+                    GlobalRMS.DbRms.DO.CommandAccountType.DeleteAccountType(transaction, ID);
                     transaction.Commit();
                     conn.Close();
                     blnCommit = true;

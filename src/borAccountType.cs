@@ -173,6 +173,7 @@ namespace MELDADEX.RMSPOP.Forms
             _Current.ApplyFinanceChargesOnFinanceCharges = Convert.ToBoolean(dr["ApplyFinanceChargesOnFinanceCharges"]);
             _Current.MinimumPayment = Convert.ToDouble(dr["MinimumPayment"]);
             _Current.Code = Convert.ToString(dr["Code"]);
+            _Current.Name = Convert.ToString(dr["Name"]);
             _Current.HQID = Convert.ToInt32(dr["HQID"]);
             return _Current;
         }

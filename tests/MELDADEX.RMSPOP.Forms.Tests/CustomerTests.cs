@@ -301,6 +301,35 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             Assert.False(offered);
         }
 
+        /// <summary>
+        /// An account type saved through its business object, as a caller saves it, is written and
+        /// loads again with its name; saved again it is updated in place; Delete removes it and
+        /// leaves the customer with the same ID.
+        /// </summary>
+        [Fact]
+        public void AccountTypeIsSavedLoadedAndDeletedThroughItsBusinessObject()
+        {
+            var types = new AccountType();
+            types.InitRec();
+            types.current.Code = "NET30";
+            types.current.Name = "Net 30";
+            types.current.Description = "Thirty days";
+            types.current.GracePeriod = 30;
+            Assert.True(types.Save(types.current));
+            int id = types.current.ID;
+            Assert.True(types.Load(id));
+            Assert.Equal(new object[] { "NET30", "Net 30", "Thirty days", 30 }, new object[] { types.current.Code, types.current.Name, types.current.Description, types.current.GracePeriod });
+
+            types.current.Description = "Thirty days net";
+            Assert.True(types.Save(types.current));
+            Assert.Equal(new[] { id.ToString(), "Thirty days net" }, _db.Query("SELECT ID, Description FROM AccountType").Single());
+
+            _db.Query("INSERT INTO Customer (ID, AccountNumber, LastName) SELECT " + id + ", 'T" + id + "', 'Same ID' WHERE NOT EXISTS (SELECT 1 FROM Customer WHERE ID = " + id + ")");
+            Assert.True(types.Delete(id));
+            Assert.Equal("0", _db.Scalar("SELECT COUNT(*) FROM AccountType"));
+            Assert.Equal("1", _db.Scalar("SELECT COUNT(*) FROM Customer WHERE ID = " + id));
+        }
+
         #region Helpers
 
         private int AddCustomer(string accountNumber, string lastName)

@@ -1,3 +1,4 @@
+using System.Collections;
 using System.Data;
 using System.Data.SqlClient;
 
@@ -17,6 +18,21 @@ namespace GlobalRMS.DO
                 "AnnualInterestRate, MinimumFinanceCharge, MinimumPayment, ApplyFinanceChargesOnFinanceCharges " +
                 "FROM AccountType WHERE ID = @ID",
                 "AccountType", P("@ID", id));
+        }
+
+        public int UpdateAccountType(SqlTransaction tran, Hashtable hsAccountType)
+        {
+            return Update(tran, "AccountType", hsAccountType, "ID");
+        }
+
+        public int InsertAccountType(SqlTransaction tran, Hashtable hsAccountType)
+        {
+            return Insert(tran, "AccountType", hsAccountType);
+        }
+
+        public int DeleteAccountType(SqlTransaction tran, int id)
+        {
+            return Delete(tran, "AccountType", "ID", id);
         }
     }
 }
