@@ -3,6 +3,7 @@ using PresentationCore2 = System.Windows;
 using System;
 using System.Linq;
 using System.Printing;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using GlobalRMS;
 using Microsoft.PointOfService;
@@ -80,6 +81,14 @@ namespace MELDADEX.RMSPOP.Forms
                     break;
             }
             
+            PrintOnQueue(printerName, receiptPrinter, receiptNode, isGift);
+        }
+
+        // System.Printing is Windows-only: its statements are kept out of PrintOnPrinter, so the
+        // OPOS branch runs where it can't load.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void PrintOnQueue(string printerName, IReceiptPrinter receiptPrinter, INode receiptNode, bool isGift)
+        {
             // The name must equal a local or connected queue name exactly, using ordinal,
             // case-sensitive string equality. If no queue matches, a validation message is shown
             // and nothing prints.

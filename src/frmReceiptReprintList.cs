@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Drawing;
+using System.Runtime.CompilerServices;
 using System.Windows.Forms;
 using MELDADEX.POP.Common;
 using MELDADEX.APP.Resources;
@@ -263,8 +264,7 @@ namespace MELDADEX.RMSPOP.Forms
                         }
                         else
                         {
-                            frmShowSign sign_form = new frmShowSign(sign, processorType);
-                            sign_form.ShowDialog();
+                            ShowSign(sign, processorType);
                         }
                     }
                     break;
@@ -278,6 +278,14 @@ namespace MELDADEX.RMSPOP.Forms
             }
         }
 
+
+        // frmShowSign holds WPF types: kept out of ToolbarClicked, so the other tools run where WPF can't load.
+        [MethodImpl(MethodImplOptions.NoInlining)]
+        private static void ShowSign(string sign, EftProcessorType processorType)
+        {
+            frmShowSign sign_form = new frmShowSign(sign, processorType);
+            sign_form.ShowDialog();
+        }
 
         /// <summary>
         /// These numbers must stay in step with the CASE on OPERATIONTYPE in InitForm's query.

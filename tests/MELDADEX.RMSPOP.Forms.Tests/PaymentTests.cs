@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.IO;
 using System.Linq;
 using System.Windows.Forms;
 using MELDADEX.APP.Resources;
@@ -148,6 +149,54 @@ namespace MELDADEX.RMSPOP.Forms.Tests
                 Assert.Equal(new[] { "Sale" }, StoreDatabase.Listed(list, "TransactionType"));
                 Assert.Equal(30m, Convert.ToDecimal(list.GetGrid().Rows.Single().Cells["Amount"].Value));
             }
+        }
+
+        [Fact]
+        public void ReceiptHistoryReprintsTheChosenSaleOnTheRegistersPosPrinters()
+        {
+            // Register 1 (the settings' register) prints receipts and gift receipts on two POS printers.
+            _db.Query("INSERT INTO Register (Number, Printer1Type, Printer1Name, Printer1Options, Printer2Type, Printer2Name, Printer2GiftOptions) VALUES (1, 0, 'Lane1', 4, 0, 'Lane2', 4)");
+            _db.Query("INSERT INTO PSEFTPROFILE (PROFILEID, PROCESSORTYPE) VALUES ('REPRINT', 3)");
+            string profile = _db.Scalar("SELECT ID FROM PSEFTPROFILE WHERE PROFILEID = 'REPRINT'");
+            _db.Query("INSERT INTO Batch (StoreID, RegisterID, Status, OpeningTime) VALUES (1, 1, 0, '2026-12-01 08:00')");
+            string batch = _db.Scalar("SELECT MAX(BatchNumber) FROM Batch");
+            _db.Query("INSERT INTO [Transaction] (BatchNumber, Total) VALUES (" + batch + ", 12)");
+            string sale = _db.Scalar("SELECT MAX(TransactionNumber) FROM [Transaction]");
+            _db.Query("INSERT INTO Journal (BatchNumber, StoreID, ReferenceID, TransactionType, Time, ReceiptText) VALUES (" + batch + ", 1, " + sale
+                + ", 0, '2026-12-01 09:00', '<XML><SUB name=\"Receipt\"><ROW>Pears 12.00</ROW></SUB><SUB name=\"Gift\"><ROW>GIFT RECEIPT</ROW></SUB></XML>')");
+            _db.Query("INSERT INTO PSAUTHTRANSACTION (TransactionID, ProfileID, OperationType, Amount, ApprovalCode, SignatureData) VALUES (" + sale + ", " + profile + ", 2, 12, 'RP12', '')");
+            string[] printed = { Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Lane1.prn"), Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "Lane2.prn") };
+            Array.ForEach(printed, File.Delete);
+            using (frmBaseMDI mdi = StoreDatabase.MainWindow())
+            {
+                // Payment > Receipt History...: the profile picked, the list's filter taken as it is.
+                List<string> shown = StoreDatabase.Modals(() => StoreDatabase.Entry(mdi, "Payment/Receipt History...").PerformClick(),
+                    f => f is frmPaymentProfileList && StoreDatabase.Pick(f, "PROFILEID", "REPRINT"), DialogResult.OK);
+                var list = mdi.MdiChildren.OfType<frmReceiptReprintList>().Single();
+                StoreDatabase.Activate(list, "Approvalcode", "RP12");
+                // Print Receipt opens the sale in the journal viewer: the receipt on printer 1, the gift receipt on printer 2.
+                bool viewed = false;
+                shown.AddRange(StoreDatabase.Modals(() => StoreDatabase.Click(list, "PRINTRECEIPT"), f =>
+                {
+                    if (!(f is frmJournalViewer))
+                        return false;
+                    viewed = true;
+                    // The viewer's print menus fill as they open: each is opened, then its entry clicked.
+                    var ribbon = StoreDatabase.Find<ToolStrip>(f, "Ribbon");
+                    ((ToolStripDropDownItem)ribbon.Items["Print"]).ShowDropDown();
+                    StoreDatabase.Click(f, "RECEIPT_PRN1");
+                    ((ToolStripDropDownItem)ribbon.Items["PRN_GIFT"]).ShowDropDown();
+                    StoreDatabase.Click(f, "PRN_2_GIFT");
+                    f.Close();
+                    return true;
+                }, DialogResult.OK));
+                shown.AddRange(StoreDatabase.Modals(() => StoreDatabase.Click(list, "Refresh"), null, DialogResult.OK));
+                Assert.True(viewed && shown.Count == 1, string.Join(" | ", shown));
+                Assert.Equal(new[] { "RP12" }, StoreDatabase.Listed(list, "Approvalcode"));
+            }
+            // A POS printer prints the receipt as it is, also from the gift button.
+            Assert.All(printed, file => Assert.Contains("Pears 12.00", File.ReadAllText(file)));
+            Array.ForEach(printed, File.Delete);
         }
     }
 }

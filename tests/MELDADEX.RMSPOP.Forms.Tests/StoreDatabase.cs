@@ -32,13 +32,18 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             string output = SqlCmd("-i \"" + Path.Combine(Root, "src", "DB", "Schema.sql") + "\"");
             Assert.True(File.Exists(FileName), "sqlcmd made no database: " + output);
             SetStoreConnection("Data Source=" + FileName);
+            // The program finds its files beside itself (stylesheets, the POS printers' .prn files):
+            // under the runner's -noappdomain that is the runner's folder, so it is pointed at the tests'.
+            var setup = (AppDomainSetup)typeof(AppDomain).GetProperty("SetupInformationNoCopy", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(AppDomain.CurrentDomain, null);
+            setup.ApplicationBase = Path.GetDirectoryName(typeof(frmBaseMDI).Assembly.Location);
             RmsApplication.Start();
             // What the program reads once per run still holds the previous test class's session:
-            // the settings' connection string, and the access manager of the lists and cards.
+            // the settings' connection string, the access manager of the lists and cards, the register.
             typeof(MELDADEX.APP.Core.Shared.AppSettings).GetField("_database", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
             object access = MELDADEX.APP.Core.Shared.ServiceProvider.Instance.GetObject(typeof(MELDADEX.APP.Forms.Common.ContextAccessManager));
             foreach (Type form in new[] { typeof(frmBaseList), typeof(frmBaseCard) })
                 form.GetField("_accessMgr", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, access);
+            typeof(borJournal).GetField("_register", BindingFlags.NonPublic | BindingFlags.Static).SetValue(null, null);
         }
 
         /// <summary>The database file.</summary>
