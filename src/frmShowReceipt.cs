@@ -42,7 +42,7 @@ namespace MELDADEX.RMSPOP.Forms
                 string xslContent = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "StyleSheets", receiptXsl));
 
                 var printReceipt = new PrintReceipt();
-                string strHtml = string.Empty;
+                string strHtml = printReceipt.TransformToHtml(receiptHtml, xslContent);
 
                 webBrowser1.DocumentText = strHtml;
             }

@@ -7,6 +7,7 @@ using System.Text;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using MELDADEX.APP.Resources;
+using SelneRia.POS.Receipt;
 using SelneRia.POS.Receipt.Printers;
 using Xunit;
 
@@ -167,6 +168,31 @@ namespace MELDADEX.RMSPOP.Forms.Tests
                 Assert.True(html != null && shown.Count == 0, string.Join(" | ", shown));
                 Assert.Equal(page, html.HtmlPages.Single());
             }
+        }
+
+        [Fact]
+        public void ShowReceiptOpensOnAJournalledSaleWhoseSlipHoldsItsLines()
+        {
+            int batch = SalesBatch(null);
+            string journal = _db.Scalar("SELECT MAX(ID) FROM Journal WHERE BatchNumber = " + batch);
+            bool opened = false;
+            List<string> shown = StoreDatabase.FromMenu("Journal and Batches/Show Receipt...", f =>
+            {
+                if (f is frmJournalList)
+                    return StoreDatabase.Pick(f, "ID", journal);
+                if (!(f is frmShowReceipt))
+                    return false;
+                opened = true;
+                f.Close();
+                return true;
+            });
+            Assert.True(opened && shown.Count == 0, string.Join(" | ", shown));
+            // Mono's browser keeps no document: the HTML is made as the form makes it, from the
+            // sale's receipt and the stylesheet shipped beside the program.
+            string xsl = File.ReadAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "StyleSheets", "SeventyTwoMillimetersSlip.xsl"));
+            string html = new PrintReceipt().TransformToHtml(Receipt.Replace("1.99", "1.91"), xsl);
+            Assert.Contains("CORNER SHOP", html);
+            Assert.Matches("Apple.*1\\.91", html);
         }
 
         /// <summary>
