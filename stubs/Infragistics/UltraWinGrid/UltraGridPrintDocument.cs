@@ -22,6 +22,7 @@ namespace Infragistics.Win.UltraWinGrid
         private List<UltraGridRow> rows;
         private int nextRow;
         private int page;
+        private bool rendering;
 
         public UltraGridPrintDocument()
         {
@@ -70,6 +71,15 @@ namespace Infragistics.Win.UltraWinGrid
             page++;
             Graphics g = e.Graphics;
             Font font = PrintFont ?? (Grid != null ? Grid.Font : SystemFonts.DefaultFont);
+            if (!rendering && Type.GetType("Mono.Runtime") != null)
+            {
+                // Mono's printer graphics place text in points but lines in hundredths of an inch,
+                // and drop text drawn in a box: drawn in points scaled to hundredths, both agree (the
+                // font enlarged as much as the scale shrinks it).
+                g.PageUnit = GraphicsUnit.Point;
+                g.ScaleTransform(0.72f, 0.72f);
+                font = new Font(font.FontFamily, font.SizeInPoints / 0.72f, font.Style);
+            }
             RectangleF area = e.MarginBounds;
             float y = area.Top;
 
@@ -138,6 +148,7 @@ namespace Infragistics.Win.UltraWinGrid
                 try { settings = new PageSettings(); } catch (Exception) { return pages; }
             }
             OnBeginPrint(new PrintEventArgs());
+            rendering = true;
             bool more = true;
             while (more && pages.Count < 500)
             {
@@ -151,6 +162,7 @@ namespace Infragistics.Win.UltraWinGrid
                 }
                 pages.Add(b);
             }
+            rendering = false;
             OnEndPrint(new PrintEventArgs());
             return pages;
         }
