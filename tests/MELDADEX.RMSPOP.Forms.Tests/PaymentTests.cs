@@ -191,7 +191,8 @@ namespace MELDADEX.RMSPOP.Forms.Tests
                     return true;
                 }, DialogResult.OK));
                 shown.AddRange(StoreDatabase.Modals(() => StoreDatabase.Click(list, "Refresh"), null, DialogResult.OK));
-                Assert.True(viewed && shown.Count == 1, string.Join(" | ", shown));
+                // Nothing but the list's filter was shown.
+                Assert.True(viewed && shown.Count == 1 && shown[0].StartsWith("frmFilter"), string.Join(" | ", shown));
                 Assert.Equal(new[] { "RP12" }, StoreDatabase.Listed(list, "Approvalcode"));
             }
             // A POS printer prints the receipt as it is, also from the gift button.
