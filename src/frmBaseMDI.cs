@@ -1,10 +1,13 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using System.Windows.Forms;
 using MELDADEX.APP.Core.Shared;
 using MELDADEX.APP.Core.Shared.Contracts;
 using MELDADEX.APP.Forms;
+using MELDADEX.APP.Resources;
 using MELDADEX.RMSPOP.Common;
 using MELDADEX.RMSPOP.Forms.Base;
 
@@ -81,7 +84,7 @@ namespace MELDADEX.RMSPOP.Forms
             });
             AddEntry("Items", "&Mask Profiles", () => OpenList(new frmMaskProfileList(), "MaskProfile"));
             AddEntry("Items", "Mask &Options...", () => ShowModal(new frmMaskOptions()));
-            AddEntry("Items", "&Dimension Sets...", () => OpenCard(new frmDimensionSet(), CardFormAction.Add, 0));
+            AddEntry("Items", "&Dimension Sets", () => OpenList(new frmDimensionSetList(), "DimensionList"));
             AddEntry("Items", "&Lot Matrix Items...", OpenLotMatrixItems);
             AddEntry("Items", "&Departments", () => OpenList(new frmCrDepartmentList(), "Department"));
             AddEntry("Items", "Ca&tegories", () => OpenList(new frmCrCategoryList(), "Category"));
@@ -103,7 +106,8 @@ namespace MELDADEX.RMSPOP.Forms
                     ShowModal(new frmTenders(journal.ID));
             });
 
-            AddEntry("Registers", "&New Register...", () => OpenCard(new frmRegistersCard(), CardFormAction.Add, 0));
+            AddEntry("Registers", "&Registers", () => OpenList(new frmRecordList(AppResource.FORM_CAPTION_REIGISTER, ManagerRights.Setup.Hardware.REGISTERS,
+                () => new frmRegistersCard(), id => new Registers().Delete(id)), "Register"));
             AddEntry("Registers", "&Receipt Formats", () => OpenList(new frmReceiptFormatList(), "receiptformat"));
             AddEntry("Registers", "&Pole Display Messages", () => OpenList(new frmPoleDisplayList(), "PoleDisplayMessage"));
             AddEntry("Registers", "&Display Channels", () => OpenList(new frmDisplayChannelsList(), "NetDisplayChannel"));
@@ -123,13 +127,19 @@ namespace MELDADEX.RMSPOP.Forms
             });
 
             AddEntry("People and Security", "&Sales Representatives", () => OpenList(new frmSalesRepresentativeList(), "SalesRepresentative"));
-            AddEntry("People and Security", "&Time Clock...", () =>
+            AddEntry("People and Security", "&Time Clock", () => OpenList(new frmRecordList(AppResource.EMP_TIMECLOCK, ManagerRights.Setup.PeopleAndSecurity.TIME_CLOCK, () =>
             {
                 var card = new frmTimeClockCard();
                 card.OpenCashier += ShowCashierList;
-                OpenCard(card, CardFormAction.Add, 0);
-            });
-            AddEntry("People and Security", "New User &Role...", () => OpenCard(new frmPrivilegesEditor(), CardFormAction.Add, 0));
+                return card;
+            }, id => new TimeClock().Delete(id)), "TimeClock"));
+            AddEntry("People and Security", "User &Roles", () => OpenList(new frmRecordList(AppResource.LBL_MANAGER_USER_ROLES, ManagerRights.Setup.PeopleAndSecurity.Manager_User_Roles, () =>
+            {
+                // The editor's tree: the rights the forms check; each role's own tokens are loaded as it opens.
+                var card = new frmPrivilegesEditor();
+                card.Init(ManagerRightRules(), null, null);
+                return card;
+            }, id => new UserRoles().Delete(id, (int)MELDADEX.APP.Common.ManagerRights.RolesPrivilegesType.ManagerRoles)), "UserRoles"));
             AddEntry("People and Security", "&Cashiers...", () =>
             {
                 var cashier = new recLookup();
@@ -356,6 +366,35 @@ namespace MELDADEX.RMSPOP.Forms
             if (!GlobalRMS.Lookup.Cashier(cashier, DateTime.Now))
                 return null;
             return cashier.ID + ":" + cashier.Code + ":" + cashier.Name;
+        }
+
+        /// <summary>
+        /// The rights the forms check (the constants of MELDADEX.APP.Common.ManagerRights) as the
+        /// role editor's rules: one per right and per group above it ("SETUP.HARDWARE", "SETUP"),
+        /// each under its group, named by the program's text of its last part, else by that part.
+        /// </summary>
+        private static MELDADEX.RMSPOP.DB.rrAccessRule[] ManagerRightRules()
+        {
+            var rules = new Dictionary<string, MELDADEX.RMSPOP.DB.rrAccessRule>();
+            Type setup = typeof(MELDADEX.APP.Common.ManagerRights.Setup);
+            IEnumerable<string> rights = setup.Assembly.GetTypes().Where(t => t.Namespace == setup.Namespace)
+                .SelectMany(t => t.GetFields(BindingFlags.Public | BindingFlags.Static)).Where(f => f.IsLiteral && f.FieldType == typeof(string))
+                .Select(f => (string)f.GetRawConstantValue());
+            foreach (string right in rights)
+            {
+                for (string id = right; id != null && !rules.ContainsKey(id); id = rules[id].ParentID)
+                {
+                    int dot = id.LastIndexOf('.');
+                    string part = id.Substring(dot + 1), text = ResAppText.Text(part);
+                    rules[id] = new MELDADEX.RMSPOP.DB.rrAccessRule
+                    {
+                        ID = id,
+                        ParentID = dot < 0 ? null : id.Substring(0, dot),
+                        Name = text != part ? text : CultureInfo.InvariantCulture.TextInfo.ToTitleCase(part.Replace('_', ' ').ToLowerInvariant())
+                    };
+                }
+            }
+            return rules.Values.ToArray();
         }
 
         /// <summary>The account view the cards ask for is not part of this program.</summary>

@@ -10,9 +10,10 @@ namespace MELDADEX.RMSPOP.Forms
 {
     /// <summary>
     /// The saved dimension sets of the matrix editor (Dimension table). Picking a set loads it
-    /// with its attributes and hands it to the caller through DimensionSelected.
+    /// with its attributes and hands it to the caller through DimensionSelected; outside lookup
+    /// mode the sets are added, edited and deleted in their card (frmDimensionSet).
     /// </summary>
-    public class frmDimensionSetList : frmBaseList
+    public class frmDimensionSetList : frmRecordList
     {
         public delegate void DimensionSelectedHandler(borDimension borDimension);
 
@@ -22,6 +23,7 @@ namespace MELDADEX.RMSPOP.Forms
         private const string SQL_QUERY = "A.ID, A.DimensionName, A.Description FROM Dimension A";
 
         public frmDimensionSetList()
+            : base(AppResource.LBL_DIMENSION, "", () => new frmDimensionSet(), id => new Dimension().Delete(id))
         {
             this.ClientSize = new System.Drawing.Size(560, 420);
             this.Name = "frmDimensionSetList";
@@ -48,7 +50,7 @@ namespace MELDADEX.RMSPOP.Forms
             base.LayoutForm(lookup);
             _toolBar.Tools["FltAdd"].SharedProps.Visible = true;
             _toolBar.Tools["FltDel"].SharedProps.Visible = true;
-            _toolBar.Ribbon.Tabs["HOME"].Groups["DATAOPT"].Visible = false;
+            _toolBar.Ribbon.Tabs["HOME"].Groups["DATAOPT"].Visible = !lookup;
         }
 
         protected override void LayOutGrid(InitializeLayoutEventArgs e)

@@ -143,22 +143,43 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             }
         }
 
-        /// <summary>A dimension set with its attributes typed into the card is saved.</summary>
+        /// <summary>
+        /// A dimension set with its attributes typed into the card is saved, listed, opened
+        /// again from the list, given another attribute and saved again.
+        /// </summary>
         [Fact]
-        public void DimensionSetIsSavedWithItsAttributes()
+        public void DimensionSetIsSavedWithItsAttributesAndEditedFromTheList()
         {
-            List<string> shown = FromMenu("Items/Dimension Sets...", f =>
+            List<string> shown;
+            using (frmBaseMDI mdi = MainWindow())
             {
-                if (!(f is frmDimensionSet))
-                    return false;
-                var attributes = (DataTable)Find<Infragistics.Win.UltraWinGrid.UltraGrid>(f, "grdAttribute").DataSource;
-                AddAttribute(attributes, "Red", "R");
-                AddAttribute(attributes, "Blue", "B");
-                return Save(f, new Dictionary<string, string> { { "txtSet", "Colours" }, { "txtDimension", "Colour" } });
-            });
+                Form list = null;
+                shown = Modals(() => list = OpenList(mdi, "Items/Dimension Sets"));
+                shown.AddRange(Modals(() => Click(list, "RecAdd"), f =>
+                {
+                    if (!(f is frmDimensionSet))
+                        return false;
+                    var attributes = (DataTable)Find<Infragistics.Win.UltraWinGrid.UltraGrid>(f, "grdAttribute").DataSource;
+                    AddAttribute(attributes, "Red", "R");
+                    AddAttribute(attributes, "Blue", "B");
+                    return Save(f, new Dictionary<string, string> { { "txtSet", "Colours" }, { "txtDimension", "Colour" } });
+                }));
+                Assert.Contains("Colour", Listed(list, "DimensionName"));
+
+                Activate(list, "DimensionName", "Colour");
+                shown.AddRange(Modals(() => Click(list, "RecEdit"), f =>
+                {
+                    if (!(f is frmDimensionSet))
+                        return false;
+                    var attributes = (DataTable)Find<Infragistics.Win.UltraWinGrid.UltraGrid>(f, "grdAttribute").DataSource;
+                    Assert.Equal(new[] { "Red", "Blue" }, attributes.Rows.Cast<DataRow>().Select(r => Convert.ToString(r["Attribute"])));
+                    AddAttribute(attributes, "Green", "G");
+                    return Save(f, new Dictionary<string, string> { { "txtSet", "Shirt colours" } });
+                }));
+            }
             Assert.Empty(shown);
-            string id = _db.Scalar("SELECT ID FROM Dimension WHERE Description = 'Colours' AND DimensionName = 'Colour'");
-            Assert.Equal(new[] { "Red R 1", "Blue B 2" },
+            string id = _db.Scalar("SELECT ID FROM Dimension WHERE Description = 'Shirt colours' AND DimensionName = 'Colour'");
+            Assert.Equal(new[] { "Red R 1", "Blue B 2", "Green G 3" },
                 _db.Query("SELECT Attribute, Code, DisplayOrder FROM DimensionAttribute WHERE DimensionID = " + id + " ORDER BY DisplayOrder").Select(r => string.Join(" ", r)));
         }
 
@@ -389,12 +410,14 @@ namespace MELDADEX.RMSPOP.Forms.Tests
                 }));
                 Assert.Contains(Resource("SELECT"), Refused(() => Click(profiles, "RecAdd"), f => Type(f, "txtCode", "R2")));
 
-                Assert.Contains(Resource("MSG_DIMENSIONNAME_UNIQUE"), Refused(() => Entry(mdi, "Items/Dimension Sets...").PerformClick(), f =>
+                Form sets = null;
+                Modals(() => sets = OpenList(mdi, "Items/Dimension Sets"));
+                Assert.Contains(Resource("MSG_DIMENSIONNAME_UNIQUE"), Refused(() => Click(sets, "RecAdd"), f =>
                 {
                     Type(f, "txtSet", "Taken set");
                     Type(f, "txtDimension", "Taken");
                 }));
-                Assert.Contains(Resource("VAL_DIM_ATLEAST_ONE_ATTR"), Refused(() => Entry(mdi, "Items/Dimension Sets...").PerformClick(), f =>
+                Assert.Contains(Resource("VAL_DIM_ATLEAST_ONE_ATTR"), Refused(() => Click(sets, "RecAdd"), f =>
                 {
                     Type(f, "txtSet", "Empty set");
                     Type(f, "txtDimension", "Empty");

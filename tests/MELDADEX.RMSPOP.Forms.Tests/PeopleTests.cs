@@ -65,60 +65,98 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             }
         }
 
+        /// <summary>
+        /// A time-clock entry for a cashier picked on the card is saved open (no clock-out),
+        /// listed, opened again from the list and clocked out.
+        /// </summary>
         [Fact]
-        public void TimeClockEntryForACashierPickedOnTheCardIsSavedAndLoadsAgain()
+        public void OpenTimeClockEntryIsSavedListedAndClockedOutFromTheList()
         {
-            using (var card = new frmTimeClockCard())
+            using (frmBaseMDI mdi = StoreDatabase.MainWindow())
             {
-                // The main window answers the card's cashier lookup with "ID:Number:Name".
-                card.OpenCashier += () => "1:1:Administrator";
-                Assert.True(card.OpenRecord(CardFormAction.Add, 0));
-                Screen.ClickEditorButton(card, "txtCashierName", "lookup");
-                Screen.Type(card, "dteInDate", new DateTime(2026, 12, 1));
-                Screen.Type(card, "dteInTime", new DateTime(2026, 12, 1, 9, 30, 0));
-                Screen.Type(card, "dteOutDate", new DateTime(2026, 12, 1));
-                Screen.Type(card, "dteOutTime", new DateTime(2026, 12, 1, 17, 15, 0));
-                Screen.Save(card);
-            }
-            List<string[]> rows = _db.Query("SELECT ID, CashierID, TimeIn, TimeOut FROM TimeClock");
-            Assert.Single(rows);
-            Assert.Equal("1", rows[0][1]);
-            Assert.StartsWith("2026-12-01 09:30", rows[0][2]);
-            Assert.StartsWith("2026-12-01 17:15", rows[0][3]);
-            using (var card = new frmTimeClockCard())
-            {
-                Assert.True(card.OpenRecord(CardFormAction.Edit, Convert.ToInt32(rows[0][0])));
-                Assert.Equal("Administrator", Screen.Find(card, "txtCashierName").Text);
-                Assert.Equal(new DateTime(2026, 12, 1, 9, 30, 0), Convert.ToDateTime(Screen.Value(card, "dteInTime")));
+                var list = Screen.OpenList<frmRecordList>(mdi, "People and Security/Time Clock");
+                List<string> shown = StoreDatabase.Modals(() => StoreDatabase.Click(list, "RecAdd"), f =>
+                {
+                    if (!(f is frmTimeClockCard))
+                        return StoreDatabase.Pick(f, "Name", "Administrator");
+                    // The main window answers the card's cashier lookup with the cashier picked.
+                    Screen.ClickEditorButton(f, "txtCashierName", "lookup");
+                    Assert.Equal("Administrator", Screen.Find(f, "txtCashierName").Text);
+                    Screen.Type(f, "dteInDate", new DateTime(2026, 12, 1));
+                    Screen.Type(f, "dteInTime", new DateTime(2026, 12, 1, 9, 30, 0));
+                    TickOutDate(f, false);
+                    Screen.Save((frmBaseCard)f);
+                    return true;
+                });
+                Assert.Empty(shown);
+                List<string[]> rows = _db.Query("SELECT ID, CashierID, TimeIn, TimeOut FROM TimeClock");
+                Assert.Single(rows);
+                Assert.Equal("1", rows[0][1]);
+                Assert.StartsWith("2026-12-01 09:30", rows[0][2]);
+                Assert.Equal("NULL", rows[0][3]);
+                Assert.Equal(new[] { "Administrator" }, StoreDatabase.Listed(list, "Cashier"));
+
+                StoreDatabase.Activate(list, "Cashier", "Administrator");
+                shown = StoreDatabase.Modals(() => StoreDatabase.Click(list, "RecEdit"), f =>
+                {
+                    Assert.Equal(new DateTime(2026, 12, 1, 9, 30, 0), Convert.ToDateTime(Screen.Value(f, "dteInTime")));
+                    TickOutDate(f, true);
+                    Screen.Type(f, "dteOutDate", new DateTime(2026, 12, 1));
+                    Screen.Type(f, "dteOutTime", new DateTime(2026, 12, 1, 17, 15, 0));
+                    Screen.Save((frmBaseCard)f);
+                    return true;
+                });
+                Assert.Empty(shown);
+                Assert.StartsWith("2026-12-01 17:15", _db.Scalar("SELECT TimeOut FROM TimeClock WHERE ID = " + rows[0][0]));
             }
         }
 
+        /// <summary>
+        /// A role is added from the roles list with a right ticked in its tree of the rights the
+        /// forms check, saved and kept open (First and Next move through the listed roles), then
+        /// opened again from the list, renamed, given a second right and saved.
+        /// </summary>
         [Fact]
-        public void RoleSavedOnTheRoleCardKeepsItsPrivilegesAndTheEditorHandsBackEditedTokens()
+        public void RoleWithRightsTickedInItsTreeIsSavedListedAndEditedAndTheEditorHandsBackEditedTokens()
         {
-            using (var card = new frmPrivilegesEditor())
+            string sales = ManagerRights.Setup.Financial.MERCH_SALES_TAXES, items = ManagerRights.Setup.Financial.MERCH_ITEM_TAXES;
+            using (frmBaseMDI mdi = StoreDatabase.MainWindow())
             {
-                Assert.True(card.OpenRecord(CardFormAction.Add, 0));
-                Screen.Type(card, "txtCode", "CLERK");
-                Screen.Type(card, "txtName", "Clerk");
-                Screen.Save(card);
-            }
-            string id = _db.Scalar("SELECT ID FROM UserRoles WHERE Code = 'CLERK'");
-            Assert.Equal("Clerk", _db.Scalar("SELECT Name FROM UserRoles WHERE ID = " + id));
+                var list = Screen.OpenList<frmRecordList>(mdi, "People and Security/User Roles");
+                List<string> shown = StoreDatabase.Modals(() => StoreDatabase.Click(list, "RecAdd"), f =>
+                {
+                    Screen.Type(f, "txtCode", "CLERK");
+                    Screen.Type(f, "txtName", "Clerk");
+                    Tick(f, sales);
+                    StoreDatabase.Click(f, "SAVE3");
+                    // Save and Edit shows the navigation tools once the click is over.
+                    Application.DoEvents();
+                    StoreDatabase.Click(f, "FIRST");
+                    Assert.Equal("ADMIN", Screen.Find(f, "txtCode").Text);
+                    StoreDatabase.Click(f, "NEXT");
+                    Assert.Equal("CLERK", Screen.Find(f, "txtCode").Text);
+                    StoreDatabase.Click(f, "CLOSE");
+                    return true;
+                });
+                Assert.Empty(shown);
+                Assert.Contains("CLERK", StoreDatabase.Listed(list, "Code"));
 
-            // Privileges the card doesn't show are kept when the role is saved again.
-            _db.Query("UPDATE UserRoles SET Privileges = 'SETUP.FINANCIAL:V' WHERE ID = " + id);
-            using (var card = new frmPrivilegesEditor())
-            {
-                Assert.True(card.OpenRecord(CardFormAction.Edit, Convert.ToInt32(id)));
-                Assert.Equal("CLERK", Screen.Find(card, "txtCode").Text);
-                Screen.Type(card, "txtName", "Shop clerk");
-                Screen.Save(card);
+                StoreDatabase.Activate(list, "Code", "CLERK");
+                shown = StoreDatabase.Modals(() => StoreDatabase.Click(list, "RecEdit"), f =>
+                {
+                    Assert.Equal(CheckState.Checked, Node(f, sales).CheckedState);
+                    Screen.Type(f, "txtName", "Shop clerk");
+                    Tick(f, items);
+                    Screen.Save((frmBaseCard)f);
+                    return true;
+                });
+                Assert.Empty(shown);
             }
-            Assert.Equal("Shop clerk", _db.Scalar("SELECT Name FROM UserRoles WHERE ID = " + id));
-            // Besides them a role only gets the program's default right to change on-hand quantities.
-            string[] privileges = _db.Scalar("SELECT Privileges FROM UserRoles WHERE ID = " + id).Split('-');
-            Assert.Equal(new[] { "SETUP.FINANCIAL:V", ManagerRights.ItemsPrivileges.ALLOW_TO_CHANGE_ITEM_ON_HAND_QUANTITY }, privileges.Where(t => !t.EndsWith(":0")));
+            Assert.Equal("Shop clerk", _db.Scalar("SELECT Name FROM UserRoles WHERE Code = 'CLERK'"));
+            // Every right is stored, the unticked ones denied; a new role has the right to change on-hand quantities.
+            string[] privileges = _db.Scalar("SELECT Privileges FROM UserRoles WHERE Code = 'CLERK'").Split('-');
+            Assert.Contains(ManagerRights.Setup.Hardware.REGISTERS + ":0", privileges);
+            Assert.Equal(new[] { ManagerRights.ItemsPrivileges.ALLOW_TO_CHANGE_ITEM_ON_HAND_QUANTITY, items, sales }, privileges.Where(t => !t.EndsWith(":0")).OrderBy(t => t));
 
             // The access-rule editor: the tokens given come back as edited (here: confirmed).
             var rules = new[]
@@ -209,6 +247,26 @@ namespace MELDADEX.RMSPOP.Forms.Tests
                 saved.Load(limit.current.ID);
                 Assert.Equal(new[] { "Bakery" }, saved.current.Departments.Select(d => d.Name));
             }
+        }
+
+        /// <summary>The node of the role card's privileges tree for a right.</summary>
+        private static Infragistics.Win.UltraWinTree.UltraTreeNode Node(Form card, string right)
+        {
+            return StoreDatabase.Find<Infragistics.Win.UltraWinTree.UltraTree>(card, "utAccess").GetNodeByKey(right);
+        }
+
+        /// <summary>Ticks a right in the role card's privileges tree as a click on its box does.</summary>
+        private static void Tick(Form card, string right)
+        {
+            StoreDatabase.Call(StoreDatabase.Find<Control>(card, "utAccess"), "OnBeforeCheck", new TreeViewCancelEventArgs(Node(card, right), false, TreeViewAction.ByMouse));
+        }
+
+        /// <summary>Ticks or clears the time clock card's clock-out box as a click on it does.</summary>
+        private static void TickOutDate(Form card, bool tick)
+        {
+            var outDate = (DateTimePicker)Screen.Find(card, "dteOutDate");
+            outDate.Checked = tick;
+            StoreDatabase.Call(outDate, "OnValueChanged", EventArgs.Empty);
         }
     }
 }

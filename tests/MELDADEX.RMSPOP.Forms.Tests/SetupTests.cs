@@ -236,6 +236,41 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             }
         }
 
+        /// <summary>
+        /// A register added from the registers list (its receipts not journalled, so it needs no
+        /// receipt format) is listed, opened again from the list, renamed and saved.
+        /// </summary>
+        [Fact]
+        public void RegisterSavedIsListedAndEditedFromTheList()
+        {
+            using (frmBaseMDI mdi = StoreDatabase.MainWindow())
+            {
+                var list = Screen.OpenList<frmRecordList>(mdi, "Registers/Registers");
+                List<string> shown = StoreDatabase.Modals(() => StoreDatabase.Click(list, "RecAdd"), f =>
+                {
+                    Screen.Type(f, "txtGenDesc", "Front lane");
+                    Screen.Type(f, "chkReceiptP1Journal", false);
+                    Screen.Type(f, "chkReceiptP2Journal", false);
+                    Screen.Save((frmBaseCard)f);
+                    return true;
+                });
+                Assert.Empty(shown);
+                Assert.Contains("Front lane", StoreDatabase.Listed(list, "Description"));
+
+                StoreDatabase.Activate(list, "Description", "Front lane");
+                shown = StoreDatabase.Modals(() => StoreDatabase.Click(list, "RecEdit"), f =>
+                {
+                    Assert.False(((CheckBox)Screen.Find(f, "chkReceiptP1Journal")).Checked);
+                    Screen.Type(f, "txtGenDesc", "Front lane A");
+                    Screen.Save((frmBaseCard)f);
+                    return true;
+                });
+                Assert.Empty(shown);
+                Assert.Equal(new[] { "Front lane A" }, StoreDatabase.Listed(list, "Description").Where(d => d.StartsWith("Front")));
+            }
+            Assert.Equal("1", _db.Scalar("SELECT COUNT(*) FROM Register WHERE Description = 'Front lane A'"));
+        }
+
         [Fact]
         public void TaskPadSavedIsListedAndItsDeleteIsRefusedWhileARegisterUsesIt()
         {

@@ -167,10 +167,10 @@ namespace MELDADEX.RMSPOP.DB
             t = Add("Tax", "Tax", "ID", "A.ID, A.Code, A.Description FROM Tax A");
             t.Add("A.Code", "Code", C); t.Add("A.Description", "Description", C);
 
-            t = Add("TimeClock", "TimeClock", "ID", "A.ID, A.CashierID, A.TimeIn, A.TimeOut FROM TimeClock A");
+            t = Add("TimeClock", "TimeClock", "ID", "A.ID, C.Name AS Cashier, A.TimeIn, A.TimeOut FROM TimeClock A LEFT JOIN Cashier C ON C.ID = A.CashierID");
             Lookup(t.Add("A.CashierID", "Cashier", I), "Cashier"); t.Add("A.TimeIn", "Time in", D); t.Add("A.TimeOut", "Time out", D);
 
-            t = Add("UserRoles", "UserRoles", "ID", "A.ID, A.Code, A.Name FROM UserRoles A");
+            t = Add("UserRoles", "UserRoles", "ID", "A.ID, A.Code, A.Name FROM UserRoles A WHERE A.PrivilegesType = 0");
             t.Add("A.Code", "Code", C); t.Add("A.Name", "Name", C);
         }
 
