@@ -162,11 +162,11 @@ namespace MELDADEX.RMSPOP.Forms
             AddEntry("Journal and Batches", "&Show Receipt...", ShowReceipt);
 
             ToolStripMenuItem holders = AddEntry("Purchase Limits", "Purchase Limit &Holders", null);
-            AddSubEntry(holders, "&Customers", () => OpenList(new frmPurchaseCustomerList(), "Customer"));
-            AddSubEntry(holders, "&Employees", () => OpenList(new frmPurchaseEmployeeList(), "Customer"));
-            AddSubEntry(holders, "&Account Types", () => OpenList(new frmPurchaseAccountTypeList(), "AccountType"));
-            AddSubEntry(holders, "&Departments", () => OpenList(new frmPurchaseDepartmentList(), "Department"));
-            AddSubEntry(holders, "C&ategories", () => OpenList(new frmPurchaseCategoryList(), "Category"));
+            AddSubEntry(holders, "&Customers", () => PickHolders(new frmPurchaseCustomerList(), "Customer", "AccountNumber"));
+            AddSubEntry(holders, "&Employees", () => PickHolders(new frmPurchaseEmployeeList(), "Customer", "AccountNumber"));
+            AddSubEntry(holders, "&Account Types", () => PickHolders(new frmPurchaseAccountTypeList(), "AccountType", "Code"));
+            AddSubEntry(holders, "&Departments", () => PickHolders(new frmPurchaseDepartmentList(), "Department", "Code"));
+            AddSubEntry(holders, "C&ategories", () => PickHolders(new frmPurchaseCategoryList(), "Category", "Code"));
         }
 
         /// <summary>
@@ -262,6 +262,19 @@ namespace MELDADEX.RMSPOP.Forms
                 _statusText.Text = "Customer " + name + ", ship to " + Convert.ToString(((System.Data.DataRowView)shipTo.ObjectType)["Name"]);
             else
                 _statusText.Text = "Customer " + name;
+        }
+
+        /// <summary>
+        /// Opens a purchase-limit holder picker as a lookup and shows the holders ticked in it
+        /// (their codes) in the status bar.
+        /// </summary>
+        private void PickHolders(frmBaseList picker, string table, string codeColumn)
+        {
+            using (picker)
+            {
+                if (picker.Initialize(GlobalRMS.TableSchema[table], true) && picker.Open() && picker.ShowDialog(this) == DialogResult.OK)
+                    _statusText.Text = picker.Text + ": " + string.Join(", ", picker.GetRows().Select(r => Convert.ToString(r[codeColumn])));
+            }
         }
 
         private void OpenLotMatrixItems()

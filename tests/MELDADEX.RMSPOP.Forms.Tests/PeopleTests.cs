@@ -220,20 +220,38 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             Assert.Equal("Jane Doe", cashier.Name);
         }
 
+        /// <summary>
+        /// Each holder picker of the menu opens as a lookup and hands back the holders ticked in
+        /// it (the status bar shows their codes); the ticked departments are a purchase limit's base.
+        /// </summary>
         [Fact]
-        public void DepartmentsTickedInTheHolderPickerAreTheLimitsBase()
+        public void HoldersTickedInEachPickerAreHandedBackAndDepartmentsAreTheLimitsBase()
         {
-            _db.Query("INSERT INTO Department (Code, Name) VALUES ('D1', 'Dairy')");
-            _db.Query("INSERT INTO Department (Code, Name) VALUES ('D2', 'Bakery')");
+            _db.Query("INSERT INTO Department (Code, Name) VALUES ('D1', 'Dairy'), ('D2', 'Bakery')");
+            _db.Query("INSERT INTO Category (Code, Name) VALUES ('C1', 'Milk'), ('C2', 'Bread')");
+            _db.Query("INSERT INTO AccountType (Code, Description) VALUES ('A1', 'Cash'), ('A2', 'Credit')");
+            _db.Query("INSERT INTO Customer (AccountNumber, LastName, Employee) VALUES ('P1', 'Shopper', 0), ('P2', 'Other', 0), ('E1', 'Staff', 1)");
+            DataRowView[] ticked = null;
             using (frmBaseMDI mdi = StoreDatabase.MainWindow())
             {
-                ToolStripMenuItem departments = StoreDatabase.Entry(mdi, "Purchase Limits/Purchase Limit Holders/Departments");
-                StoreDatabase.Modals(() => departments.PerformClick(), null, DialogResult.OK);
-                var picker = mdi.MdiChildren.OfType<frmPurchaseDepartmentList>().Single();
-                Assert.Equal(new[] { "D1", "D2" }, StoreDatabase.Listed(picker, "Code").OrderBy(c => c));
-                picker.GetGrid().Rows.Single(r => Convert.ToString(r.Cells["Code"].Value) == "D2").Cells["Select"].Value = 1;
-
-                DataRowView[] ticked = picker.GetRows();
+                ToolStripItem status = StoreDatabase.Find<StatusStrip>(mdi, "staMain").Items[0];
+                foreach (string[] holder in new[] { new[] { "Customers", "AccountNumber", "P2" }, new[] { "Employees", "AccountNumber", "E1" },
+                    new[] { "Account Types", "Code", "A2" }, new[] { "Categories", "Code", "C1" }, new[] { "Departments", "Code", "D2" } })
+                {
+                    ToolStripMenuItem entry = StoreDatabase.Entry(mdi, "Purchase Limits/Purchase Limit Holders/" + holder[0]);
+                    List<string> shown = StoreDatabase.Modals(() => entry.PerformClick(), f =>
+                    {
+                        var picker = f as frmBaseList;
+                        if (picker == null)
+                            return false;
+                        picker.GetGrid().Rows.Single(r => Convert.ToString(r.Cells[holder[1]].Value) == holder[2]).Cells["Select"].Value = 1;
+                        ticked = picker.GetRows();
+                        StoreDatabase.Find<Button>(f, "cmdOK").PerformClick();
+                        return true;
+                    });
+                    Assert.Empty(shown);
+                    Assert.EndsWith(": " + holder[2], status.Text);
+                }
                 Assert.Equal(new[] { "D2" }, ticked.Select(r => Convert.ToString(r["Code"])));
 
                 var limit = new PurchaseLimit();
