@@ -162,6 +162,35 @@ namespace MELDADEX.RMSPOP.Forms.Tests
         }
 
         [Fact]
+        public void DevicesShowThePrintersScannersAndCashDrawersUnderTheirDeviceTypes()
+        {
+            // Registers > Devices... lists the device types; expanding a type shows its devices
+            // under it, collapsing hides them again.
+            var seen = new List<string>();
+            StoreDatabase.FromMenu("Registers/Devices...", form =>
+            {
+                var grid = StoreDatabase.Find<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "ultraGrid1");
+                var view = (DataGridView)grid;
+                int types = view.Rows.Count;
+                foreach (string type in new[] { "Printers", "Scanners", "Cash Drawers" })
+                {
+                    var row = grid.Rows.Single(r => Convert.ToString(r.Cells["Description"].Value) == type);
+                    Assert.True(row.HasChild(), type + " has no devices under it");
+                    row.Expanded = true;
+                    Application.DoEvents();
+                    int at = view.Rows.Cast<DataGridViewRow>().ToList().FindIndex(v => v.Tag == row);
+                    for (int i = at + 1; i < view.Rows.Count && ((Infragistics.Win.UltraWinGrid.UltraGridRow)view.Rows[i].Tag).ParentRow == row; i++)
+                        seen.Add(type + ": " + Convert.ToString(view.Rows[i].Cells[type == "Printers" ? "Printer" : type == "Scanners" ? "Name" : "CashDrawer"].Value));
+                    row.Expanded = false;
+                    Assert.Equal(types, view.Rows.Count);
+                }
+                form.Close();
+                return true;
+            });
+            Assert.Equal(new[] { "Printers: Receipt Printer1", "Printers: Receipt Printer2", "Scanners: Scanner1", "Cash Drawers: Cash Drawer1", "Cash Drawers: Cash Drawer 2" }, seen);
+        }
+
+        [Fact]
         public void ReceiptFormatSavedIsListedAndLoadsAgain()
         {
             using (frmBaseMDI mdi = StoreDatabase.MainWindow())

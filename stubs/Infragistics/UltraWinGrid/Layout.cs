@@ -51,7 +51,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public Appearance Appearance { get; set; }
         public ViewStyleBand ViewStyleBand { get; set; }
-        public ViewStyle ViewStyle { get; set; }
+        public ViewStyle ViewStyle { get; set; } = ViewStyle.MultiBand;
         public ScrollBounds ScrollBounds { get; set; }
         public ScrollStyle ScrollStyle { get; set; }
         public int MaxColScrollRegions { get; set; }
@@ -77,7 +77,7 @@ namespace Infragistics.Win.UltraWinGrid
             Grid?.OnLayoutReset();
         }
 
-        /// <summary>No grouping is kept by this stand-in (the grid is flat), so there is nothing to remove.</summary>
+        /// <summary>No grouping is kept by this stand-in, so there is nothing to remove.</summary>
         public void ClearGroupByColumns()
         {
             foreach (UltraGridBand band in bands)
@@ -252,6 +252,24 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
+        /// <summary>The band of a child list under the parent (the one made for it before, when there is one), numbered in the order made.</summary>
+        internal UltraGridBand ChildBand(UltraGridBand parent, string key, List<UltraGridBand> made)
+        {
+            UltraGridBand b = items.Find(x => x.ParentIndex == parent.Index && x.Key == key && !made.Contains(x)) ?? new UltraGridBand(key, parent.Index) { LayoutInternal = layout };
+            b.IndexInternal = made.Count + 1;
+            made.Add(b);
+            return b;
+        }
+
+        /// <summary>Band 0 and the child bands of the latest binding.</summary>
+        internal void SetChildBands(List<UltraGridBand> made)
+        {
+            UltraGridBand b0 = Band0;
+            items.Clear();
+            items.Add(b0);
+            items.AddRange(made);
+        }
+
         internal void AddSerialized(UltraGridBand band)
         {
             band.LayoutInternal = layout;
@@ -274,6 +292,7 @@ namespace Infragistics.Win.UltraWinGrid
         private readonly ColumnsCollection columns;
         private readonly SortedColumnsCollection sortedColumns;
         private readonly ColumnFiltersCollection columnFilters;
+        private bool colHeadersVisible = true;
 
         public UltraGridBand(string key, int parentIndex)
         {
@@ -288,6 +307,8 @@ namespace Infragistics.Win.UltraWinGrid
         internal UltraGridLayout LayoutInternal { get; set; }
         internal int IndexInternal { get; set; }
         internal int ParentIndex { get; }
+        /// <summary>The property of the parent band's items that gives this band's rows.</summary>
+        internal System.ComponentModel.PropertyDescriptor ListProperty { get; set; }
 
         public string Key { get; set; }
         public int Index => IndexInternal;
@@ -297,7 +318,11 @@ namespace Infragistics.Win.UltraWinGrid
         public ColumnFiltersCollection ColumnFilters => columnFilters;
         public UltraGridOverride Override { get; }
         public bool Hidden { get; set; }
-        public bool ColHeadersVisible { get; set; } = true;
+        public bool ColHeadersVisible
+        {
+            get { return colHeadersVisible; }
+            set { colHeadersVisible = value; Grid?.ApplyOverride(); }
+        }
         public bool HeaderVisible { get; set; }
         public int ColHeaderLines { get; set; } = 1;
         public Appearance Appearance { get; set; } = new Appearance();

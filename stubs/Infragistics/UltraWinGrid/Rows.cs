@@ -10,8 +10,8 @@ using Infragistics.Win;
 namespace Infragistics.Win.UltraWinGrid
 {
     /// <summary>
-    /// A row of the grid: one item of the bound list (ListObject; a DataRowView for a DataTable).
-    /// Cells read and write that item.
+    /// A row of the grid: one item of the bound list (ListObject; a DataRowView for a DataTable), or
+    /// of a child band's list under its parent row. Cells read and write that item.
     /// </summary>
     public class UltraGridRow : IDisposable
     {
@@ -37,6 +37,9 @@ namespace Infragistics.Win.UltraWinGrid
         internal bool Initialized;
         internal bool Dirty;
         internal Dictionary<UltraGridColumn, object> UnboundValues;
+        internal bool ExpandedInternal;
+        /// <summary>The rows of the child bands, read from the item when first asked for.</summary>
+        internal List<UltraGridRow> ChildRows;
 
         public UltraGridBand Band { get; }
 
@@ -56,9 +59,13 @@ namespace Infragistics.Win.UltraWinGrid
         public bool IsTemplateAddRow => TemplateRow;
         public bool IsFilteredOut => FilteredOut;
         public bool IsActiveRow => Grid != null && Grid.ActiveRow == this;
-        public bool IsExpanded => false;
-        public bool Expanded { get { return false; } set { } }
-        public UltraGridRow ParentRow => null;
+        public bool IsExpanded => ExpandedInternal;
+        public bool Expanded
+        {
+            get { return ExpandedInternal; }
+            set { if (ExpandedInternal == value) return; ExpandedInternal = value; Grid?.ShowExpansion(); }
+        }
+        public UltraGridRow ParentRow { get; internal set; }
         public bool IsGroupByRow => false;
         public int VisibleIndex => Grid == null ? -1 : Grid.VisibleIndexOf(this);
 
@@ -87,10 +94,16 @@ namespace Infragistics.Win.UltraWinGrid
         public object Tag { get; set; }
         public string Description { get; set; }
 
-        public bool HasChild() => false;
-        public bool HasChild(bool includeHidden) => false;
-        public bool HasParent() => false;
-        public UltraGridRow GetChild(ChildRow child) => null;
+        public bool HasChild() => HasChild(false);
+        public bool HasChild(bool includeHidden) => Grid != null && Grid.ChildRowsOf(this).Count > 0;
+        public bool HasParent() => ParentRow != null;
+
+        public UltraGridRow GetChild(ChildRow child)
+        {
+            List<UltraGridRow> l = Grid?.ChildRowsOf(this);
+            if (l == null || l.Count == 0) return null;
+            return child == ChildRow.First ? l[0] : l[l.Count - 1];
+        }
 
         /// <summary>Makes this the active row.</summary>
         public bool Activate()
@@ -111,7 +124,7 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridRow GetSibling(SiblingRow sibling, bool spanBands, bool includeHidden)
         {
             if (Grid == null) return null;
-            List<UltraGridRow> rows = Grid.Rows.ToList();
+            List<UltraGridRow> rows = ParentRow == null ? Grid.Rows.ToList() : Grid.ChildRowsOf(ParentRow).FindAll(r => r.Band == Band);
             Predicate<UltraGridRow> shown = r => includeHidden || (!r.Hidden && !r.IsFilteredOut);
             switch (sibling)
             {
@@ -272,8 +285,8 @@ namespace Infragistics.Win.UltraWinGrid
             Move(row, index);
         }
 
-        public void ExpandAll(bool recursive) { }
-        public void CollapseAll(bool recursive) { }
+        public void ExpandAll(bool recursive) { grid?.ExpandAll(List, true, recursive); }
+        public void CollapseAll(bool recursive) { grid?.ExpandAll(List, false, recursive); }
 
         /// <summary>Drops the cell objects kept for the rows; they are made again when asked for.</summary>
         public void DeallocateCells(bool recursive)
