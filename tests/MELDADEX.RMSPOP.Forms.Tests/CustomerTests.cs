@@ -100,21 +100,27 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             }
         }
 
-        /// <summary>Delete in the list removes the customer with its alias and ship-to addresses.</summary>
+        /// <summary>
+        /// Delete in the list removes the customer whose row selector was clicked (not the row that
+        /// was active before) with its alias and ship-to addresses.
+        /// </summary>
         [Fact]
         public void DeletedCustomerLeavesTheListAndTheDatabase()
         {
             int id = AddCustomer("D300", "Gone");
+            AddCustomer("D301", "Stays");
             _db.Query("INSERT INTO CustomerAlias (AccountNumber, AccountAlias) VALUES ('D300', 'GONER')");
             _db.Query("INSERT INTO ShipTo (CustomerID, Name, Address) VALUES (" + id + ", 'Gone', '1 Lane')");
             using (frmBaseMDI mdi = MainWindow())
             {
                 frmCustomerList list = null;
                 List<string> shown = Modals(() => list = (frmCustomerList)OpenList(mdi, "Customers/Customers"));
-                Activate(list, "AccountNumber", "D300");
+                Activate(list, "AccountNumber", "D301");
+                ClickRowSelector(list, "AccountNumber", "D300");
                 shown.AddRange(Modals(() => Click(list, "RecDel")));
                 Assert.Single(shown);   // the confirmation, answered Yes
                 Assert.DoesNotContain("D300", Listed(list, "AccountNumber"));
+                Assert.Contains("D301", Listed(list, "AccountNumber"));
             }
             Assert.Equal("0", _db.Scalar("SELECT (SELECT COUNT(*) FROM Customer WHERE ID = " + id + ") + (SELECT COUNT(*) FROM CustomerAlias WHERE AccountNumber = 'D300')"
                 + " + (SELECT COUNT(*) FROM ShipTo WHERE CustomerID = " + id + ")"));
@@ -287,6 +293,19 @@ namespace MELDADEX.RMSPOP.Forms.Tests
         }
 
         #region Helpers
+
+        /// <summary>Clicks the row selector (the box left of the row) of the row showing value in the column, as the user does.</summary>
+        private static void ClickRowSelector(Form list, string column, string value)
+        {
+            var view = (DataGridView)Grid(list);
+            int index = view.Rows.Cast<DataGridViewRow>().First(r => Convert.ToString(r.Cells[column].Value) == value).Index;
+            System.Drawing.Rectangle box = view.GetCellDisplayRectangle(-1, index, false);
+            var click = new MouseEventArgs(MouseButtons.Left, 1, box.X + box.Width / 2, box.Y + box.Height / 2, 0);
+            Call(view, "OnMouseDown", click);
+            Call(view, "OnMouseUp", click);
+            Call(view, "OnMouseClick", click);
+            Application.DoEvents();
+        }
 
         private int AddCustomer(string accountNumber, string lastName)
         {
