@@ -114,7 +114,8 @@ namespace MELDADEX.RMSPOP.Forms.Tests
         /// <summary>
         /// A role is added from the roles list with a right ticked in its tree of the rights the
         /// forms check, saved and kept open (First and Next move through the listed roles), then
-        /// opened again from the list, renamed, given a second right and saved.
+        /// opened again from the list, renamed, given view-only access to a second right in the
+        /// privileges grid and saved.
         /// </summary>
         [Fact]
         public void RoleWithRightsTickedInItsTreeIsSavedListedAndEditedAndTheEditorHandsBackEditedTokens()
@@ -146,7 +147,11 @@ namespace MELDADEX.RMSPOP.Forms.Tests
                 {
                     Assert.Equal(CheckState.Checked, Node(f, sales).CheckedState);
                     Screen.Type(f, "txtName", "Shop clerk");
-                    Tick(f, items);
+                    // View-only access to item taxes, ticked in the privileges grid as a click on its box does.
+                    var grid = StoreDatabase.Find<Infragistics.Win.UltraWinGrid.UltraGrid>(f, "grdPrivileges");
+                    Infragistics.Win.UltraWinGrid.UltraGridCell viewOnly = GridRow(grid.Rows[0], items).Cells["ViewOnly"];
+                    viewOnly.Value = true;
+                    StoreDatabase.Call(f, "grdPrivileges_CellChange", grid, new Infragistics.Win.UltraWinGrid.CellEventArgs(viewOnly));
                     Screen.Save((frmBaseCard)f);
                     return true;
                 });
@@ -156,7 +161,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             // Every right is stored, the unticked ones denied; a new role has the right to change on-hand quantities.
             string[] privileges = _db.Scalar("SELECT Privileges FROM UserRoles WHERE Code = 'CLERK'").Split('-');
             Assert.Contains(ManagerRights.Setup.Hardware.REGISTERS + ":0", privileges);
-            Assert.Equal(new[] { ManagerRights.ItemsPrivileges.ALLOW_TO_CHANGE_ITEM_ON_HAND_QUANTITY, items, sales }, privileges.Where(t => !t.EndsWith(":0")).OrderBy(t => t));
+            Assert.Equal(new[] { ManagerRights.ItemsPrivileges.ALLOW_TO_CHANGE_ITEM_ON_HAND_QUANTITY, items + ":V", sales }, privileges.Where(t => !t.EndsWith(":0")).OrderBy(t => t));
 
             // The access-rule editor: the tokens given come back as edited (here: confirmed).
             var rules = new[]
@@ -271,6 +276,17 @@ namespace MELDADEX.RMSPOP.Forms.Tests
         private static Infragistics.Win.UltraWinTree.UltraTreeNode Node(Form card, string right)
         {
             return StoreDatabase.Find<Infragistics.Win.UltraWinTree.UltraTree>(card, "utAccess").GetNodeByKey(right);
+        }
+
+        /// <summary>The row of the role card's privileges grid for a right, at any depth under row.</summary>
+        private static Infragistics.Win.UltraWinGrid.UltraGridRow GridRow(Infragistics.Win.UltraWinGrid.UltraGridRow row, string right)
+        {
+            if (((Role)row.ListObject).Id == right)
+                return row;
+            Infragistics.Win.UltraWinGrid.UltraGridRow found = null;
+            for (var child = row.GetChild(Infragistics.Win.UltraWinGrid.ChildRow.First); child != null && found == null; child = child.GetSibling(Infragistics.Win.UltraWinGrid.SiblingRow.Next))
+                found = GridRow(child, right);
+            return found;
         }
 
         /// <summary>Ticks a right in the role card's privileges tree as a click on its box does.</summary>

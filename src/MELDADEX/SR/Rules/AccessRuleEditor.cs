@@ -239,10 +239,11 @@ namespace MELDADEX.SR.Rules
                 foreach (rrAccessRuleEdit child in rule.Children) ExtractLeaves(child, tokens);
                 return;
             }
-            if (rule.Value == true)
-                tokens.Add(rule.ViewOnly == true ? rule.ID + ViewOnlySuffix : rule.ID);
+            // The privileges grid marks a view-only right with ViewOnly alone (its Value, full access, is false then).
+            if (rule.ViewOnly == true)
+                tokens.Add(rule.ID + ViewOnlySuffix);
             else
-                tokens.Add(rule.ID + DeniedSuffix);
+                tokens.Add(rule.Value == true ? rule.ID : rule.ID + DeniedSuffix);
         }
     }
 }
