@@ -162,6 +162,35 @@ namespace MELDADEX.RMSPOP.Forms.Tests
         }
 
         [Fact]
+        public void DevicesShowThePrintersScannersAndCashDrawersUnderTheirDeviceTypes()
+        {
+            // Registers > Devices... lists the device types; expanding a type shows its devices
+            // under it, collapsing hides them again.
+            var seen = new List<string>();
+            StoreDatabase.FromMenu("Registers/Devices...", form =>
+            {
+                var grid = StoreDatabase.Find<Infragistics.Win.UltraWinGrid.UltraGrid>(form, "ultraGrid1");
+                var view = (DataGridView)grid;
+                int types = view.Rows.Count;
+                foreach (string type in new[] { "Printers", "Scanners", "Cash Drawers" })
+                {
+                    var row = grid.Rows.Single(r => Convert.ToString(r.Cells["Description"].Value) == type);
+                    Assert.True(row.HasChild(), type + " has no devices under it");
+                    row.Expanded = true;
+                    Application.DoEvents();
+                    int at = view.Rows.Cast<DataGridViewRow>().ToList().FindIndex(v => v.Tag == row);
+                    for (int i = at + 1; i < view.Rows.Count && ((Infragistics.Win.UltraWinGrid.UltraGridRow)view.Rows[i].Tag).ParentRow == row; i++)
+                        seen.Add(type + ": " + Convert.ToString(view.Rows[i].Cells[type == "Printers" ? "Printer" : type == "Scanners" ? "Name" : "CashDrawer"].Value));
+                    row.Expanded = false;
+                    Assert.Equal(types, view.Rows.Count);
+                }
+                form.Close();
+                return true;
+            });
+            Assert.Equal(new[] { "Printers: Receipt Printer1", "Printers: Receipt Printer2", "Scanners: Scanner1", "Cash Drawers: Cash Drawer1", "Cash Drawers: Cash Drawer 2" }, seen);
+        }
+
+        [Fact]
         public void ReceiptFormatSavedIsListedAndLoadsAgain()
         {
             using (frmBaseMDI mdi = StoreDatabase.MainWindow())
@@ -234,6 +263,41 @@ namespace MELDADEX.RMSPOP.Forms.Tests
                     Assert.True(((CheckBox)Screen.Find(card, "chkDisplayItemPic")).Checked);
                 }
             }
+        }
+
+        /// <summary>
+        /// A register added from the registers list (its receipts not journalled, so it needs no
+        /// receipt format) is listed, opened again from the list, renamed and saved.
+        /// </summary>
+        [Fact]
+        public void RegisterSavedIsListedAndEditedFromTheList()
+        {
+            using (frmBaseMDI mdi = StoreDatabase.MainWindow())
+            {
+                var list = Screen.OpenList<frmRecordList>(mdi, "Registers/Registers");
+                List<string> shown = StoreDatabase.Modals(() => StoreDatabase.Click(list, "RecAdd"), f =>
+                {
+                    Screen.Type(f, "txtGenDesc", "Front lane");
+                    Screen.Type(f, "chkReceiptP1Journal", false);
+                    Screen.Type(f, "chkReceiptP2Journal", false);
+                    Screen.Save((frmBaseCard)f);
+                    return true;
+                });
+                Assert.Empty(shown);
+                Assert.Contains("Front lane", StoreDatabase.Listed(list, "Description"));
+
+                StoreDatabase.Activate(list, "Description", "Front lane");
+                shown = StoreDatabase.Modals(() => StoreDatabase.Click(list, "RecEdit"), f =>
+                {
+                    Assert.False(((CheckBox)Screen.Find(f, "chkReceiptP1Journal")).Checked);
+                    Screen.Type(f, "txtGenDesc", "Front lane A");
+                    Screen.Save((frmBaseCard)f);
+                    return true;
+                });
+                Assert.Empty(shown);
+                Assert.Equal(new[] { "Front lane A" }, StoreDatabase.Listed(list, "Description").Where(d => d.StartsWith("Front")));
+            }
+            Assert.Equal("1", _db.Scalar("SELECT COUNT(*) FROM Register WHERE Description = 'Front lane A'"));
         }
 
         [Fact]
