@@ -143,7 +143,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             }
         }
 
-        /// <summary>A dimension set with its attributes typed into the card is saved.</summary>
+        /// <summary>A dimension set with its attributes typed into the card's grid cells is saved.</summary>
         [Fact]
         public void DimensionSetIsSavedWithItsAttributes()
         {
@@ -151,9 +151,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             {
                 if (!(f is frmDimensionSet))
                     return false;
-                var attributes = (DataTable)Find<Infragistics.Win.UltraWinGrid.UltraGrid>(f, "grdAttribute").DataSource;
-                AddAttribute(attributes, "Red", "R");
-                AddAttribute(attributes, "Blue", "B");
+                TypeRows(Find<Infragistics.Win.UltraWinGrid.UltraGrid>(f, "grdAttribute"), "Red", "R", "Blue", "B");
                 return Save(f, new Dictionary<string, string> { { "txtSet", "Colours" }, { "txtDimension", "Colour" } });
             });
             Assert.Empty(shown);
@@ -538,12 +536,18 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             box.SelectedIndex = index;
         }
 
-        private static void AddAttribute(DataTable attributes, string attribute, string code)
+        /// <summary>Types the texts into a grid's cells as the user does: from its new row's first cell, each text followed by Tab.</summary>
+        private static void TypeRows(Infragistics.Win.UltraWinGrid.UltraGrid grid, params string[] texts)
         {
-            DataRow row = attributes.NewRow();
-            row["Attribute"] = attribute;
-            row["Code"] = code;
-            attributes.Rows.Add(row);
+            var view = (DataGridView)grid;
+            view.CurrentCell = view.Rows[view.NewRowIndex].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            foreach (string text in texts)
+            {
+                view.BeginEdit(true);
+                view.EditingControl.Text = text;
+                Call(view, "ProcessDialogKey", Keys.Tab);
+                Application.DoEvents();
+            }
         }
 
         #endregion
