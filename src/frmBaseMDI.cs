@@ -76,6 +76,8 @@ namespace MELDADEX.RMSPOP.Forms
                 using (var wizard = new frmItemWizard())
                 {
                     wizard.InitForm();
+                    // The default mask profile (blank when there is none) fills the masks and binds the dimension grids.
+                    wizard.LoadDefaultProfile(wizard._wizardType);
                     wizard.ShowDialog(this);
                 }
             });

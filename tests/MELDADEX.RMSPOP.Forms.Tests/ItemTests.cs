@@ -52,15 +52,13 @@ namespace MELDADEX.RMSPOP.Forms.Tests
         }
 
         /// <summary>
-        /// The wizard makes a matrix from a stored dimension set, one component item
-        /// per attribute, previewed and saved.
+        /// The wizard makes a matrix from a dimension typed into its Matrix tab (the attributes
+        /// typed into the dimension's grid cells), one component item per attribute, previewed
+        /// and saved.
         /// </summary>
         [Fact]
         public void ItemWizardMakesAMatrixFromADimensionSet()
         {
-            _db.Query("INSERT INTO Dimension (DimensionName, Description) VALUES ('Size', 'Shirt sizes')");
-            string set = _db.Scalar("SELECT ID FROM Dimension WHERE Description = 'Shirt sizes'");
-            _db.Query("INSERT INTO DimensionAttribute (DimensionID, Attribute, Code, DisplayOrder) VALUES (" + set + ", 'Small', 'S', 1), (" + set + ", 'Large', 'L', 2)");
             var previewed = new List<string>();
             List<string> shown = Wizard(enumWizardItemType.MatrixItemsCreation, f =>
             {
@@ -69,9 +67,10 @@ namespace MELDADEX.RMSPOP.Forms.Tests
                 Find<ctlMaskButton>(f, "ctlMatLookupCode").SetText = "SHIRT";
                 Find<ctlMaskButton>(f, "ctlMatDescription").SetText = "Shirts";
                 var dimension = Find<ctlDimension>(f, "ctlDimension1");
-                Call(dimension, "txtDimension_EditorButtonClick", dimension.txtDimension, new EditorButtonEventArgs(dimension.btnLookup, null));
+                dimension.txtDimension.Text = "Shirt sizes";
+                TypeRows(dimension.Grid, "Small", "S", "Large", "L");
                 return true;
-            }, previewed, f => f is frmDimensionSetList && Pick(f, "Description", "Shirt sizes"));
+            }, previewed);
             Assert.Equal(new[] { "Large", "Small" }, previewed.Select(p => p.Split(' ')[0]).OrderBy(d => d));
             Assert.Equal(2, shown.Count);   // create? and created
             string matrix = _db.Scalar("SELECT ID FROM ItemClass WHERE ItemLookupCode = 'SHIRT'");

@@ -100,6 +100,7 @@ namespace Infragistics.Win.UltraWinGrid
     public class UltraGridOverride
     {
         private readonly UltraGridLayout layout;
+        private readonly UltraGridBand band;
         private DefaultableBoolean allowUpdate, allowDelete;
         private AllowAddNew allowAddNew;
         private CellClickAction cellClickAction;
@@ -111,7 +112,9 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal UltraGridOverride(UltraGridLayout layout) { this.layout = layout; }
 
-        private void Changed() { layout?.Grid?.ApplyOverride(); }
+        internal UltraGridOverride(UltraGridBand band) { this.band = band; }
+
+        private void Changed() { (layout ?? band?.Layout)?.Grid?.ApplyOverride(); }
 
         internal void ResetAll()
         {
@@ -301,7 +304,7 @@ namespace Infragistics.Win.UltraWinGrid
             columns = new ColumnsCollection(this);
             sortedColumns = new SortedColumnsCollection(this);
             columnFilters = new ColumnFiltersCollection(this);
-            Override = new UltraGridOverride();
+            Override = new UltraGridOverride(this);
         }
 
         internal UltraGridLayout LayoutInternal { get; set; }
