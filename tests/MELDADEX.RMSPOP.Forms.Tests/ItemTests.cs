@@ -30,7 +30,8 @@ namespace MELDADEX.RMSPOP.Forms.Tests
 
         /// <summary>
         /// The item wizard builds an item from its masks (the running number continues after
-        /// the codes in use), previews it, and saves it.
+        /// the codes in use), previews it, and saves it; "Create another new item" then makes a
+        /// second one in the same wizard.
         /// </summary>
         [Fact]
         public void ItemWizardCreatesAnItemFromItsMasks()
@@ -43,9 +44,9 @@ namespace MELDADEX.RMSPOP.Forms.Tests
                 Find<ctlMaskButton>(f, "ctlDescription").SetText = "Wizard item {S}";
                 Find<UltraNumericEditor>(f, "txtPrice").Value = 12.5m;
                 return true;
-            }, previewed);
-            Assert.Equal(new[] { "WZ008 Wizard item 1" }, previewed);
-            Assert.Equal(2, shown.Count);   // create? and created
+            }, previewed, null, 2);
+            Assert.Equal(new[] { "WZ008 Wizard item 1", "WZ009 Wizard item 1" }, previewed);
+            Assert.Equal(4, shown.Count);   // create? and created, twice
             string id = _db.Scalar("SELECT ID FROM Item WHERE ItemLookupCode = 'WZ008'");
             Assert.Equal("Wizard item 1", _db.Scalar("SELECT Description FROM Item WHERE ID = " + id));
             Assert.Equal(new[] { 12.5 }, Column("Price", Convert.ToInt32(id)));
@@ -468,9 +469,10 @@ namespace MELDADEX.RMSPOP.Forms.Tests
         /// Runs the item wizard from the menu: Next, the item type, Next, fill on the masks page,
         /// then (when fill returns true) Next to Finish and Next to create, answered Yes, else
         /// closes it; the preview's rows (their texts) go to previewed; other handles the windows
-        /// fill opens.
+        /// fill opens. With items above 1, "Create another new item" brings the wizard back to
+        /// the item type for the next one.
         /// </summary>
-        private static List<string> Wizard(enumWizardItemType type, Func<Form, bool> fill, List<string> previewed, Func<Form, bool> other = null)
+        private static List<string> Wizard(enumWizardItemType type, Func<Form, bool> fill, List<string> previewed, Func<Form, bool> other = null, int items = 1)
         {
             return FromMenu("Items/Item Wizard...", f =>
             {
@@ -486,16 +488,21 @@ namespace MELDADEX.RMSPOP.Forms.Tests
                 var next = Find<Button>(f, "cmdNext");
                 var pages = Find<Infragistics.Win.UltraWinTabControl.UltraTabControl>(f, "tabWizard");
                 next.PerformClick();
-                Choose(f, "cmbWizardItemType", type.ToString());
-                next.PerformClick();
-                if (fill(f))
+                for (int item = 1; item <= items; item++)
                 {
+                    Choose(f, "cmbWizardItemType", type.ToString());
+                    next.PerformClick();
+                    if (!fill(f))
+                    {
+                        f.Close();
+                        break;
+                    }
                     next.PerformClick();
                     Assert.Equal("FINISH", pages.ActiveTab.Key);
+                    Find<UltraCheckEditor>(f, "chkCreateNewItem").Checked = item < items;
                     next.PerformClick();
+                    Assert.True(item == items || pages.ActiveTab.Key == "OPTTYPE", "the wizard did not come back for another item");
                 }
-                else
-                    f.Close();
                 return true;
             });
         }

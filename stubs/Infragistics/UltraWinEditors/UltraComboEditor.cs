@@ -37,6 +37,7 @@ namespace Infragistics.Win.UltraWinEditors
         private string displayMember;
         private string valueMember;
         private bool refilling;
+        private bool settingValue;
         private bool readOnly;
         private int lastIndex = -1;
         private object lastValue;
@@ -156,26 +157,35 @@ namespace Infragistics.Win.UltraWinEditors
             }
             set
             {
-                unmatchedValue = null;
-                if (value == null || value is DBNull)
+                // ValueChanged once, for the new value (not for the steps the selection goes through).
+                settingValue = true;
+                try
                 {
-                    base.SelectedIndex = -1;
-                    if (base.DropDownStyle != ComboBoxStyle.DropDownList) base.Text = string.Empty;
-                }
-                else
-                {
-                    ValueListItem item = valueList.FindByDataValue(value);
-                    if (item != null)
+                    unmatchedValue = null;
+                    if (value == null || value is DBNull)
                     {
-                        base.SelectedIndex = base.Items.IndexOf(item);
+                        base.SelectedIndex = -1;
+                        if (base.DropDownStyle != ComboBoxStyle.DropDownList) base.Text = string.Empty;
                     }
                     else
                     {
-                        // A drop-down list keeps a value it has no item for (nothing is shown).
-                        if (base.DropDownStyle == ComboBoxStyle.DropDownList) unmatchedValue = value;
-                        base.SelectedIndex = -1;
-                        if (base.DropDownStyle != ComboBoxStyle.DropDownList) base.Text = Convert.ToString(value);
+                        ValueListItem item = valueList.FindByDataValue(value);
+                        if (item != null)
+                        {
+                            base.SelectedIndex = base.Items.IndexOf(item);
+                        }
+                        else
+                        {
+                            // A drop-down list keeps a value it has no item for (nothing is shown).
+                            if (base.DropDownStyle == ComboBoxStyle.DropDownList) unmatchedValue = value;
+                            base.SelectedIndex = -1;
+                            if (base.DropDownStyle != ComboBoxStyle.DropDownList) base.Text = Convert.ToString(value);
+                        }
                     }
+                }
+                finally
+                {
+                    settingValue = false;
                 }
                 RaiseValueChangedIfNeeded();
             }
@@ -362,7 +372,7 @@ namespace Infragistics.Win.UltraWinEditors
 
         private void RaiseValueChangedIfNeeded()
         {
-            if (refilling) return;
+            if (refilling || settingValue) return;
             object v = Value;
             if (DataValueComparer.AreEqual(v, lastValue) && (v == null) == (lastValue == null)) return;
             lastValue = v;
