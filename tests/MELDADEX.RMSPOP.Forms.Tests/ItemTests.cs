@@ -30,7 +30,8 @@ namespace MELDADEX.RMSPOP.Forms.Tests
 
         /// <summary>
         /// The item wizard builds an item from its masks (the running number continues after
-        /// the codes in use), previews it, and saves it.
+        /// the codes in use), previews it, and saves it; "Create another new item" then makes a
+        /// second one in the same wizard.
         /// </summary>
         [Fact]
         public void ItemWizardCreatesAnItemFromItsMasks()
@@ -43,24 +44,22 @@ namespace MELDADEX.RMSPOP.Forms.Tests
                 Find<ctlMaskButton>(f, "ctlDescription").SetText = "Wizard item {S}";
                 Find<UltraNumericEditor>(f, "txtPrice").Value = 12.5m;
                 return true;
-            }, previewed);
-            Assert.Equal(new[] { "WZ008 Wizard item 1" }, previewed);
-            Assert.Equal(2, shown.Count);   // create? and created
+            }, previewed, null, 2);
+            Assert.Equal(new[] { "WZ008 Wizard item 1", "WZ009 Wizard item 1" }, previewed);
+            Assert.Equal(4, shown.Count);   // create? and created, twice
             string id = _db.Scalar("SELECT ID FROM Item WHERE ItemLookupCode = 'WZ008'");
             Assert.Equal("Wizard item 1", _db.Scalar("SELECT Description FROM Item WHERE ID = " + id));
             Assert.Equal(new[] { 12.5 }, Column("Price", Convert.ToInt32(id)));
         }
 
         /// <summary>
-        /// The wizard makes a matrix from a stored dimension set, one component item
-        /// per attribute, previewed and saved.
+        /// The wizard makes a matrix from a dimension typed into its Matrix tab (the attributes
+        /// typed into the dimension's grid cells), one component item per attribute, previewed
+        /// and saved.
         /// </summary>
         [Fact]
         public void ItemWizardMakesAMatrixFromADimensionSet()
         {
-            _db.Query("INSERT INTO Dimension (DimensionName, Description) VALUES ('Size', 'Shirt sizes')");
-            string set = _db.Scalar("SELECT ID FROM Dimension WHERE Description = 'Shirt sizes'");
-            _db.Query("INSERT INTO DimensionAttribute (DimensionID, Attribute, Code, DisplayOrder) VALUES (" + set + ", 'Small', 'S', 1), (" + set + ", 'Large', 'L', 2)");
             var previewed = new List<string>();
             List<string> shown = Wizard(enumWizardItemType.MatrixItemsCreation, f =>
             {
@@ -69,9 +68,10 @@ namespace MELDADEX.RMSPOP.Forms.Tests
                 Find<ctlMaskButton>(f, "ctlMatLookupCode").SetText = "SHIRT";
                 Find<ctlMaskButton>(f, "ctlMatDescription").SetText = "Shirts";
                 var dimension = Find<ctlDimension>(f, "ctlDimension1");
-                Call(dimension, "txtDimension_EditorButtonClick", dimension.txtDimension, new EditorButtonEventArgs(dimension.btnLookup, null));
+                dimension.txtDimension.Text = "Shirt sizes";
+                TypeRows(dimension.Grid, "Small", "S", "Large", "L");
                 return true;
-            }, previewed, f => f is frmDimensionSetList && Pick(f, "Description", "Shirt sizes"));
+            }, previewed);
             Assert.Equal(new[] { "Large", "Small" }, previewed.Select(p => p.Split(' ')[0]).OrderBy(d => d));
             Assert.Equal(2, shown.Count);   // create? and created
             string matrix = _db.Scalar("SELECT ID FROM ItemClass WHERE ItemLookupCode = 'SHIRT'");
@@ -144,8 +144,8 @@ namespace MELDADEX.RMSPOP.Forms.Tests
         }
 
         /// <summary>
-        /// A dimension set with its attributes typed into the card is saved, listed, opened
-        /// again from the list, given another attribute and saved again.
+        /// A dimension set with its attributes typed into the card's grid cells is saved, listed,
+        /// opened again from the list, given another attribute and saved again.
         /// </summary>
         [Fact]
         public void DimensionSetIsSavedWithItsAttributesAndEditedFromTheList()
@@ -159,9 +159,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
                 {
                     if (!(f is frmDimensionSet))
                         return false;
-                    var attributes = (DataTable)Find<Infragistics.Win.UltraWinGrid.UltraGrid>(f, "grdAttribute").DataSource;
-                    AddAttribute(attributes, "Red", "R");
-                    AddAttribute(attributes, "Blue", "B");
+                    TypeRows(Find<Infragistics.Win.UltraWinGrid.UltraGrid>(f, "grdAttribute"), "Red", "R", "Blue", "B");
                     return Save(f, new Dictionary<string, string> { { "txtSet", "Colours" }, { "txtDimension", "Colour" } });
                 }));
                 Assert.Contains("Colour", Listed(list, "DimensionName"));
@@ -173,7 +171,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
                         return false;
                     var attributes = (DataTable)Find<Infragistics.Win.UltraWinGrid.UltraGrid>(f, "grdAttribute").DataSource;
                     Assert.Equal(new[] { "Red", "Blue" }, attributes.Rows.Cast<DataRow>().Select(r => Convert.ToString(r["Attribute"])));
-                    AddAttribute(attributes, "Green", "G");
+                    TypeRows(Find<Infragistics.Win.UltraWinGrid.UltraGrid>(f, "grdAttribute"), "Green", "G");
                     return Save(f, new Dictionary<string, string> { { "txtSet", "Shirt colours" } });
                 }));
             }
@@ -494,9 +492,10 @@ namespace MELDADEX.RMSPOP.Forms.Tests
         /// Runs the item wizard from the menu: Next, the item type, Next, fill on the masks page,
         /// then (when fill returns true) Next to Finish and Next to create, answered Yes, else
         /// closes it; the preview's rows (their texts) go to previewed; other handles the windows
-        /// fill opens.
+        /// fill opens. With items above 1, "Create another new item" brings the wizard back to
+        /// the item type for the next one.
         /// </summary>
-        private static List<string> Wizard(enumWizardItemType type, Func<Form, bool> fill, List<string> previewed, Func<Form, bool> other = null)
+        private static List<string> Wizard(enumWizardItemType type, Func<Form, bool> fill, List<string> previewed, Func<Form, bool> other = null, int items = 1)
         {
             return FromMenu("Items/Item Wizard...", f =>
             {
@@ -512,16 +511,21 @@ namespace MELDADEX.RMSPOP.Forms.Tests
                 var next = Find<Button>(f, "cmdNext");
                 var pages = Find<Infragistics.Win.UltraWinTabControl.UltraTabControl>(f, "tabWizard");
                 next.PerformClick();
-                Choose(f, "cmbWizardItemType", type.ToString());
-                next.PerformClick();
-                if (fill(f))
+                for (int item = 1; item <= items; item++)
                 {
+                    Choose(f, "cmbWizardItemType", type.ToString());
+                    next.PerformClick();
+                    if (!fill(f))
+                    {
+                        f.Close();
+                        break;
+                    }
                     next.PerformClick();
                     Assert.Equal("FINISH", pages.ActiveTab.Key);
+                    Find<UltraCheckEditor>(f, "chkCreateNewItem").Checked = item < items;
                     next.PerformClick();
+                    Assert.True(item == items || pages.ActiveTab.Key == "OPTTYPE", "the wizard did not come back for another item");
                 }
-                else
-                    f.Close();
                 return true;
             });
         }
@@ -561,12 +565,18 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             box.SelectedIndex = index;
         }
 
-        private static void AddAttribute(DataTable attributes, string attribute, string code)
+        /// <summary>Types the texts into a grid's cells as the user does: from its new row's first cell, each text followed by Tab.</summary>
+        private static void TypeRows(Infragistics.Win.UltraWinGrid.UltraGrid grid, params string[] texts)
         {
-            DataRow row = attributes.NewRow();
-            row["Attribute"] = attribute;
-            row["Code"] = code;
-            attributes.Rows.Add(row);
+            var view = (DataGridView)grid;
+            view.CurrentCell = view.Rows[view.NewRowIndex].Cells.Cast<DataGridViewCell>().First(c => c.Visible);
+            foreach (string text in texts)
+            {
+                view.BeginEdit(true);
+                view.EditingControl.Text = text;
+                Call(view, "ProcessDialogKey", Keys.Tab);
+                Application.DoEvents();
+            }
         }
 
         #endregion
