@@ -373,7 +373,15 @@ namespace MELDADEX.RMSPOP.Forms.Tests
                         Screen.Type(card, "txtShippingCarName", "Parcels");
                         Screen.Type(card, "txtShippingCar_MainURL", url);
                         StoreDatabase.Modals(() => StoreDatabase.Call(Screen.Find(card, "btnAdd"), "OnClick", EventArgs.Empty),
-                            window => StoreDatabase.Save(window, new Dictionary<string, string> { { "txtServiceName", "Ground" } }), DialogResult.OK);
+                            window =>
+                            {
+                                // A charge typed on a row with no threshold is taken back.
+                                var charges = (Infragistics.Win.UltraWinGrid.UltraGrid)Screen.Find(window, "grdServiceCharges");
+                                charges.ActiveCell = charges.Rows[0].Cells["Charge"];
+                                charges.ActiveCell.Value = 4.5m;
+                                Assert.Null(charges.Rows[0].Cells["Charge"].Value);
+                                return StoreDatabase.Save(window, new Dictionary<string, string> { { "txtServiceName", "Ground" } });
+                            }, DialogResult.OK);
                         List<string> shown = StoreDatabase.Modals(() => StoreDatabase.Click(card, "SAVE1"), null, DialogResult.OK);
                         Assert.True(url.Contains("parcels") == (card.DialogResult == DialogResult.OK), url + ": " + string.Join(" | ", shown));
                     }

@@ -466,7 +466,7 @@ namespace Infragistics.Win.UltraWinGrid
             return Grid.ActiveCell == this;
         }
 
-        /// <summary>Drops the edit in progress and shows the value the item holds.</summary>
+        /// <summary>Drops the edit in progress, or the value being written (in AfterCellUpdate), and shows the value the item holds.</summary>
         public void CancelUpdate()
         {
             Grid?.CancelCellEdit(this);
