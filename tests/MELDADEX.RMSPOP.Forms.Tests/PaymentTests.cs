@@ -36,15 +36,19 @@ namespace MELDADEX.RMSPOP.Forms.Tests
                     Screen.Type(card, "txtSeverPortHearland", "9001");
                     Screen.Save(card);
                 }
+                _db.Query("INSERT INTO PSEFTPROFILE (PROFILEID, PROCESSORTYPE) VALUES ('LANE2', 1)");
                 StoreDatabase.Click(list, "Refresh");
-                int id = Screen.ListedID(list, "PROFILEID", "LANE1");
-                using (var card = new frmPaymentProfile())
+                // The list's card, shown first with the Cayan profile, then reopened with LANE1,
+                // shows the Heartland page alone.
+                Screen.Reopen<frmPaymentProfile>(list, Screen.ListedID(list, "PROFILEID", "LANE2"), card => { });
+                Screen.Reopen<frmPaymentProfile>(list, Screen.ListedID(list, "PROFILEID", "LANE1"), card =>
                 {
-                    Assert.True(card.OpenRecord(CardFormAction.Edit, id));
                     Assert.Equal(EftProcessorType.Heartland, (EftProcessorType)Screen.Value(card, "cmbProcessorType"));
                     Assert.Equal("10.0.0.7", Screen.Find(card, "txtDeviceIPHeartland").Text);
                     Assert.Equal("9001", Screen.Find(card, "txtSeverPortHearland").Text);
-                }
+                    var tabs = (Infragistics.Win.UltraWinTabControl.UltraTabControl)Screen.Find(card, "utcMain");
+                    Assert.Equal(new[] { "Heartland" }, tabs.TabPages.Cast<TabPage>().Where(p => p.Visible).Select(p => p.Text));
+                });
             }
         }
 

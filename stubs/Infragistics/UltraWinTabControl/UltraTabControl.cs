@@ -272,6 +272,8 @@ namespace Infragistics.Win.UltraWinTabControl
             if (now == lastSelected) return;
             UltraTab before = lastSelected;
             lastSelected = now;
+            // Without a handle the base control only notes the index and leaves the page it showed visible.
+            foreach (TabPage page in TabPages) if (page != base.SelectedTab) ((Control)page).Visible = false;
             MoveSharedPage();
             if (initializing) return;
             SelectedTabChangedEventHandler h = SelectedTabChanged;
