@@ -3,7 +3,10 @@ using System.Collections.Generic;
 using System.IO;
 using System.IO.Compression;
 using System.Linq;
+using System.Net;
+using System.Net.Sockets;
 using System.Text;
+using System.Threading.Tasks;
 using System.Windows.Forms;
 using System.Xml.Linq;
 using MELDADEX.APP.Resources;
@@ -81,6 +84,58 @@ namespace MELDADEX.RMSPOP.Forms.Tests
                 Assert.Equal("Ada Byron", Screen.Find(viewer, "txtCustomer").Text);
                 Assert.False(Screen.Enabled(viewer, "Next"));
                 Assert.True(Screen.Enabled(viewer, "Previous"));
+
+                // The receipt by email: the address box the toolbar hosts is on screen, and Send
+                // Email hands the receipt to the mail server the settings name.
+                var server = new TcpListener(IPAddress.Loopback, 0);
+                server.Start();
+                try
+                {
+                    var smtp = MELDADEX.APP.Core.Shared.AppSettings.SMTPConfiguration;
+                    smtp.SmtpHost = "127.0.0.1";
+                    smtp.SmtpPort = ((IPEndPoint)server.LocalEndpoint).Port;
+                    smtp.EmailFrom = "store@localhost";
+                    Task<string> mail = Task.Run(() => OneMail(server));
+                    StoreDatabase.Modals(() => { viewer.Show(); Application.DoEvents(); }, null, DialogResult.OK);
+                    Control to = Screen.Find(viewer, "txtEmail");
+                    Assert.True(to.Visible, "the email address box is not shown");
+                    to.Text = "jane@example.com";
+                    List<string> shown = StoreDatabase.Modals(() => StoreDatabase.Click(viewer, "SENDEMAIL"), null, DialogResult.OK);
+                    Assert.True(mail.Wait(TimeSpan.FromSeconds(10)), "no mail reached the server: " + string.Join(" | ", shown));
+                    Assert.Contains("To: jane@example.com", mail.Result);
+                    Assert.Contains("Subject: Emailing Receipt", mail.Result);
+                }
+                finally
+                {
+                    server.Stop();
+                }
+            }
+        }
+
+        /// <summary>Takes one SMTP conversation on the listener and returns the message it was given.</summary>
+        private static string OneMail(TcpListener server)
+        {
+            using (TcpClient client = server.AcceptTcpClient())
+            using (var reader = new StreamReader(client.GetStream()))
+            using (var writer = new StreamWriter(client.GetStream()) { AutoFlush = true, NewLine = "\r\n" })
+            {
+                var message = new StringBuilder();
+                bool data = false;
+                writer.WriteLine("220 localhost");
+                for (string line; (line = reader.ReadLine()) != null && line != "QUIT"; )
+                {
+                    if (data && line == ".")
+                        data = false;
+                    else if (data)
+                    {
+                        message.AppendLine(line);
+                        continue;
+                    }
+                    data = line == "DATA";
+                    writer.WriteLine(data ? "354 go on" : "250 ok");
+                }
+                writer.WriteLine("221 bye");
+                return message.ToString();
             }
         }
 

@@ -646,8 +646,40 @@ namespace Infragistics.Win.UltraWinToolbars
             if (c == null) return new ToolStripLabel();
             if (c.Parent is ToolStrip) c.Parent.Controls.Remove(c);
             ((ControlContainerTool)instance.Root).control = c;
-            ToolStripControlHost host = new ToolStripControlHost(c);
+            c.Visible = true;
+            ToolStripControlHost host = new ControlHost(c);
             return host;
+        }
+
+        /// <summary>
+        /// Hosts the control at its own height, its strip growing to hold it (the base host sizes
+        /// it to the strip's row and asks a panel for a preferred size of none).
+        /// </summary>
+        private sealed class ControlHost : ToolStripControlHost
+        {
+            private readonly int height;
+
+            public ControlHost(Control c) : base(c)
+            {
+                height = c.Height;
+            }
+
+            public override Size GetPreferredSize(Size constrainingSize)
+            {
+                return new Size(Width, height);
+            }
+
+            protected override void OnBoundsChanged()
+            {
+                base.OnBoundsChanged();
+                Control.Bounds = new Rectangle(Bounds.X, Bounds.Y, Width, height);
+            }
+
+            protected override void OnOwnerChanged(EventArgs e)
+            {
+                base.OnOwnerChanged(e);
+                if (Owner != null) Owner.Height = Math.Max(Owner.Height, height + Margin.Vertical + Owner.Padding.Vertical);
+            }
         }
 
         internal override void UpdateView(ToolStripItem item, ToolBase instance)

@@ -594,7 +594,7 @@ namespace Infragistics.Win.UltraWinToolbars
                 s.Dock = Dock == DockStyle.Left || Dock == DockStyle.Right ? Dock : DockStyle.Top;
                 Controls.Add(s);
             }
-            foreach (ToolStrip s in list) extent += Dock == DockStyle.Left || Dock == DockStyle.Right ? s.PreferredSize.Width : s.PreferredSize.Height;
+            foreach (ToolStrip s in list) extent += Dock == DockStyle.Left || Dock == DockStyle.Right ? s.PreferredSize.Width : Math.Max(s.PreferredSize.Height, s.Height);
             if (Dock == DockStyle.Left || Dock == DockStyle.Right) Width = extent;
             else Height = extent;
             ResumeLayout(true);
