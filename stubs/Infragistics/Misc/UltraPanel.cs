@@ -53,6 +53,16 @@ namespace Infragistics.Win.Misc
         public bool UseAppStyling { get; set; } = true;
         public DefaultableBoolean UseOsThemes { get; set; }
 
+        /// <summary>
+        /// The client area takes a new size at once, not at the next layout: its anchored children,
+        /// placed while the designer code runs, keep their distances to its edges.
+        /// </summary>
+        protected override void OnSizeChanged(System.EventArgs e)
+        {
+            base.OnSizeChanged(e);
+            clientArea.Bounds = DisplayRectangle;
+        }
+
         public void BeginInit()
         {
         }
