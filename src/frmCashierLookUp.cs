@@ -94,7 +94,7 @@ namespace MELDADEX.RMSPOP.Forms
         {
             rrQuery qry = new rrQuery(SQL_QUERY);
             _listView.Query = qry;
-            _listView.SortColumn = "ID";
+            _listView.SortColumn = "Name";
             _listView.FilterColumn = "Name";
             _listView.DatabaseIndex = "IX_ID";
             // Row cap comes from the session's per-table limit and applies because WithLimit is

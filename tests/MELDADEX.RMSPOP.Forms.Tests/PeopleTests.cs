@@ -171,15 +171,27 @@ namespace MELDADEX.RMSPOP.Forms.Tests
         }
 
         [Fact]
-        public void CashierLookupReturnsThePickedCashier()
+        public void CashierLookupReturnsTheCashierTypedInFind()
         {
+            _db.Query("INSERT INTO Cashier (Number, Name) VALUES ('3', 'Carol King')");
             _db.Query("INSERT INTO Cashier (Number, Name) VALUES ('22', 'Jane Doe')");
             var cashier = new recLookup { ID = Convert.ToInt32(_db.Scalar("SELECT ID FROM Cashier WHERE Number = '22'")) };
             bool picked = false;
-            List<string> shown = StoreDatabase.Modals(() => picked = GlobalRMS.Lookup.Cashier(cashier, DateTime.Now), null, DialogResult.OK);
+            // The lookup opens on Jane; "Carol" typed in Find selects Carol, and OK hands her back.
+            List<string> shown = StoreDatabase.Modals(() => picked = GlobalRMS.Lookup.Cashier(cashier, DateTime.Now), window =>
+            {
+                if (!(window is frmCashierLookUp))
+                    return false;
+                Screen.Find(window, "txtSearch").Text = "Carol";
+                for (DateTime end = DateTime.Now.AddSeconds(5); DateTime.Now < end && Convert.ToString(StoreDatabase.Grid(window).ActiveRow?.Cells["Name"].Value) != "Carol King"; )
+                    Application.DoEvents();
+                Assert.Equal("Carol King", Convert.ToString(StoreDatabase.Grid(window).ActiveRow?.Cells["Name"].Value));
+                StoreDatabase.Find<Button>(window, "cmdOK").PerformClick();
+                return true;
+            }, DialogResult.OK);
             Assert.True(picked, string.Join(" | ", shown));
-            Assert.Equal("22", cashier.Code);
-            Assert.Equal("Jane Doe", cashier.Name);
+            Assert.Equal("3", cashier.Code);
+            Assert.Equal("Carol King", cashier.Name);
         }
 
         [Fact]
