@@ -57,6 +57,43 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             }
         }
 
+        /// <summary>The list exported to PDF holds a long address whole, wrapped in its cell.</summary>
+        [Fact]
+        public void CustomerListExportedToPdfHoldsALongAddressWhole()
+        {
+            const string address = "12 High Street, Flat 4b, Upper Marsh Gardens Business Park";
+            int id = AddCustomer("P100", "Longaddress");
+            _db.Query("UPDATE Customer SET Address = '" + address + "' WHERE ID = " + id);
+            string pdf = System.IO.Path.Combine(System.IO.Path.GetTempPath(), "customers-" + Guid.NewGuid().ToString("N") + ".pdf");
+            try
+            {
+                using (frmBaseMDI mdi = MainWindow())
+                {
+                    frmCustomerList list = null;
+                    Modals(() => list = (frmCustomerList)OpenList(mdi, "Customers/Customers"));
+                    // The save dialog gets the file name typed in and Save clicked.
+                    Modals(() => Click(list, "GridExport2"), window =>
+                    {
+                        if (window.Text != "Save As") return false;
+                        window.Controls.OfType<ComboBox>().First(c => c.GetType() == typeof(ComboBox) && c.Text == "").Text = pdf;
+                        window.Controls.OfType<Button>().Single(b => b.Text == "Save").PerformClick();
+                        return true;
+                    }, DialogResult.OK);
+                }
+                var text = new System.Diagnostics.ProcessStartInfo("pdftotext", "\"" + pdf + "\" -") { UseShellExecute = false, RedirectStandardOutput = true };
+                string shown;
+                using (var pdftotext = System.Diagnostics.Process.Start(text))
+                    shown = string.Join(" ", pdftotext.StandardOutput.ReadToEnd().Split((char[])null, StringSplitOptions.RemoveEmptyEntries));
+                Assert.Contains("P100", shown);
+                Assert.Contains("12 High Street,", shown);
+                Assert.Contains("Business Park", shown);
+            }
+            finally
+            {
+                System.IO.File.Delete(pdf);
+            }
+        }
+
         /// <summary>A customer typed into a new card is saved, edited from the list and copied.</summary>
         [Fact]
         public void NewCustomerIsSavedThenEditedAndCopiedFromTheList()

@@ -161,15 +161,15 @@ namespace Infragistics.Win.UltraWinGrid.DocumentExport
                 float top = pageHeight - Margin;
                 if (header != null) DrawHeader(s, header, Margin, top, usable);
                 float y = top - headerHeight - 4;
-                if (captions.Length > 0)
+                if (captions.Length > 0) y -= DrawRow(s, Wrap(captions, widths, true), widths, new bool[captions.Length], y, true);
+                bool first = true;
+                while (next < lines.Count)
                 {
-                    DrawRow(s, captions, widths, new bool[captions.Length], y, true);
-                    y -= RowHeight;
-                }
-                while (next < lines.Count && y - RowHeight >= Margin)
-                {
-                    DrawRow(s, lines[next++], widths, right, y, false);
-                    y -= RowHeight;
+                    List<string>[] cells = Wrap(lines[next], widths, false);
+                    if (!first && y - Height(cells) < Margin) break;
+                    y -= DrawRow(s, cells, widths, right, y, false);
+                    next++;
+                    first = false;
                 }
                 Text(s, pageWidth - Margin - 60, Margin / 2, "Page " + pages.Count, FontSize, false);
             }
@@ -178,18 +178,66 @@ namespace Infragistics.Win.UltraWinGrid.DocumentExport
             Save(fileName);
         }
 
-        private void DrawRow(StringBuilder s, string[] values, float[] widths, bool[] right, float top, bool header)
+        /// <summary>Draws a row whose cells hold these lines of text; returns its height.</summary>
+        private float DrawRow(StringBuilder s, List<string>[] cells, float[] widths, bool[] right, float top, bool header)
         {
+            float h = Height(cells);
             float x = Margin;
             for (int i = 0; i < widths.Length; i++)
             {
-                if (header) s.AppendFormat(CultureInfo.InvariantCulture, "0.86 g {0:0.##} {1:0.##} {2:0.##} {3:0.##} re f 0 g\n", x, top - RowHeight, widths[i], RowHeight);
-                s.AppendFormat(CultureInfo.InvariantCulture, "0.6 G {0:0.##} {1:0.##} {2:0.##} {3:0.##} re S 0 G\n", x, top - RowHeight, widths[i], RowHeight);
-                string t = Fit(values[i] ?? string.Empty, widths[i] - 4, header);
-                float tx = right[i] ? x + widths[i] - 2 - TextWidth(t, FontSize, header) : x + 2;
-                Text(s, tx, top - RowHeight + 4, t, FontSize, header);
+                if (header) s.AppendFormat(CultureInfo.InvariantCulture, "0.86 g {0:0.##} {1:0.##} {2:0.##} {3:0.##} re f 0 g\n", x, top - h, widths[i], h);
+                s.AppendFormat(CultureInfo.InvariantCulture, "0.6 G {0:0.##} {1:0.##} {2:0.##} {3:0.##} re S 0 G\n", x, top - h, widths[i], h);
+                float ty = top - RowHeight + 4;
+                foreach (string t in cells[i])
+                {
+                    float tx = right[i] ? x + widths[i] - 2 - TextWidth(t, FontSize, header) : x + 2;
+                    Text(s, tx, ty, t, FontSize, header);
+                    ty -= FontSize + 2;
+                }
                 x += widths[i];
             }
+            return h;
+        }
+
+        private static float Height(List<string>[] cells)
+        {
+            int n = 1;
+            foreach (List<string> c in cells) n = Math.Max(n, c.Count);
+            return RowHeight + (n - 1) * (FontSize + 2);
+        }
+
+        private static List<string>[] Wrap(string[] values, float[] widths, bool bold)
+        {
+            List<string>[] cells = new List<string>[widths.Length];
+            for (int i = 0; i < widths.Length; i++) cells[i] = Wrap(values[i] ?? string.Empty, widths[i] - 4, bold);
+            return cells;
+        }
+
+        /// <summary>The text in lines that fit the width: broken at spaces, and inside a word too long for a line.</summary>
+        private static List<string> Wrap(string text, float width, bool bold)
+        {
+            List<string> result = new List<string>();
+            foreach (string paragraph in text.Replace("\r", string.Empty).Split('\n'))
+            {
+                string line = string.Empty;
+                foreach (string word in paragraph.Split(' '))
+                {
+                    string w = word;
+                    string longer = line.Length == 0 ? w : line + " " + w;
+                    if (TextWidth(longer, FontSize, bold) <= width) { line = longer; continue; }
+                    if (line.Length > 0) result.Add(line);
+                    while (w.Length > 1 && TextWidth(w, FontSize, bold) > width)
+                    {
+                        int n = w.Length - 1;
+                        while (n > 1 && TextWidth(w.Substring(0, n), FontSize, bold) > width) n--;
+                        result.Add(w.Substring(0, n));
+                        w = w.Substring(n);
+                    }
+                    line = w;
+                }
+                result.Add(line);
+            }
+            return result;
         }
 
         private void DrawHeader(StringBuilder s, SectionHeaderModel header, float left, float top, float usable)
