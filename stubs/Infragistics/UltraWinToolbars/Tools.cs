@@ -647,8 +647,7 @@ namespace Infragistics.Win.UltraWinToolbars
             if (c.Parent is ToolStrip) c.Parent.Controls.Remove(c);
             ((ControlContainerTool)instance.Root).control = c;
             c.Visible = true;
-            ToolStripControlHost host = new ControlHost(c);
-            return host;
+            return new ControlHost(c);
         }
 
         /// <summary>
