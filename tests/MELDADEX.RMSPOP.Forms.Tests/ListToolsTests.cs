@@ -62,10 +62,12 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             }
         }
 
-        /// <summary>The Excel and PDF files exported from the list hold its rows.</summary>
+        /// <summary>The Excel and PDF files exported from the list hold its rows; a long address reaches the PDF whole.</summary>
         [Fact]
         public void ExcelAndPdfExportsHoldTheListedRows()
         {
+            const string address = "12 High Street, Flat 4b, Upper Marsh Gardens Business Park";
+            _db.Query("UPDATE Customer SET Address = '" + address + "' WHERE AccountNumber = 'T300'");
             string folder = Path.Combine(Path.GetTempPath(), "export-" + Guid.NewGuid().ToString("N"));
             Directory.CreateDirectory(folder);
             string xlsx = Path.Combine(folder, "customers.xlsx");
@@ -90,6 +92,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
                     Assert.Contains(rows, r => r.Contains(customer));
                     Assert.All(customer.Split(' '), cell => Assert.Contains("(" + cell + ")", text));
                 }
+                Assert.All(address.Split(' '), word => Assert.Contains(word, text));
             }
             finally
             {
