@@ -32,16 +32,6 @@ namespace Microsoft.PointOfService
             _devices.Add(device);
         }
 
-        internal int Count
-        {
-            get { return _devices.Count; }
-        }
-
-        internal DeviceInfo this[int index]
-        {
-            get { return _devices[index]; }
-        }
-
         public IEnumerator GetEnumerator()
         {
             return _devices.GetEnumerator();
@@ -96,11 +86,6 @@ namespace Microsoft.PointOfService
         public PosPrinter(string serviceObjectName)
         {
             _file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, serviceObjectName + ".prn");
-        }
-
-        public string OutputFile
-        {
-            get { return _file; }
         }
 
         public bool DeviceEnabled { get; set; }

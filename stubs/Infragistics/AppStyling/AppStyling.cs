@@ -26,8 +26,6 @@ namespace Infragistics.Win.AppStyling.Runtime
         }
 
         public DefaultableBoolean HotTrackingEnabled { get; set; }
-        public string StyleLibraryName { get; set; }
-        public string StyleSetName { get; set; }
     }
 
     /// <summary>Keeps per-control styling settings for standard WinForms controls.</summary>
@@ -48,12 +46,6 @@ namespace Infragistics.Win.AppStyling.Runtime
         {
             if (control == null) return;
             settings[control] = value;
-        }
-
-        public InboxControlStyleSettings GetStyleSettings(Control control)
-        {
-            InboxControlStyleSettings s;
-            return control != null && settings.TryGetValue(control, out s) ? s : null;
         }
 
         public bool CanExtend(object extendee)
@@ -81,9 +73,6 @@ namespace Infragistics.Win.AppStyling.Runtime
         {
             if (container != null) container.Add(this);
         }
-
-        public string StyleLibraryName { get; set; }
-        public bool Enabled { get; set; } = true;
 
         public void BeginInit()
         {

@@ -41,7 +41,6 @@ namespace Infragistics.Win.UltraWinGrid.DocumentExport
         public UltraGridRow Row { get; }
         public bool SkipRow { get; set; }
         public bool SkipDescendants { get; set; }
-        public bool SkipSiblings { get; set; }
         public bool TerminateExport { get; set; }
     }
 

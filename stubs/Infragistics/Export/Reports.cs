@@ -142,7 +142,6 @@ namespace Infragistics.Documents.Reports.Graphics
     public static class Brushes
     {
         public static Brush Black { get; } = new SolidColorBrush(System.Drawing.Color.Black);
-        public static Brush White { get; } = new SolidColorBrush(System.Drawing.Color.White);
     }
 
     /// <summary>A picture for a report (kept as given; the plain PDF writer leaves its place empty).</summary>

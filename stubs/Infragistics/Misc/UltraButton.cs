@@ -21,19 +21,11 @@ namespace Infragistics.Win.Misc
         {
             get { return appearanceBinding ?? (appearanceBinding = new AppearanceBinding(this)); }
         }
-
-        public Appearance HotTrackAppearance { get; set; } = new Appearance();
-        public Appearance PressedAppearance { get; set; } = new Appearance();
         public UIElementButtonStyle ButtonStyle { get; set; }
         public bool SupportThemes { get; set; } = true;
         public Size ImageSize { get; set; } = new Size(16, 16);
         public DefaultableBoolean UseOsThemes { get; set; }
-        public bool UseAppStyling { get; set; } = true;
         public bool AcceptsFocus { get; set; } = true;
-        public bool ShowFocusRect { get; set; } = true;
-        public bool ShowOutline { get; set; } = true;
-        public bool WrapText { get; set; } = true;
-        public Color ImageTransparentColor { get; set; }
 
         public void BeginInit()
         {

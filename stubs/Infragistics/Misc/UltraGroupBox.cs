@@ -46,14 +46,7 @@ namespace Infragistics.Win.Misc
         {
             get { return appearanceBinding ?? (appearanceBinding = new AppearanceBinding(this)); }
         }
-
-        public Appearance ContentAreaAppearance { get; set; } = new Appearance();
-        public Appearance HeaderAppearance { get; set; } = new Appearance();
         public GroupBoxBorderStyle BorderStyle { get; set; }
-        public GroupBoxViewStyle ViewStyle { get; set; }
-        public DefaultableBoolean UseOsThemes { get; set; }
-        public bool UseAppStyling { get; set; } = true;
-        public bool SupportThemes { get; set; } = true;
 
         public void BeginInit()
         {

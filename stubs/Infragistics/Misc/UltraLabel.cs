@@ -28,11 +28,9 @@ namespace Infragistics.Win.Misc
         }
 
         public UIElementBorderStyle BorderStyleInner { get; set; }
-        public UIElementBorderStyle BorderStyleOuter { get; set; }
         public Color ImageTransparentColor { get; set; }
         public bool WrapText { get; set; } = true;
         public bool UseAppStyling { get; set; } = true;
-        public DefaultableBoolean UseOsThemes { get; set; }
 
         public void BeginInit()
         {

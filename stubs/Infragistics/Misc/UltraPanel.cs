@@ -50,9 +50,6 @@ namespace Infragistics.Win.Misc
 
         private UIElementBorderStyle borderStyle;
 
-        public bool UseAppStyling { get; set; } = true;
-        public DefaultableBoolean UseOsThemes { get; set; }
-
         /// <summary>
         /// The client area takes a new size at once, not at the next layout: its anchored children,
         /// placed while the designer code runs, keep their distances to its edges.

@@ -38,7 +38,6 @@ namespace Infragistics.Win.Printing
         public Margins Margins { get; }
         public Appearance Appearance { get; set; }
         public int Height { get; set; }
-        public bool Reserve { get; set; }
 
         /// <summary>The text with its place holders filled in for this page.</summary>
         internal static string Fill(string text, int page)
@@ -85,7 +84,6 @@ namespace Infragistics.Win.Printing
         public Graphics Graphics { get; }
         public PageSection Section { get; }
         public RectangleF Bounds { get; }
-        public bool Cancel { get; set; }
     }
 
     public class PrintingEventArgs : CancelEventArgs
@@ -133,9 +131,6 @@ namespace Infragistics.Win.Printing
             get { return document; }
             set { document = value; }
         }
-
-        public bool UseAntiAlias { get; set; }
-        public bool UseAppStyling { get; set; }
 
         private void OnPrintClicked()
         {

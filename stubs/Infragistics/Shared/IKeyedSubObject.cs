@@ -4,6 +4,5 @@ namespace Infragistics.Shared
     /// <summary>An object of a keyed collection (list view items, for example).</summary>
     public interface IKeyedSubObject
     {
-        string Key { get; set; }
     }
 }

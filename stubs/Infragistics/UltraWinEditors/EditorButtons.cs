@@ -24,7 +24,6 @@ namespace Infragistics.Win.UltraWinEditors
         }
 
         public string Key { get; set; }
-        public object Tag { get; set; }
         public int Width { get; set; }
 
         public bool Enabled
@@ -44,12 +43,6 @@ namespace Infragistics.Win.UltraWinEditors
         {
             get { return appearance ?? (appearance = new Appearance()); }
             set { appearance = value; Changed(); }
-        }
-
-        /// <summary>The editor showing this button (null while it is in no editor).</summary>
-        public Control Editor
-        {
-            get { return Collection == null ? null : Collection.Owner; }
         }
 
         internal EditorButtonsCollection Collection { get; set; }
@@ -85,7 +78,6 @@ namespace Infragistics.Win.UltraWinEditors
         }
 
         public string AccessibleName { get; set; }
-        public UIElementButtonStyle ButtonStyle { get; set; }
     }
 
     /// <summary>A check box inside an editor.</summary>
@@ -119,8 +111,6 @@ namespace Infragistics.Win.UltraWinEditors
         }
 
         public bool ThreeState { get; set; }
-        public string Text { get; set; }
-        public System.Drawing.ContentAlignment CheckAlign { get; set; }
     }
 
     /// <summary>The buttons at one side of an editor. Keys ignore case.</summary>
@@ -167,53 +157,6 @@ namespace Infragistics.Win.UltraWinEditors
             buttons.Add(button);
             OnChanged();
             return buttons.Count - 1;
-        }
-
-        public void AddRange(EditorButtonBase[] range)
-        {
-            foreach (EditorButtonBase b in range) Add(b);
-        }
-
-        public void Insert(int index, EditorButtonBase button)
-        {
-            button.Collection = this;
-            buttons.Insert(index, button);
-            OnChanged();
-        }
-
-        public bool Exists(string key)
-        {
-            foreach (EditorButtonBase b in buttons)
-            {
-                if (string.Equals(b.Key, key, StringComparison.OrdinalIgnoreCase)) return true;
-            }
-            return false;
-        }
-
-        public int IndexOf(EditorButtonBase button)
-        {
-            return buttons.IndexOf(button);
-        }
-
-        public void Remove(EditorButtonBase button)
-        {
-            if (buttons.Remove(button))
-            {
-                button.Collection = null;
-                OnChanged();
-            }
-        }
-
-        public void RemoveAt(int index)
-        {
-            Remove(buttons[index]);
-        }
-
-        public void Clear()
-        {
-            foreach (EditorButtonBase b in buttons) b.Collection = null;
-            buttons.Clear();
-            OnChanged();
         }
 
         public IEnumerator<EditorButtonBase> GetEnumerator()

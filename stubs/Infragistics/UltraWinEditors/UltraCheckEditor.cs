@@ -37,32 +37,6 @@ namespace Infragistics.Win.UltraWinEditors
             set { BackColor = value; }
         }
 
-        /// <summary>The check state as a value: true, false, or DBNull when indeterminate.</summary>
-        public object Value
-        {
-            get
-            {
-                if (CheckState == CheckState.Indeterminate) return DBNull.Value;
-                return Checked;
-            }
-            set
-            {
-                if (value == null || value is DBNull) CheckState = ThreeState ? CheckState.Indeterminate : CheckState.Unchecked;
-                else Checked = Convert.ToBoolean(value);
-            }
-        }
-
-        public Appearance CheckedAppearance { get; set; } = new Appearance();
-        public Appearance HotTrackAppearance { get; set; } = new Appearance();
-        public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
-        public bool UseAppStyling { get; set; } = true;
-        public DefaultableBoolean UseOsThemes { get; set; }
-        public UIElementButtonStyle ButtonStyle { get; set; }
-        public UIElementBorderStyle BorderStyle { get; set; }
-        public bool WrapText { get; set; }
-        public Color ImageTransparentColor { get; set; }
-        public object GlyphInfo { get; set; }
-
         protected override void OnCheckStateChanged(EventArgs e)
         {
             base.OnCheckStateChanged(e);

@@ -43,7 +43,6 @@ namespace Infragistics.Win.UltraWinEditors
         private object lastValue;
         private object unmatchedValue;
         private AppearanceBinding appearanceBinding;
-        private readonly EmbeddableEditorBase editor = new EmbeddableEditorBase();
         private readonly EditorButtonHost buttons;
 
         public UltraComboEditor()
@@ -220,49 +219,15 @@ namespace Infragistics.Win.UltraWinEditors
         public bool LimitToList { get; set; }
         public bool AlwaysInEditMode { get; set; }
         public bool Nullable { get; set; } = true;
-        public string NullText { get; set; }
         public ValueListSortStyle SortStyle
         {
             get { return valueList.SortStyle; }
             set { valueList.SortStyle = value; Refill(); }
         }
 
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public Appearance Appearance
-        {
-            get { return Binding.Appearance; }
-            set { Binding.Appearance = value; }
-        }
-
         private AppearanceBinding Binding
         {
             get { return appearanceBinding ?? (appearanceBinding = new AppearanceBinding(this)); }
-        }
-
-        public Appearance ItemAppearance { get; set; } = new Appearance();
-        public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
-        public ButtonDisplayStyle DropDownButtonDisplayStyle { get; set; }
-        public bool UseAppStyling { get; set; } = true;
-        public DefaultableBoolean UseOsThemes { get; set; }
-        public UIElementBorderStyle BorderStyle { get; set; }
-        public bool HasMRUList { get; set; }
-        public ImageList ImageList { get; set; }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public EditorButtonsCollection ButtonsRight
-        {
-            get { return buttons.ButtonsRight; }
-        }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public EditorButtonsCollection ButtonsLeft
-        {
-            get { return buttons.ButtonsLeft; }
-        }
-
-        public EmbeddableEditorBase Editor
-        {
-            get { return editor; }
         }
 
         public bool IsItemInList

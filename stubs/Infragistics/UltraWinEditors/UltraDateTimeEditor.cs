@@ -56,12 +56,6 @@ namespace Infragistics.Win.UltraWinEditors
             get { return buttons.ButtonsLeft; }
         }
 
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public EditorButtonsCollection ButtonsRight
-        {
-            get { return buttons.ButtonsRight; }
-        }
-
         /// <summary>The date as a boxed DateTime, or null when empty. Setting null or DBNull empties it.</summary>
         public new object Value
         {
@@ -155,34 +149,15 @@ namespace Infragistics.Win.UltraWinEditors
                 ShowBlank(isNull);
             }
         }
-
-        public string FormatString { get; set; }
         public char PromptChar { get; set; } = '_';
         public bool Nullable { get; set; } = true;
-        public string NullText { get; set; }
         public bool ReadOnly { get; set; }
         public ButtonDisplayStyle DropDownButtonDisplayStyle { get; set; }
         public ButtonDisplayStyle SpinButtonDisplayStyle { get; set; }
-        public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
-        public bool UseAppStyling { get; set; } = true;
-        public DefaultableBoolean UseOsThemes { get; set; }
-        public bool AlwaysInEditMode { get; set; }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public Appearance Appearance
-        {
-            get { return Binding.Appearance; }
-            set { Binding.Appearance = value; }
-        }
 
         private AppearanceBinding Binding
         {
             get { return appearanceBinding ?? (appearanceBinding = new AppearanceBinding(this)); }
-        }
-
-        public bool IsInEditMode
-        {
-            get { return Focused; }
         }
 
         public void BeginInit()

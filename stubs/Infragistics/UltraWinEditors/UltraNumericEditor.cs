@@ -148,33 +148,10 @@ namespace Infragistics.Win.UltraWinEditors
         public ButtonDisplayStyle SpinButtonDisplayStyle { get; set; }
         public ButtonAlignment SpinButtonAlignment { get; set; }
         public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
-        public bool UseAppStyling { get; set; } = true;
-        public DefaultableBoolean UseOsThemes { get; set; }
-        public bool AlwaysInEditMode { get; set; }
-        public UIElementBorderStyle BorderStyleEditor { get; set; }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public Appearance Appearance
-        {
-            get { return Binding.Appearance; }
-            set { Binding.Appearance = value; }
-        }
 
         private AppearanceBinding Binding
         {
             get { return appearanceBinding ?? (appearanceBinding = new AppearanceBinding(this)); }
-        }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public EditorButtonsCollection ButtonsRight
-        {
-            get { return buttons.ButtonsRight; }
-        }
-
-        [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
-        public EditorButtonsCollection ButtonsLeft
-        {
-            get { return buttons.ButtonsLeft; }
         }
 
         public int SelectionStart
@@ -187,11 +164,6 @@ namespace Infragistics.Win.UltraWinEditors
         {
             get { return editor.SelectionLength; }
             set { editor.SelectionLength = value; }
-        }
-
-        public bool IsInEditMode
-        {
-            get { return Focused || ContainsFocus; }
         }
 
         public override void UpButton()

@@ -68,12 +68,7 @@ namespace Infragistics.Win.UltraWinEditors
         public int ItemSpacingVertical { get; set; }
         public Point ItemOrigin { get; set; }
         public int TextIndentation { get; set; }
-        public bool UseAppStyling { get; set; } = true;
-        public DefaultableBoolean UseOsThemes { get; set; }
         public bool ReadOnly { get; set; }
-        public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
-        public Appearance ItemAppearance { get; set; } = new Appearance();
-        public bool WrapText { get; set; }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public Appearance Appearance

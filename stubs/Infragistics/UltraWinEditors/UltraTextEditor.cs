@@ -61,16 +61,6 @@ namespace Infragistics.Win.UltraWinEditors
             set { Text = value == null || value is DBNull ? string.Empty : Convert.ToString(value); }
         }
 
-        public EmbeddableEditorBase Editor
-        {
-            get { return editor; }
-        }
-
-        public bool IsInEditMode
-        {
-            get { return Focused; }
-        }
-
         public ImageList ImageList
         {
             get { return buttons.ImageList; }
@@ -92,18 +82,6 @@ namespace Infragistics.Win.UltraWinEditors
         public bool Nullable { get; set; } = true;
         public string NullText { get; set; }
         public ShowInkButton ShowInkButton { get; set; }
-        public bool UseAppStyling { get; set; } = true;
-        public DefaultableBoolean UseOsThemes { get; set; }
-        public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
-        public UIElementBorderStyle BorderStyleEditor { get; set; }
-        public bool AlwaysInEditMode { get; set; }
-        public bool AutoSelect { get; set; }
-
-        /// <summary>Raises EditorButtonClick for the button, as a click on it would.</summary>
-        public void PerformEditorButtonClick(EditorButtonBase button)
-        {
-            OnEditorButtonClick(button);
-        }
 
         protected virtual void OnEditorButtonClick(EditorButtonBase button)
         {

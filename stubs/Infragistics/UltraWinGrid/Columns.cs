@@ -144,26 +144,16 @@ namespace Infragistics.Win.UltraWinGrid
         public bool ProportionalResize { get; set; }
         public CellClickAction CellClickAction { get; set; }
         public MaskMode MaskDisplayMode { get; set; }
-        public MaskMode MaskDataMode { get; set; }
         public string MaskInput { get; set; }
         public int MaxLength { get; set; }
         public Nullable Nullable { get; set; }
         public object DefaultCellValue { get; set; }
-        public string NullText { get; set; }
         public Appearance CellAppearance { get; set; }
-        public DefaultableBoolean CellMultiLine { get; set; }
-        public DefaultableBoolean AllowRowFiltering { get; set; }
-        public HeaderClickAction SortComparisonType { get; set; }
 
         /// <summary>Sizes the column to its content.</summary>
         public void PerformAutoResize()
         {
             Grid?.AutoResizeColumnOf(this);
-        }
-
-        public void PerformAutoResize(ColumnAutoSizeMode mode)
-        {
-            PerformAutoResize();
         }
 
         internal void ResetSettings()
@@ -241,7 +231,6 @@ namespace Infragistics.Win.UltraWinGrid
         public HeaderCheckBoxVisibility CheckBoxVisibility { get; set; }
         public bool Enabled { get; set; }
         public Appearance Appearance { get; set; }
-        public string ToolTipText { get; set; }
 
         internal void ResetSettings()
         {
@@ -275,30 +264,6 @@ namespace Infragistics.Win.UltraWinGrid
         public bool Exists(string key) => Find(key) != null;
 
         public int IndexOf(UltraGridColumn column) => items.IndexOf(column);
-
-        public int IndexOf(string key)
-        {
-            UltraGridColumn c = Find(key);
-            return c == null ? -1 : items.IndexOf(c);
-        }
-
-        /// <summary>Adds an unbound column (no property of the list behind it).</summary>
-        public UltraGridColumn Add(string key)
-        {
-            UltraGridColumn c = Find(key);
-            if (c != null) return c;
-            c = new UltraGridColumn(band, key, null);
-            items.Add(c);
-            band.Grid?.OnColumnsChanged();
-            return c;
-        }
-
-        public UltraGridColumn Add(string key, string caption)
-        {
-            UltraGridColumn c = Add(key);
-            c.Header.Caption = caption;
-            return c;
-        }
 
         internal UltraGridColumn Find(string key)
         {
@@ -338,39 +303,9 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraGridColumn this[int index] => items[index];
 
-        public UltraGridColumn this[string key]
-        {
-            get
-            {
-                foreach (UltraGridColumn c in items)
-                {
-                    if (string.Equals(c.Key, key, StringComparison.OrdinalIgnoreCase)) return c;
-                }
-                throw new ArgumentException("Key not found: '" + key + "'.");
-            }
-        }
-
-        public bool Exists(string key)
-        {
-            foreach (UltraGridColumn c in items)
-            {
-                if (string.Equals(c.Key, key, StringComparison.OrdinalIgnoreCase)) return true;
-            }
-            return false;
-        }
-
-        public bool Contains(UltraGridColumn column) => items.Contains(column);
-
-        public int IndexOf(UltraGridColumn column) => items.IndexOf(column);
-
         public int Add(string key, bool descending)
         {
             return Add(band.Columns[key], descending);
-        }
-
-        public int Add(string key, bool descending, bool groupBy)
-        {
-            return Add(band.Columns[key], descending, groupBy);
         }
 
         public int Add(UltraGridColumn column, bool descending)
@@ -398,11 +333,6 @@ namespace Infragistics.Win.UltraWinGrid
                 column.IsGroupByColumnInternal = false;
                 band.OnSortChanged();
             }
-        }
-
-        public void Remove(string key)
-        {
-            Remove(band.Columns.Find(key));
         }
 
         public void Clear()
@@ -462,10 +392,6 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
-        public ColumnFilter this[UltraGridColumn column] => this[column.Key];
-
-        public int Count => items.Count;
-
         /// <summary>Removes every condition of every column: all rows pass again.</summary>
         public void ClearAllFilters()
         {
@@ -519,15 +445,8 @@ namespace Infragistics.Win.UltraWinGrid
 
         internal UltraGridBand Band { get; }
         internal string Key { get; }
-
-        public UltraGridColumn Column => Band.Columns.Find(Key);
         public FilterConditionsCollection FilterConditions { get; }
         public FilterLogicalOperator LogicalOperator { get; set; }
-
-        public void ClearFilterConditions()
-        {
-            FilterConditions.Clear();
-        }
 
         internal bool Passes(object value, FilterComparisonType comparisonType)
         {
@@ -557,8 +476,6 @@ namespace Infragistics.Win.UltraWinGrid
         internal FilterConditionsCollection(ColumnFilter filter) { this.filter = filter; }
 
         public int Count => items.Count;
-
-        public FilterCondition this[int index] => items[index];
 
         public FilterCondition Add(FilterComparisionOperator comparisionOperator, object compareValue)
         {

@@ -62,8 +62,6 @@ namespace Infragistics.Win.UltraWinGrid
         public bool UseFixedHeaders { get; set; }
         public RowConnectorStyle RowConnectorStyle { get; set; }
         public Scrollbars Scrollbars { get; set; }
-        public int InterBandSpacing { get; set; }
-        public Appearance CaptionAppearance { get; set; } = new Appearance();
 
         /// <summary>Back to the state of a fresh grid: default settings, the columns shown again, no sort.</summary>
         public void Reset()
@@ -164,13 +162,10 @@ namespace Infragistics.Win.UltraWinGrid
         public SpecialRowSeparator SpecialRowSeparator { get; set; }
         public int MinRowHeight { get; set; }
         public int CellPadding { get; set; }
-        public int CellSpacing { get; set; }
         public FixedHeaderIndicator FixedHeaderIndicator { get; set; }
         public FixedRowIndicator FixedRowIndicator { get; set; }
-        public ShowExpansionIndicator ExpansionIndicator { get; set; }
 
         public Appearance RowAppearance { get; set; } = new Appearance();
-        public Appearance RowAlternateAppearance { get; set; } = new Appearance();
         public Appearance CardAreaAppearance { get; set; } = new Appearance();
         public Appearance HeaderAppearance { get; set; } = new Appearance();
         public Appearance CellAppearance { get; set; } = new Appearance();
@@ -179,10 +174,7 @@ namespace Infragistics.Win.UltraWinGrid
         public Appearance GroupByRowAppearance { get; set; } = new Appearance();
         public Appearance TemplateAddRowAppearance { get; set; } = new Appearance();
         public Appearance SelectedRowAppearance { get; set; } = new Appearance();
-        public Appearance SelectedCellAppearance { get; set; } = new Appearance();
         public Appearance FilterRowAppearance { get; set; } = new Appearance();
-        public Appearance RowSelectorAppearance { get; set; } = new Appearance();
-        public Appearance SummaryFooterAppearance { get; set; } = new Appearance();
     }
 
     /// <summary>The box above the rows where columns are dropped to group by; kept as settings only.</summary>
@@ -193,7 +185,6 @@ namespace Infragistics.Win.UltraWinGrid
         public Appearance Appearance { get; set; } = new Appearance();
         public Appearance BandLabelAppearance { get; set; } = new Appearance();
         public Appearance PromptAppearance { get; set; } = new Appearance();
-        public string Prompt { get; set; }
     }
 
     /// <summary>Takes the bands the designer writes out; band 0 is the band of the bound list.</summary>
@@ -228,18 +219,6 @@ namespace Infragistics.Win.UltraWinGrid
             {
                 if (index == 0) return Band0;
                 return index > 0 && index < items.Count ? items[index] : null;
-            }
-        }
-
-        public UltraGridBand this[string key]
-        {
-            get
-            {
-                foreach (UltraGridBand b in items)
-                {
-                    if (string.Equals(b.Key, key, StringComparison.OrdinalIgnoreCase)) return b;
-                }
-                throw new ArgumentException("No band has the key '" + key + "'.");
             }
         }
 
@@ -328,7 +307,6 @@ namespace Infragistics.Win.UltraWinGrid
         }
         public bool HeaderVisible { get; set; }
         public int ColHeaderLines { get; set; } = 1;
-        public Appearance Appearance { get; set; } = new Appearance();
 
         internal UltraGrid Grid => LayoutInternal?.Grid;
 
@@ -392,14 +370,5 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         public bool IsEnabled(GridEventIds eventId) => !disabled.Contains(eventId);
-
-        public void AllEventsEnabled(bool enabled)
-        {
-            disabled.Clear();
-            if (!enabled)
-            {
-                foreach (GridEventIds id in Enum.GetValues(typeof(GridEventIds))) disabled.Add(id);
-            }
-        }
     }
 }

@@ -66,8 +66,6 @@ namespace Infragistics.Win.UltraWinGrid
             set { if (ExpandedInternal == value) return; ExpandedInternal = value; Grid?.ShowExpansion(); }
         }
         public UltraGridRow ParentRow { get; internal set; }
-        public bool IsGroupByRow => false;
-        public int VisibleIndex => Grid == null ? -1 : Grid.VisibleIndexOf(this);
 
         public bool Hidden
         {
@@ -89,10 +87,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public Appearance CellAppearance { get; set; }
         public Appearance Appearance { get; set; }
-        public Appearance RowSelectorAppearance { get; set; } = new Appearance();
         public ShowExpansionIndicator ExpansionIndicator { get; set; }
-        public object Tag { get; set; }
-        public string Description { get; set; }
 
         public bool HasChild() => HasChild(false);
         public bool HasChild(bool includeHidden) => Grid != null && Grid.ChildRowsOf(this).Count > 0;
@@ -141,39 +136,11 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         public bool HasNextSibling(bool spanBands) => GetSibling(SiblingRow.Next, spanBands) != null;
-        public bool HasNextSibling() => HasNextSibling(false);
-        public bool HasPrevSibling(bool spanBands) => GetSibling(SiblingRow.Previous, spanBands) != null;
-        public bool HasPrevSibling() => HasPrevSibling(false);
 
         /// <summary>Moves the row to its place under the current sort.</summary>
         public void RefreshSortPosition()
         {
             Grid?.Resort();
-        }
-
-        /// <summary>Shows the item's current values again.</summary>
-        public void Refresh()
-        {
-            Grid?.RefreshRowView(this);
-        }
-
-        /// <summary>Commits the row's pending edits to the bound item.</summary>
-        public bool Update()
-        {
-            return Grid == null || Grid.CommitRow(this);
-        }
-
-        public void CancelUpdate()
-        {
-            Grid?.CancelRow(this);
-        }
-
-        /// <summary>Deletes the item from the bound list.</summary>
-        public bool Delete() => Delete(true);
-
-        public bool Delete(bool displayPrompt)
-        {
-            return Grid != null && Grid.DeleteRows(new[] { this }, displayPrompt);
         }
 
         public void Dispose()
@@ -193,16 +160,11 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         public ChildBandsCollection ChildBands { get; }
-        public object Value { get; internal set; }
-        public new bool IsDataRow => false;
     }
 
     public class ChildBandsCollection : IEnumerable<UltraGridChildBand>
     {
         private readonly List<UltraGridChildBand> items = new List<UltraGridChildBand>();
-
-        public int Count => items.Count;
-        public UltraGridChildBand this[int index] => items[index];
         public UltraGridChildBand[] All => items.ToArray();
 
         public IEnumerator<UltraGridChildBand> GetEnumerator() => items.GetEnumerator();
@@ -215,8 +177,6 @@ namespace Infragistics.Win.UltraWinGrid
         internal UltraGridChildBand(RowsCollection rows) { Rows = rows; }
 
         public RowsCollection Rows { get; }
-        public UltraGridBand Band => null;
-        public UltraGridChildBand this[int index] => this;
     }
 
     /// <summary>The rows of the grid in the order shown (sorted when the band is sorted).</summary>
@@ -258,46 +218,18 @@ namespace Infragistics.Win.UltraWinGrid
             }
         }
 
-        public UltraGridBand Band => grid?.DisplayLayout.Bands[0];
-
-        public int IndexOf(UltraGridRow row) => List.IndexOf(row);
-
-        public bool Contains(UltraGridRow row) => List.Contains(row);
-
-        /// <summary>The row of the item at this position of the bound list.</summary>
-        public UltraGridRow GetRowWithListIndex(int listIndex)
-        {
-            foreach (UltraGridRow r in List)
-            {
-                if (r.ListIndex == listIndex) return r;
-            }
-            return null;
-        }
-
         /// <summary>Moves the row to this position of the rows shown.</summary>
         public void Move(UltraGridRow row, int index)
         {
             grid?.MoveRow(row, index);
         }
 
-        public void Move(UltraGridRow row, int index, bool select)
-        {
-            Move(row, index);
-        }
-
         public void ExpandAll(bool recursive) { grid?.ExpandAll(List, true, recursive); }
-        public void CollapseAll(bool recursive) { grid?.ExpandAll(List, false, recursive); }
 
         /// <summary>Drops the cell objects kept for the rows; they are made again when asked for.</summary>
         public void DeallocateCells(bool recursive)
         {
             foreach (UltraGridRow r in List) r.Dispose();
-        }
-
-        /// <summary>Reads the items again (ReloadData), raises InitializeRow again (FireInitializeRow) or repaints.</summary>
-        public void Refresh(RefreshRow action)
-        {
-            grid?.RefreshRows(action);
         }
 
         internal List<UltraGridRow> ToList() => new List<UltraGridRow>(List);
@@ -317,8 +249,6 @@ namespace Infragistics.Win.UltraWinGrid
         private readonly List<UltraGridRow> items = new List<UltraGridRow>();
 
         public int Count => items.Count;
-        public UltraGridRow this[int index] => items[index];
-        public void Clear() => items.Clear();
 
         public IEnumerator<UltraGridRow> GetEnumerator() => items.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
@@ -339,8 +269,6 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridCell this[int index] => Get(row.Band.Columns[index]);
 
         public UltraGridCell this[UltraGridColumn column] => Get(column);
-
-        public bool Exists(string key) => row.Band.Columns.Exists(key);
 
         private UltraGridCell Get(UltraGridColumn column)
         {
@@ -383,11 +311,7 @@ namespace Infragistics.Win.UltraWinGrid
 
         public UltraGridRow Row { get; }
         public UltraGridColumn Column { get; }
-        public UltraGridBand Band => Row.Band;
         public Appearance Appearance { get; set; }
-        public Appearance SelectedAppearance { get; set; } = new Appearance();
-        public object Tag { get; set; }
-        public string ToolTipText { get; set; }
 
         internal UltraGrid Grid => Row.Grid;
 
@@ -399,11 +323,6 @@ namespace Infragistics.Win.UltraWinGrid
 
         /// <summary>The value as shown (the editor's text while the cell is being edited).</summary>
         public string Text => Grid == null ? Convert.ToString(Value) : Grid.GetCellText(this);
-
-        /// <summary>The value the cell had before the current edit.</summary>
-        public object OriginalValue => Value;
-
-        public bool DataChanged => Grid != null && Grid.IsCellDirty(this);
 
         /// <summary>Writes the value; storeInUndo is accepted and has no further effect here.</summary>
         public void SetValue(object value, bool storeInUndo)
@@ -444,8 +363,6 @@ namespace Infragistics.Win.UltraWinGrid
 
         public bool IsActiveCell => Grid != null && Grid.ActiveCell == this;
 
-        public bool IsInEditMode => IsActiveCell && Grid.IsInEditMode;
-
         /// <summary>True when the cell can be edited: editing allowed for the grid, column, row and cell.</summary>
         public bool CanEnterEditMode => Grid != null && Grid.CanEdit(this);
 
@@ -455,8 +372,6 @@ namespace Infragistics.Win.UltraWinGrid
         public EmbeddableEditorBase Editor { get; set; }
 
         public Component EditorComponent { get; set; }
-
-        public Component EditorComponentResolved => EditorComponent;
 
         /// <summary>Makes this the active cell.</summary>
         public bool Activate()
@@ -470,11 +385,6 @@ namespace Infragistics.Win.UltraWinGrid
         public void CancelUpdate()
         {
             Grid?.CancelCellEdit(this);
-        }
-
-        public void Refresh()
-        {
-            Grid?.RefreshRowView(Row);
         }
 
         public override string ToString() => Text;
@@ -511,27 +421,8 @@ namespace Infragistics.Win.UltraWinGrid
         private List<UltraGridRow> List => grid.GetSelectedRows();
 
         public int Count => List.Count;
-        public UltraGridRow this[int index] => List[index];
-        public bool Contains(UltraGridRow row) => List.Contains(row);
 
         public void Clear() => grid.ClearRowSelection();
-
-        public void Add(UltraGridRow row)
-        {
-            if (row != null) row.Selected = true;
-        }
-
-        public void AddRange(UltraGridRow[] rows)
-        {
-            foreach (UltraGridRow r in rows) Add(r);
-        }
-
-        public void Remove(UltraGridRow row)
-        {
-            if (row != null) row.Selected = false;
-        }
-
-        public UltraGridRow[] All => List.ToArray();
 
         public IEnumerator<UltraGridRow> GetEnumerator() => List.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
@@ -544,10 +435,6 @@ namespace Infragistics.Win.UltraWinGrid
         internal SelectedCellsCollection(UltraGrid grid) { this.grid = grid; }
 
         private List<UltraGridCell> List => grid.GetSelectedCells();
-
-        public int Count => List.Count;
-        public UltraGridCell this[int index] => List[index];
-        public void Clear() => grid.ClearCellSelection();
 
         public IEnumerator<UltraGridCell> GetEnumerator() => List.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();

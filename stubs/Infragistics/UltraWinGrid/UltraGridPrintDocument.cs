@@ -42,7 +42,6 @@ namespace Infragistics.Win.UltraWinGrid
         public PageSection Header { get; }
         public PageSection Footer { get; }
         public int FitWidthToPages { get; set; }
-        public int FitHeightToPages { get; set; }
         public Font PrintFont { get; set; }
 
         protected override void OnBeginPrint(PrintEventArgs e)

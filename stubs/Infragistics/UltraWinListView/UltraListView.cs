@@ -74,25 +74,6 @@ namespace Infragistics.Win.UltraWinListView
             get { return ListViewItem.Text; }
         }
 
-        public object Tag { get; set; }
-
-        public bool IsSelected
-        {
-            get { return ListViewItem.Selected; }
-        }
-
-        public bool IsActive
-        {
-            get { return ListViewItem.Focused; }
-        }
-
-        public int Index
-        {
-            get { return ListViewItem.Index; }
-        }
-
-        public Appearance Appearance { get; set; } = new Appearance();
-
         /// <summary>The WinForms list item showing this item.</summary>
         public ListViewItem ListViewItem { get; private set; }
 
@@ -113,28 +94,6 @@ namespace Infragistics.Win.UltraWinListView
             this.owner = owner;
         }
 
-        public int Count
-        {
-            get { return items.Count; }
-        }
-
-        public UltraListViewItem this[int index]
-        {
-            get { return items[index]; }
-        }
-
-        public UltraListViewItem this[string key]
-        {
-            get
-            {
-                foreach (UltraListViewItem i in items)
-                {
-                    if (string.Equals(i.Key, key, StringComparison.OrdinalIgnoreCase)) return i;
-                }
-                throw new ArgumentException("No item with key '" + key + "'.", "key");
-            }
-        }
-
         /// <summary>All items, as an array of keyed objects.</summary>
         public object[] All
         {
@@ -148,44 +107,9 @@ namespace Infragistics.Win.UltraWinListView
             return item;
         }
 
-        public UltraListViewItem Add(string key, object value)
-        {
-            return Add(new UltraListViewItem(key, value));
-        }
-
-        public void AddRange(UltraListViewItem[] range)
-        {
-            foreach (UltraListViewItem i in range) Add(i);
-        }
-
         public void Remove(UltraListViewItem item)
         {
             if (items.Remove(item)) owner.BaseItems.Remove(item.ListViewItem);
-        }
-
-        public void RemoveAt(int index)
-        {
-            Remove(items[index]);
-        }
-
-        public void Clear()
-        {
-            items.Clear();
-            owner.BaseItems.Clear();
-        }
-
-        public bool Exists(string key)
-        {
-            foreach (UltraListViewItem i in items)
-            {
-                if (string.Equals(i.Key, key, StringComparison.OrdinalIgnoreCase)) return true;
-            }
-            return false;
-        }
-
-        public int IndexOf(UltraListViewItem item)
-        {
-            return items.IndexOf(item);
         }
 
         public IEnumerator<UltraListViewItem> GetEnumerator()
@@ -203,21 +127,6 @@ namespace Infragistics.Win.UltraWinListView
     public abstract class UltraListViewStateSpecificItemsCollectionBase : IEnumerable
     {
         protected abstract List<UltraListViewItem> Snapshot();
-
-        public int Count
-        {
-            get { return Snapshot().Count; }
-        }
-
-        public UltraListViewItem this[int index]
-        {
-            get { return Snapshot()[index]; }
-        }
-
-        public UltraListViewItem[] All
-        {
-            get { return Snapshot().ToArray(); }
-        }
 
         public UltraListViewItemEnumerator GetEnumerator()
         {
@@ -285,11 +194,6 @@ namespace Infragistics.Win.UltraWinListView
             }
             return list;
         }
-
-        public void Clear()
-        {
-            foreach (UltraListViewItem i in Snapshot()) i.ListViewItem.Selected = false;
-        }
     }
 
     public class UltraListViewListViewSettings
@@ -314,14 +218,11 @@ namespace Infragistics.Win.UltraWinListView
         }
 
         public Size ImageSize { get; set; }
-        public int ColumnWidth { get; set; }
     }
 
     public class UltraListViewDetailsViewSettings
     {
         public Size ColumnHeaderImageSize { get; set; }
-        public Size ImageSize { get; set; }
-        public bool FullRowSelect { get; set; }
     }
 
     public class UltraListViewItemSettings
@@ -343,11 +244,6 @@ namespace Infragistics.Win.UltraWinListView
                 owner.MultiSelect = value == SelectionType.Extended || value == SelectionType.Default;
             }
         }
-
-        public Appearance Appearance { get; set; } = new Appearance();
-        public Appearance SelectedAppearance { get; set; } = new Appearance();
-        public Appearance ActiveAppearance { get; set; } = new Appearance();
-        public DefaultableBoolean HideSelection { get; set; }
     }
 
     /// <summary>A list view of keyed items; ActiveItem is the focused (or first selected) item.</summary>
@@ -417,10 +313,6 @@ namespace Infragistics.Win.UltraWinListView
         public UltraListViewDetailsViewSettings ViewSettingsDetails { get; private set; }
         public UltraListViewItemSettings ItemSettings { get; private set; }
         public int ScrollbarSmallChangeHorizontal { get; set; }
-        public int ScrollbarSmallChangeVertical { get; set; }
-        public Appearance Appearance { get; set; } = new Appearance();
-        public bool UseAppStyling { get; set; } = true;
-        public DefaultableBoolean UseOsThemes { get; set; }
 
         public void BeginInit()
         {

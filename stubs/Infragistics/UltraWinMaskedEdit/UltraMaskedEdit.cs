@@ -89,20 +89,6 @@ namespace Infragistics.Win.UltraWinMaskedEdit
             }
         }
 
-        public MaskMode DataMode
-        {
-            get { return FromFormat(TextMaskFormat); }
-            set { TextMaskFormat = ToFormat(value); }
-        }
-
-        public MaskMode DisplayMode { get; set; }
-
-        public MaskMode ClipMode
-        {
-            get { return FromFormat(CutCopyMaskFormat); }
-            set { CutCopyMaskFormat = ToFormat(value); }
-        }
-
         /// <summary>True when every position of the mask has been filled (or there is no mask).</summary>
         public bool IsFullyInput
         {
@@ -116,11 +102,6 @@ namespace Infragistics.Win.UltraWinMaskedEdit
         }
 
         public int NonAutoSizeHeight { get; set; }
-        public Appearance Appearance { get; set; } = new Appearance();
-        public UIElementBorderStyle BorderStyleEditor { get; set; }
-        public bool UseAppStyling { get; set; }
-        public bool UseOsThemes { get; set; }
-        public EmbeddableElementDisplayStyle DisplayStyle { get; set; }
 
         protected override void OnValidating(CancelEventArgs e)
         {
@@ -187,28 +168,6 @@ namespace Infragistics.Win.UltraWinMaskedEdit
                 }
             }
             return sb.ToString();
-        }
-
-        private static MaskFormat ToFormat(MaskMode mode)
-        {
-            switch (mode)
-            {
-                case MaskMode.Raw: return MaskFormat.ExcludePromptAndLiterals;
-                case MaskMode.IncludePromptChars: return MaskFormat.IncludePrompt;
-                case MaskMode.IncludeBoth: return MaskFormat.IncludePromptAndLiterals;
-                default: return MaskFormat.IncludeLiterals;
-            }
-        }
-
-        private static MaskMode FromFormat(MaskFormat f)
-        {
-            switch (f)
-            {
-                case MaskFormat.ExcludePromptAndLiterals: return MaskMode.Raw;
-                case MaskFormat.IncludePrompt: return MaskMode.IncludePromptChars;
-                case MaskFormat.IncludePromptAndLiterals: return MaskMode.IncludeBoth;
-                default: return MaskMode.IncludeLiterals;
-            }
         }
     }
 }

@@ -65,8 +65,6 @@ namespace Infragistics.Win.UltraWinStatusBar
             }
         }
 
-        public int MinWidth { get; set; }
-
         public PanelSizingMode SizingMode
         {
             get { return sizingMode; }
@@ -84,22 +82,6 @@ namespace Infragistics.Win.UltraWinStatusBar
             get { return label.Available; }
             set { label.Available = value; }
         }
-
-        public bool Enabled
-        {
-            get { return label.Enabled; }
-            set { label.Enabled = value; }
-        }
-
-        public string ToolTipText
-        {
-            get { return label.ToolTipText; }
-            set { label.ToolTipText = value; }
-        }
-
-        public PanelStyle Style { get; set; }
-        public object Tag { get; set; }
-        public Appearance Appearance { get; set; } = new Appearance();
 
         /// <summary>The status label showing this panel.</summary>
         public ToolStripStatusLabel Label
@@ -119,11 +101,6 @@ namespace Infragistics.Win.UltraWinStatusBar
             this.owner = owner;
         }
 
-        public int Count
-        {
-            get { return panels.Count; }
-        }
-
         public UltraStatusPanel this[int index]
         {
             get { return panels[index]; }
@@ -141,24 +118,6 @@ namespace Infragistics.Win.UltraWinStatusBar
             }
         }
 
-        public bool Exists(string key)
-        {
-            foreach (UltraStatusPanel p in panels)
-            {
-                if (string.Equals(p.Key, key, StringComparison.OrdinalIgnoreCase)) return true;
-            }
-            return false;
-        }
-
-        public UltraStatusPanel Add(string key, string text)
-        {
-            UltraStatusPanel p = new UltraStatusPanel();
-            p.Key = key;
-            p.Text = text;
-            Add(p);
-            return p;
-        }
-
         public int Add(UltraStatusPanel panel)
         {
             panels.Add(panel);
@@ -169,17 +128,6 @@ namespace Infragistics.Win.UltraWinStatusBar
         public void AddRange(UltraStatusPanel[] range)
         {
             foreach (UltraStatusPanel p in range) Add(p);
-        }
-
-        public void Remove(UltraStatusPanel panel)
-        {
-            if (panels.Remove(panel)) owner.Items.Remove(panel.Label);
-        }
-
-        public void Clear()
-        {
-            foreach (UltraStatusPanel p in panels) owner.Items.Remove(p.Label);
-            panels.Clear();
         }
 
         public IEnumerator<UltraStatusPanel> GetEnumerator()
@@ -209,14 +157,6 @@ namespace Infragistics.Win.UltraWinStatusBar
         {
             get { return panels; }
         }
-
-        public Appearance Appearance { get; set; } = new Appearance();
-        public Appearance PanelAppearance { get; set; } = new Appearance();
-        public UIElementBorderStyle BorderStylePanel { get; set; }
-        public UIElementBorderStyle BorderStyle { get; set; }
-        public bool UseAppStyling { get; set; } = true;
-        public DefaultableBoolean UseOsThemes { get; set; }
-        public bool WrapText { get; set; }
 
         public void BeginInit()
         {

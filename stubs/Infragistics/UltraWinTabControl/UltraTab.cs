@@ -90,41 +90,13 @@ namespace Infragistics.Win.UltraWinTabControl
             set { if (value && TabControl != null) TabControl.SelectedTab = this; }
         }
 
-        public bool Active
-        {
-            get { return Selected; }
-            set { Selected = value; }
-        }
-
-        public int Index
-        {
-            get { return TabControl == null ? -1 : TabControl.Tabs.IndexOf(this); }
-        }
-
-        /// <summary>The index among the tabs that are visible, or -1.</summary>
-        public int VisibleIndex
-        {
-            get { return TabControl == null || tabPage == null ? -1 : TabControl.TabPages.IndexOf(tabPage); }
-        }
-
         public Appearance Appearance
         {
             get { return appearance ?? (appearance = new Appearance()); }
             set { appearance = value; }
         }
 
-        public Appearance ActiveAppearance { get; set; } = new Appearance();
-        public Appearance SelectedAppearance { get; set; } = new Appearance();
-        public string ToolTipText { get; set; }
-        public object Tag { get; set; }
-        public int FixedWidth { get; set; }
-
         public UltraTabControl TabControl { get; internal set; }
-
-        internal bool HasPage
-        {
-            get { return tabPage != null; }
-        }
 
         private void Changed()
         {
@@ -148,11 +120,6 @@ namespace Infragistics.Win.UltraWinTabControl
             this.owner = owner;
         }
 
-        public int Count
-        {
-            get { return tabs.Count; }
-        }
-
         public UltraTab this[int index]
         {
             get { return tabs[index]; }
@@ -166,16 +133,6 @@ namespace Infragistics.Win.UltraWinTabControl
                 UltraTab t = Find(key);
                 if (t == null) throw new ArgumentException("No tab with key '" + key + "'.", "key");
                 return t;
-            }
-        }
-
-        public UltraTab this[object keyOrIndex]
-        {
-            get
-            {
-                if (keyOrIndex is int) return this[(int)keyOrIndex];
-                if (keyOrIndex is UltraTab) return (UltraTab)keyOrIndex;
-                return this[Convert.ToString(keyOrIndex)];
             }
         }
 
@@ -235,44 +192,6 @@ namespace Infragistics.Win.UltraWinTabControl
             owner.SyncPages();
         }
 
-        public void Insert(int index, UltraTab tab)
-        {
-            tab.TabControl = owner;
-            tabs.Insert(index, tab);
-            owner.SyncPages();
-        }
-
-        public void Remove(UltraTab tab)
-        {
-            if (tabs.Remove(tab))
-            {
-                tab.TabControl = null;
-                owner.SyncPages();
-            }
-        }
-
-        public void RemoveAt(int index)
-        {
-            Remove(tabs[index]);
-        }
-
-        public void Clear()
-        {
-            foreach (UltraTab t in tabs) t.TabControl = null;
-            tabs.Clear();
-            owner.SyncPages();
-        }
-
-        public int IndexOf(UltraTab tab)
-        {
-            return tabs.IndexOf(tab);
-        }
-
-        public bool Contains(UltraTab tab)
-        {
-            return tabs.Contains(tab);
-        }
-
         public IEnumerator<UltraTab> GetEnumerator()
         {
             return tabs.GetEnumerator();
@@ -288,11 +207,6 @@ namespace Infragistics.Win.UltraWinTabControl
     public class UltraTabPageControl : TabPage
     {
         public UltraTab Tab { get; internal set; }
-
-        public UltraTabControl TabControl
-        {
-            get { return Tab == null ? null : Tab.TabControl; }
-        }
 
         /// <summary>
         /// Controls put on the page after the shared controls page moved in (the designer fills

@@ -174,21 +174,14 @@ namespace Infragistics.Win.UltraWinTabControl
         }
 
         public Appearance ClientAreaAppearance { get; set; } = new Appearance();
-        public Appearance ActiveTabAppearance { get; set; } = new Appearance();
-        public Appearance SelectedTabAppearance { get; set; } = new Appearance();
-        public Appearance HotTrackAppearance { get; set; } = new Appearance();
         public ViewStyle ViewStyle { get; set; }
         public int TabsPerRow { get; set; }
         public int MaxTabWidth { get; set; }
-        public int MinTabWidth { get; set; }
         public int MaxVisibleTabRows { get; set; }
         public DefaultableBoolean UseOsThemes { get; set; }
         public bool UseAppStyling { get; set; } = true;
         public Color ImageTransparentColor { get; set; }
         public DefaultableBoolean ShowTabListButton { get; set; }
-        public DefaultableBoolean ShowCloseButton { get; set; }
-        public bool ShowButtonSeparators { get; set; }
-        public UIElementBorderStyle TabButtonStyle { get; set; }
 
         public void BeginInit()
         {

@@ -28,9 +28,6 @@ namespace Infragistics.Win.UltraWinTabbedMdi
             }
         }
 
-        public bool Enabled { get; set; } = true;
-        public bool UseAppStyling { get; set; } = true;
-
         public void BeginInit()
         {
         }

@@ -25,11 +25,6 @@ namespace Infragistics.Win.UltraWinToolbars
             get { return Items.Count; }
         }
 
-        public T this[int index]
-        {
-            get { return Items[index]; }
-        }
-
         public T this[string key]
         {
             get
@@ -50,30 +45,9 @@ namespace Infragistics.Win.UltraWinToolbars
             return null;
         }
 
-        public bool Exists(string key)
-        {
-            return Find(key) != null;
-        }
-
         internal T[] ToArray()
         {
             return Items.ToArray();
-        }
-
-        public bool Contains(T item)
-        {
-            return Items.Contains(item);
-        }
-
-        public int IndexOf(T item)
-        {
-            return Items.IndexOf(item);
-        }
-
-        public int IndexOf(string key)
-        {
-            T item = Find(key);
-            return item == null ? -1 : Items.IndexOf(item);
         }
 
         public IEnumerator<T> GetEnumerator()
@@ -116,7 +90,7 @@ namespace Infragistics.Win.UltraWinToolbars
             }
         }
 
-        public new bool Exists(string key)
+        public bool Exists(string key)
         {
             return FindOrAdopt(key) != null;
         }
@@ -174,22 +148,6 @@ namespace Infragistics.Win.UltraWinToolbars
                 t.Adopted = false;
             }
         }
-
-        public void Remove(ToolBase tool)
-        {
-            if (Items.Remove(tool))
-            {
-                tool.Manager = null;
-                manager.RequestRebuild();
-            }
-        }
-
-        public void Clear()
-        {
-            foreach (ToolBase t in Items) t.Manager = null;
-            Items.Clear();
-            manager.RequestRebuild();
-        }
     }
 
     /// <summary>Tools placed in a ribbon group, toolbar, menu or option set.</summary>
@@ -210,13 +168,6 @@ namespace Infragistics.Win.UltraWinToolbars
         internal UltraToolbarsManager ResolveManager()
         {
             return owner == null ? null : owner.Manager;
-        }
-
-        public ToolBase Add(ToolBase tool)
-        {
-            Place(tool);
-            owner.OnToolsChanged();
-            return tool;
         }
 
         public void AddRange(ToolBase[] tools)
@@ -242,38 +193,6 @@ namespace Infragistics.Win.UltraWinToolbars
         {
             if (keys == null) return;
             foreach (string k in keys) Items.Add(NewInstance(k));
-            owner.OnToolsChanged();
-        }
-
-        public ToolBase InsertTool(int index, string key)
-        {
-            ToolBase t = NewInstance(key);
-            Items.Insert(index, t);
-            owner.OnToolsChanged();
-            return t;
-        }
-
-        public void Insert(int index, ToolBase tool)
-        {
-            tool.ParentCollection = tool.Manager == null ? this : tool.ParentCollection;
-            Items.Insert(index, tool);
-            owner.OnToolsChanged();
-        }
-
-        public void Remove(ToolBase tool)
-        {
-            if (Items.Remove(tool)) owner.OnToolsChanged();
-        }
-
-        public void RemoveAt(int index)
-        {
-            Items.RemoveAt(index);
-            owner.OnToolsChanged();
-        }
-
-        public void Clear()
-        {
-            Items.Clear();
             owner.OnToolsChanged();
         }
 
@@ -364,16 +283,6 @@ namespace Infragistics.Win.UltraWinToolbars
             OptionSet set = new OptionSet(manager, allowAllUp, key);
             Items.Add(set);
             return set;
-        }
-
-        public OptionSet Add(string key)
-        {
-            return Add(false, key);
-        }
-
-        public void Remove(OptionSet set)
-        {
-            Items.Remove(set);
         }
     }
 }

@@ -46,16 +46,8 @@ namespace Infragistics.Win.UltraWinToolbars
         {
             get { return tabs; }
         }
-
-        public RibbonTab SelectedTab { get; set; }
-        public string Caption { get; set; }
-        public Appearance CaptionAreaAppearance { get; set; } = new Appearance();
-        public Appearance TabAreaAppearance { get; set; } = new Appearance();
-        public Appearance GroupBorderAppearance { get; set; } = new Appearance();
-        public RibbonGroupSettings GroupSettings { get; } = new RibbonGroupSettings();
         public ApplicationMenu ApplicationMenu { get; private set; }
         public ApplicationMenu2010 ApplicationMenu2010 { get; private set; }
-        public object QuickAccessToolbar { get; set; }
     }
 
     public class RibbonTabCollection : KeyedList<RibbonTab>
@@ -72,21 +64,6 @@ namespace Infragistics.Win.UltraWinToolbars
             return item.Key;
         }
 
-        public RibbonTab Add(string key)
-        {
-            RibbonTab tab = new RibbonTab(key);
-            Add(tab);
-            return tab;
-        }
-
-        public int Add(RibbonTab tab)
-        {
-            tab.Ribbon = ribbon;
-            Items.Add(tab);
-            ribbon.Manager.RequestRebuild();
-            return Items.Count - 1;
-        }
-
         public void AddRange(RibbonTab[] range)
         {
             foreach (RibbonTab t in range)
@@ -95,11 +72,6 @@ namespace Infragistics.Win.UltraWinToolbars
                 Items.Add(t);
             }
             ribbon.Manager.RequestRebuild();
-        }
-
-        public void Remove(RibbonTab tab)
-        {
-            if (Items.Remove(tab)) ribbon.Manager.RequestRebuild();
         }
     }
 
@@ -140,8 +112,6 @@ namespace Infragistics.Win.UltraWinToolbars
         }
 
         public RibbonGroupSettings GroupSettings { get; } = new RibbonGroupSettings();
-        public int MergeOrder { get; set; }
-        public object Tag { get; set; }
 
         internal Ribbon Ribbon { get; set; }
 
@@ -160,8 +130,6 @@ namespace Infragistics.Win.UltraWinToolbars
     public class RibbonGroupSettings
     {
         public Appearance CaptionAppearance { get; set; } = new Appearance();
-        public Appearance Appearance { get; set; } = new Appearance();
-        public Appearance HotTrackAppearance { get; set; } = new Appearance();
     }
 
     public class RibbonGroupCollection : KeyedList<RibbonGroup>
@@ -176,21 +144,6 @@ namespace Infragistics.Win.UltraWinToolbars
         protected override string KeyOf(RibbonGroup item)
         {
             return item.Key;
-        }
-
-        public RibbonGroup Add(string key)
-        {
-            RibbonGroup g = new RibbonGroup(key);
-            Add(g);
-            return g;
-        }
-
-        public int Add(RibbonGroup group)
-        {
-            group.Tab = tab;
-            Items.Add(group);
-            tab.Changed();
-            return Items.Count - 1;
         }
 
         public void AddRange(RibbonGroup[] range)
@@ -211,17 +164,6 @@ namespace Infragistics.Win.UltraWinToolbars
             if (index > Items.Count) index = Items.Count;
             Items.Insert(index, group);
             tab.Changed();
-        }
-
-        public void Remove(RibbonGroup group)
-        {
-            if (Items.Remove(group)) tab.Changed();
-        }
-
-        public void Remove(string key)
-        {
-            RibbonGroup g = Find(key);
-            if (g != null) Remove(g);
         }
     }
 
@@ -270,8 +212,6 @@ namespace Infragistics.Win.UltraWinToolbars
 
         public RibbonToolSize PreferredToolSize { get; set; }
         public int MergeOrder { get; set; }
-        public object Tag { get; set; }
-        public RibbonGroupSettings Settings { get; } = new RibbonGroupSettings();
 
         /// <summary>The tab holding this group (null while in none).</summary>
         public RibbonTab Tab { get; internal set; }
@@ -311,14 +251,12 @@ namespace Infragistics.Win.UltraWinToolbars
         public UltraToolbar ToolAreaLeft { get; private set; }
         public UltraToolbar ToolAreaRight { get; private set; }
         public UltraToolbar FooterToolbar { get; private set; }
-        public Appearance ToolAreaAppearance { get; set; } = new Appearance();
     }
 
     public class ApplicationMenu2010
     {
         public ApplicationMenu2010ContentArea ContentArea { get; } = new ApplicationMenu2010ContentArea();
         public Appearance HeaderAppearance { get; set; } = new Appearance();
-        public bool Visible { get; set; } = true;
     }
 
     public class ApplicationMenu2010ContentArea

@@ -61,13 +61,8 @@ namespace Infragistics.Win.UltraWinToolbars
         }
 
         public string Category { get; set; }
-        public string DescriptionOnMenu { get; set; }
         public int Width { get; set; }
-        public int MinWidth { get; set; }
         public int MaxWidth { get; set; }
-        public object Tag { get; set; }
-        public System.Windows.Forms.Shortcut Shortcut { get; set; }
-        public string CustomizerCaption { get; set; }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public AppearancesSmall AppearancesSmall
@@ -116,11 +111,7 @@ namespace Infragistics.Win.UltraWinToolbars
         public int Width { get; set; }
         public RibbonToolSize PreferredSizeOnRibbon { get; set; }
         public RibbonToolSize MinimumSizeOnRibbon { get; set; }
-        public RibbonToolSize MaximumSizeOnRibbon { get; set; }
         public DefaultableBoolean Spring { get; set; }
-        public DefaultableBoolean Visible { get; set; }
-        public ToolDisplayStyle DisplayStyle { get; set; }
-        public Appearance Appearance { get; set; }
     }
 
     public class AppearancesSmall
@@ -132,11 +123,6 @@ namespace Infragistics.Win.UltraWinToolbars
             get { return appearance; }
             set { appearance = value ?? new Appearance(); }
         }
-
-        public Appearance AppearanceOnMenu { get; set; } = new Appearance();
-        public Appearance AppearanceOnToolbar { get; set; } = new Appearance();
-        public Appearance HotTrackAppearance { get; set; } = new Appearance();
-        public Appearance PressedAppearance { get; set; } = new Appearance();
     }
 
     public class AppearancesLarge
@@ -148,8 +134,5 @@ namespace Infragistics.Win.UltraWinToolbars
             get { return appearance; }
             set { appearance = value ?? new Appearance(); }
         }
-
-        public Appearance HotTrackAppearance { get; set; } = new Appearance();
-        public Appearance PressedAppearance { get; set; } = new Appearance();
     }
 }

@@ -30,8 +30,6 @@ namespace Infragistics.Win.UltraWinToolbars
     /// <summary>An item of a list tool (none are used here; kept for the click arguments).</summary>
     public class ListToolItem
     {
-        public string Key { get; set; }
-        public string Text { get; set; }
     }
 
     public class BeforeToolDropdownEventArgs : CancelEventArgs
@@ -78,8 +76,6 @@ namespace Infragistics.Win.UltraWinToolbars
 
         public string Key { get; private set; }
 
-        public object Tag { get; set; }
-
         /// <summary>Raised when the tool's value changes (a combo's selection, a state button's check).</summary>
         public event ToolEventHandler ToolValueChanged;
 
@@ -100,27 +96,6 @@ namespace Infragistics.Win.UltraWinToolbars
         public InstanceProps InstanceProps
         {
             get { return instanceProps; }
-        }
-
-        public UltraToolbarsManager ToolbarsManager
-        {
-            get { return ResolveManager(); }
-        }
-
-        /// <summary>True for the tool held by the manager's Tools collection.</summary>
-        public bool IsRootTool
-        {
-            get { return Root == this; }
-        }
-
-        public bool EnabledResolved
-        {
-            get { return SharedProps.Enabled; }
-        }
-
-        public bool VisibleResolved
-        {
-            get { return SharedProps.Visible; }
         }
 
         /// <summary>The caption of this placement (instance caption, else the shared one).</summary>
@@ -177,11 +152,6 @@ namespace Infragistics.Win.UltraWinToolbars
         internal void ClearViews()
         {
             views.Clear();
-        }
-
-        internal IList<ToolStripItem> Views
-        {
-            get { return views; }
         }
 
         /// <summary>Shows SharedProps (and state) changes on every item of this key.</summary>
@@ -295,18 +265,10 @@ namespace Infragistics.Win.UltraWinToolbars
         /// <summary>The key of the option set this tool belongs to (null when none).</summary>
         public string OptionSetKey { get; set; }
 
-        public MenuDisplayStyle MenuDisplayStyle { get; set; }
-
         public bool Checked
         {
             get { return ((StateButtonTool)Root).isChecked; }
             set { ((StateButtonTool)Root).SetChecked(value, this, false); }
-        }
-
-        public CheckState CheckState
-        {
-            get { return Checked ? CheckState.Checked : CheckState.Unchecked; }
-            set { Checked = value != CheckState.Unchecked; }
         }
 
         /// <summary>Unchecks the tool.</summary>
@@ -431,21 +393,6 @@ namespace Infragistics.Win.UltraWinToolbars
             set { SelectedIndex = value == null ? -1 : ValueList.ValueListItems.IndexOf(value); }
         }
 
-        /// <summary>The selected item's DataValue (null when none); setting selects the item with that value.</summary>
-        public object Value
-        {
-            get
-            {
-                ValueListItem item = SelectedItem;
-                return item == null ? (object)((ComboBoxTool)Root).text : item.DataValue;
-            }
-            set
-            {
-                ValueListItem item = value == null ? null : ValueList.FindByDataValue(value);
-                SelectedIndex = item == null ? -1 : item.Index;
-            }
-        }
-
         public string Text
         {
             get
@@ -467,7 +414,6 @@ namespace Infragistics.Win.UltraWinToolbars
         }
 
         public DropDownStyle DropDownStyle { get; set; }
-        public bool AutoComplete { get; set; }
 
         internal void SetSelectedIndex(int index, ToolBase instance)
         {
@@ -545,9 +491,6 @@ namespace Infragistics.Win.UltraWinToolbars
         {
             get { return tools; }
         }
-
-        public bool AllowTearaway { get; set; }
-        public bool IsSideStrip { get; set; }
 
         UltraToolbarsManager IToolsOwner.Manager
         {

@@ -51,9 +51,6 @@ namespace Infragistics.Win.UltraWinToolbars
         public int DockedColumn { get; set; }
         public int DockedRow { get; set; }
         public bool IsMainMenuBar { get; set; }
-        public bool IsStockToolbar { get; set; }
-        public object Settings { get; set; }
-        public bool ShowInToolbarList { get; set; } = true;
 
         internal UltraToolbarsManager Manager { get; set; }
 
@@ -82,21 +79,6 @@ namespace Infragistics.Win.UltraWinToolbars
             return item.Key;
         }
 
-        public UltraToolbar AddToolbar(string key)
-        {
-            UltraToolbar t = new UltraToolbar(key);
-            Add(t);
-            return t;
-        }
-
-        public int Add(UltraToolbar toolbar)
-        {
-            toolbar.Manager = manager;
-            Items.Add(toolbar);
-            manager.RequestRebuild();
-            return Items.Count - 1;
-        }
-
         public void AddRange(UltraToolbar[] range)
         {
             foreach (UltraToolbar t in range)
@@ -105,11 +87,6 @@ namespace Infragistics.Win.UltraWinToolbars
                 Items.Add(t);
             }
             manager.RequestRebuild();
-        }
-
-        public void Remove(UltraToolbar toolbar)
-        {
-            if (Items.Remove(toolbar)) manager.RequestRebuild();
         }
     }
 }

@@ -13,19 +13,14 @@ namespace Infragistics.Win.UltraWinToolbars
         public DefaultableBoolean AllowDockBottom { get; set; }
         public DefaultableBoolean AllowDockLeft { get; set; }
         public DefaultableBoolean AllowDockRight { get; set; }
-        public DefaultableBoolean AllowDockTop { get; set; }
         public DefaultableBoolean AllowFloating { get; set; }
         public DefaultableBoolean AllowHiding { get; set; }
         public bool ForceSerialization { get; set; }
-        public Appearance DockedAppearance { get; set; } = new Appearance();
-        public Appearance ToolAppearance { get; set; } = new Appearance();
     }
 
     public class MenuSettings
     {
         public bool ForceSerialization { get; set; }
-        public Appearance Appearance { get; set; } = new Appearance();
-        public Appearance ToolAppearance { get; set; } = new Appearance();
     }
 
     /// <summary>
@@ -138,17 +133,6 @@ namespace Infragistics.Win.UltraWinToolbars
         public bool LockToolbars { get; set; }
         public RuntimeCustomizationOptions RuntimeCustomizationOptions { get; set; }
         public bool ShowShortcutsInToolTips { get; set; }
-        public bool ShowQuickCustomizeButton { get; set; }
-        public bool UseAppStyling { get; set; } = true;
-        public ImageList ImageListSmall { get; set; }
-        public ImageList ImageListLarge { get; set; }
-        public Appearance Appearance { get; set; } = new Appearance();
-
-        /// <summary>The tool strips now on the form (ribbon first, then toolbars).</summary>
-        public IList<ToolStrip> ToolStrips
-        {
-            get { return strips.AsReadOnly(); }
-        }
 
         /// <summary>Gives the control a context menu made of the popup menu tool with the key (none if there is no such tool).</summary>
         public void SetContextMenuUltra(Control control, string popupMenuKey)
@@ -179,12 +163,6 @@ namespace Infragistics.Win.UltraWinToolbars
                 if (h != null) h(this, new ToolDropdownEventArgs(popup));
             };
             control.ContextMenuStrip = cms;
-        }
-
-        /// <summary>The key of the popup menu tool set on the control, or null.</summary>
-        public string GetContextMenuUltra(Control control)
-        {
-            return null;
         }
 
         public void BeginInit()
@@ -520,11 +498,6 @@ namespace Infragistics.Win.UltraWinToolbars
         public RibbonUIElement(Ribbon ribbon)
         {
             Context = ribbon;
-        }
-
-        public Ribbon Ribbon
-        {
-            get { return (Ribbon)Context; }
         }
     }
 

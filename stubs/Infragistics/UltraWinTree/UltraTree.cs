@@ -42,10 +42,6 @@ namespace Infragistics.Win.UltraWinTree
     {
         public DefaultableBoolean LabelEdit { get; set; }
         public NodeStyle NodeStyle { get; set; }
-        public DefaultableBoolean ShowExpansionIndicator { get; set; }
-        public Appearance NodeAppearance { get; set; } = new Appearance();
-        public Appearance SelectedNodeAppearance { get; set; } = new Appearance();
-        public Appearance ActiveNodeAppearance { get; set; } = new Appearance();
     }
 
     /// <summary>Turns events of a tree on and off.</summary>
@@ -131,12 +127,6 @@ namespace Infragistics.Win.UltraWinTree
             }
         }
 
-        public new bool Checked
-        {
-            get { return checkedState == CheckState.Checked; }
-            set { CheckedState = value ? CheckState.Checked : CheckState.Unchecked; }
-        }
-
         public bool HasNodes
         {
             get { return nodes.Count > 0; }
@@ -157,24 +147,6 @@ namespace Infragistics.Win.UltraWinTree
         {
             get { return Selected; }
         }
-
-        public bool Expanded
-        {
-            get { return IsExpanded; }
-            set { if (value) Expand(); else Collapse(); }
-        }
-
-        public new UltraTreeNode Parent
-        {
-            get { return base.Parent as UltraTreeNode; }
-        }
-
-        public UltraTree Control
-        {
-            get { return TreeView as UltraTree; }
-        }
-
-        public Override Override { get; set; } = new Override();
 
         internal void ShowCheckedState()
         {
@@ -207,33 +179,11 @@ namespace Infragistics.Win.UltraWinTree
             get { return inner.Count; }
         }
 
-        public UltraTreeNode this[int index]
-        {
-            get { return inner[index] as UltraTreeNode; }
-        }
-
-        public UltraTreeNode this[string key]
-        {
-            get
-            {
-                foreach (TreeNode n in inner)
-                {
-                    if (string.Equals(n.Name, key, StringComparison.OrdinalIgnoreCase)) return n as UltraTreeNode;
-                }
-                throw new ArgumentException("No node with key '" + key + "'.", "key");
-            }
-        }
-
         public UltraTreeNode Add(string key, string text)
         {
             UltraTreeNode node = new UltraTreeNode(key, text);
             Add(node);
             return node;
-        }
-
-        public UltraTreeNode Add(string text)
-        {
-            return Add(null, text);
         }
 
         public void Add(UltraTreeNode node)
@@ -247,19 +197,9 @@ namespace Infragistics.Win.UltraWinTree
             foreach (UltraTreeNode n in range) Add(n);
         }
 
-        public void Remove(UltraTreeNode node)
-        {
-            inner.Remove(node);
-        }
-
         public void Clear()
         {
             inner.Clear();
-        }
-
-        public bool Exists(string key)
-        {
-            return inner.ContainsKey(key);
         }
 
         public IEnumerator<UltraTreeNode> GetEnumerator()
@@ -355,10 +295,6 @@ namespace Infragistics.Win.UltraWinTree
             get { return LineColor; }
             set { LineColor = value; }
         }
-
-        public Appearance Appearance { get; set; } = new Appearance();
-        public bool UseAppStyling { get; set; } = true;
-        public DefaultableBoolean UseOsThemes { get; set; }
 
         public void BeginInit()
         {

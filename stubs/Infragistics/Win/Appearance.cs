@@ -44,8 +44,6 @@ namespace Infragistics.Win
         }
 
         private Color foreColor;
-
-        public Color ForeColorDisabled { get; set; }
         public Color BackColor
         {
             get { return backColor; }
@@ -55,13 +53,8 @@ namespace Infragistics.Win
         private Color backColor;
 
         public Color BackColor2 { get; set; }
-        public Color BackColorDisabled { get; set; }
         public Color BorderColor { get; set; }
-        public Color BorderColor2 { get; set; }
         public Alpha BorderAlpha { get; set; }
-        public Alpha BackColorAlpha { get; set; }
-        public Alpha ImageAlpha { get; set; }
-        public Alpha ForegroundAlpha { get; set; }
         public GradientStyle BackGradientStyle { get; set; }
         public GradientAlignment BackGradientAlignment { get; set; }
 
@@ -73,8 +66,6 @@ namespace Infragistics.Win
         }
 
         private object image;
-
-        public Image ImageBackground { get; set; }
         public HAlign ImageHAlign { get; set; }
         public VAlign ImageVAlign { get; set; }
         public HAlign TextHAlign
@@ -94,7 +85,6 @@ namespace Infragistics.Win
         private VAlign textVAlign;
 
         public TextTrimming TextTrimming { get; set; }
-        public System.Windows.Forms.Cursor Cursor { get; set; }
 
         public string TextHAlignAsString
         {
@@ -108,37 +98,10 @@ namespace Infragistics.Win
             set { TextVAlign = ParseEnum(value, VAlign.Default); }
         }
 
-        public string ImageHAlignAsString
-        {
-            get { return ImageHAlign.ToString(); }
-            set { ImageHAlign = ParseEnum(value, HAlign.Default); }
-        }
-
-        public string ImageVAlignAsString
-        {
-            get { return ImageVAlign.ToString(); }
-            set { ImageVAlign = ParseEnum(value, VAlign.Default); }
-        }
-
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public FontData FontData
         {
             get { return fontData; }
-        }
-
-        /// <summary>The image as a System.Drawing.Image, if it is one.</summary>
-        public Image GetImage()
-        {
-            return Image as Image;
-        }
-
-        /// <summary>Sets the colours, image and font of a WinForms control from this appearance.</summary>
-        public void ApplyTo(System.Windows.Forms.Control control)
-        {
-            if (control == null) return;
-            if (!ForeColor.IsEmpty) control.ForeColor = ForeColor;
-            if (!BackColor.IsEmpty && BackColor.A == 255) control.BackColor = BackColor;
-            fontData.ApplyTo(control);
         }
 
         private static T ParseEnum<T>(string text, T fallback) where T : struct

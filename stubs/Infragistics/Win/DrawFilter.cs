@@ -6,9 +6,6 @@ namespace Infragistics.Win
     /// <summary>Lets code take over drawing phases of a control's elements. Kept as a setting here.</summary>
     public interface IUIElementDrawFilter
     {
-        DrawPhase GetPhasesToFilter(ref UIElementDrawParams drawParams);
-
-        bool DrawElement(DrawPhase drawPhase, ref UIElementDrawParams drawParams);
     }
 
     /// <summary>Lets code change the child elements a control creates. Kept as a setting here.</summary>
@@ -39,8 +36,6 @@ namespace Infragistics.Win
     /// <summary>The resolved look of an element while it is drawn.</summary>
     public struct AppearanceData
     {
-        public Color ForeColor { get; set; }
-        public Color BackColor { get; set; }
         public Alpha ThemedElementAlpha { get; set; }
     }
 }

@@ -20,11 +20,6 @@ namespace Infragistics.Win
             textBox = editBox;
         }
 
-        public TextBoxBase EditBox
-        {
-            get { return textBox; }
-        }
-
         public bool IsInEditMode
         {
             get { return inEditMode || (textBox != null && textBox.Focused); }
@@ -56,11 +51,6 @@ namespace Infragistics.Win
         {
             get { return textBox == null ? 0 : textBox.SelectionLength; }
             set { if (textBox != null) textBox.SelectionLength = value; }
-        }
-
-        public string SelectedText
-        {
-            get { return textBox == null ? string.Empty : textBox.SelectedText; }
         }
     }
 

@@ -29,7 +29,6 @@ namespace Infragistics.Win
         public UIElement Parent { get; private set; }
         public Rectangle Rect { get; set; }
         public object Context { get; set; }
-        public bool Enabled { get; set; } = true;
 
         public IList<UIElement> ChildElements
         {
@@ -75,21 +74,6 @@ namespace Infragistics.Win
             }
             return null;
         }
-
-        public object GetContext()
-        {
-            return GetContext(null);
-        }
-
-        /// <summary>The nearest ancestor (or this element) of the element type, or null.</summary>
-        public UIElement GetAncestor(Type elementType)
-        {
-            for (UIElement e = this; e != null; e = e.Parent)
-            {
-                if (elementType.IsInstanceOfType(e)) return e;
-            }
-            return null;
-        }
     }
 
     /// <summary>The element of a check box drawn inside another control.</summary>
@@ -102,7 +86,5 @@ namespace Infragistics.Win
         public CheckBoxUIElement(UIElement parent, Rectangle rect, object context) : base(parent, rect, context)
         {
         }
-
-        public System.Windows.Forms.CheckState CheckState { get; set; }
     }
 }

@@ -9,7 +9,6 @@ namespace Infragistics.Win
     public class ValueList : IValueList
     {
         private readonly ValueListItemsCollection items;
-        private Appearance appearance;
 
         public ValueList()
         {
@@ -29,15 +28,7 @@ namespace Infragistics.Win
         }
 
         public string Key { get; set; }
-        public object Tag { get; set; }
         public ValueListSortStyle SortStyle { get; set; }
-        public int MaxDropDownItems { get; set; } = 8;
-
-        public Appearance Appearance
-        {
-            get { return appearance ?? (appearance = new Appearance()); }
-            set { appearance = value; }
-        }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public ValueListItemsCollection ValueListItems
@@ -67,17 +58,6 @@ namespace Infragistics.Win
             return -1;
         }
 
-        /// <summary>The index of the first item whose display text starts with the text (ignoring case), or -1.</summary>
-        public int FindString(string text)
-        {
-            if (text == null) return -1;
-            for (int i = 0; i < items.Count; i++)
-            {
-                if (items[i].DisplayText.StartsWith(text, StringComparison.CurrentCultureIgnoreCase)) return i;
-            }
-            return -1;
-        }
-
         public object GetValue(int index)
         {
             if (index < 0 || index >= items.Count) return null;
@@ -88,27 +68,6 @@ namespace Infragistics.Win
         {
             ValueListItem item = FindByDataValue(dataValue);
             return item == null ? null : item.DisplayText;
-        }
-
-        public string GetText(int index)
-        {
-            if (index < 0 || index >= items.Count) return null;
-            return items[index].DisplayText;
-        }
-
-        public ValueList Clone()
-        {
-            ValueList copy = new ValueList();
-            copy.Key = Key;
-            copy.SortStyle = SortStyle;
-            foreach (ValueListItem item in items)
-            {
-                ValueListItem c = new ValueListItem(item.DataValue, item.DisplayText);
-                c.Tag = item.Tag;
-                c.CheckState = item.CheckState;
-                copy.ValueListItems.Add(c);
-            }
-            return copy;
         }
     }
 

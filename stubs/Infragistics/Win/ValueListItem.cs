@@ -10,7 +10,6 @@ namespace Infragistics.Win
     {
         private object dataValue;
         private string displayText;
-        private Appearance appearance;
         private CheckState checkState;
 
         public ValueListItem()
@@ -52,26 +51,8 @@ namespace Infragistics.Win
 
         public bool Visible { get; set; } = true;
 
-        public Appearance Appearance
-        {
-            get { return appearance ?? (appearance = new Appearance()); }
-            set { appearance = value; }
-        }
-
         /// <summary>The collection holding this item (null while it is in none).</summary>
         public ValueListItemsCollection Collection { get; internal set; }
-
-        /// <summary>The value list holding this item (null while it is in none).</summary>
-        public ValueList ValueList
-        {
-            get { return Collection == null ? null : Collection.ValueList; }
-        }
-
-        /// <summary>The item's position in its collection, or -1.</summary>
-        public int Index
-        {
-            get { return Collection == null ? -1 : Collection.IndexOf(this); }
-        }
 
         public override string ToString()
         {

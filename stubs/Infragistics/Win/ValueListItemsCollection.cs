@@ -73,13 +73,6 @@ namespace Infragistics.Win
             OnChanged();
         }
 
-        public ValueListItem Insert(int index, object dataValue, string displayText)
-        {
-            ValueListItem item = new ValueListItem(dataValue, displayText);
-            Insert(index, item);
-            return item;
-        }
-
         public void Remove(ValueListItem item)
         {
             if (items.Remove(item))
@@ -102,11 +95,6 @@ namespace Infragistics.Win
             foreach (ValueListItem item in items) item.Collection = null;
             items.Clear();
             OnChanged();
-        }
-
-        public bool Contains(ValueListItem item)
-        {
-            return items.Contains(item);
         }
 
         public int IndexOf(ValueListItem item)
