@@ -13,12 +13,10 @@ namespace Microsoft.PointOfService
 {
     public class DeviceInfo
     {
-        internal string Type { get; private set; }
         public string ServiceObjectName { get; private set; }
 
-        internal DeviceInfo(string type, string serviceObjectName)
+        internal DeviceInfo(string serviceObjectName)
         {
-            Type = type;
             ServiceObjectName = serviceObjectName;
         }
     }
@@ -53,7 +51,7 @@ namespace Microsoft.PointOfService
         {
             DeviceCollection devices = new DeviceCollection();
             if (string.Equals(type, "PosPrinter", StringComparison.OrdinalIgnoreCase))
-                devices.Add(new DeviceInfo("PosPrinter", FilePrinterName));
+                devices.Add(new DeviceInfo(FilePrinterName));
 
             string file = Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "PosDevices.txt");
             if (File.Exists(file))
@@ -63,7 +61,7 @@ namespace Microsoft.PointOfService
                     string[] parts = line.Split(';');
                     if (parts.Length == 2 && string.Equals(parts[0].Trim(), type, StringComparison.OrdinalIgnoreCase)
                         && parts[1].Trim().Length > 0)
-                        devices.Add(new DeviceInfo(parts[0].Trim(), parts[1].Trim()));
+                        devices.Add(new DeviceInfo(parts[1].Trim()));
                 }
             }
             return devices;

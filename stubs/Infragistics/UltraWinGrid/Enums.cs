@@ -87,6 +87,6 @@ namespace Infragistics.Win.UltraWinGrid
         InitializeLayout, InitializeRow, AfterRowActivate, AfterSelectChange, AfterSortChange, AfterCellUpdate,
         BeforeCellUpdate, CellChange, BeforeEnterEditMode, AfterExitEditMode, BeforeCellActivate, BeforeCellDeactivate,
         ClickCellButton, DoubleClickRow, DoubleClickCell, BeforeRowsDeleted, BeforeRowUpdate, AfterRowUpdate,
-        AfterRowInsert, CellDataError, Error, AfterCellListCloseUp, AfterCellActivate, AfterEnterEditMode
+        AfterRowInsert, CellDataError, AfterCellListCloseUp
     }
 }

@@ -18,7 +18,6 @@ namespace Infragistics.Win.UltraWinGrid
     public delegate void BeforeRowsDeletedEventHandler(object sender, BeforeRowsDeletedEventArgs e);
     public delegate void CancelableRowEventHandler(object sender, CancelableRowEventArgs e);
     public delegate void RowEventHandler(object sender, RowEventArgs e);
-    public delegate void ErrorEventHandler(object sender, ErrorEventArgs e);
 
     public class InitializeLayoutEventArgs : EventArgs
     {
@@ -28,10 +27,8 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class InitializeRowEventArgs : EventArgs
     {
-        public InitializeRowEventArgs(UltraGridRow row, bool reInitialize) { Row = row; ReInitialize = reInitialize; }
+        public InitializeRowEventArgs(UltraGridRow row) { Row = row; }
         public UltraGridRow Row { get; }
-        /// <summary>False the first time the row is shown, true when its data changed afterwards.</summary>
-        public bool ReInitialize { get; }
     }
 
     public class CellEventArgs : EventArgs
@@ -42,8 +39,6 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class CancelableCellEventArgs : CancelEventArgs
     {
-        public CancelableCellEventArgs(UltraGridCell cell) { Cell = cell; }
-        public UltraGridCell Cell { get; }
     }
 
     public class BeforeCellUpdateEventArgs : CancelEventArgs
@@ -55,21 +50,15 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class BandEventArgs : EventArgs
     {
-        public BandEventArgs(UltraGridBand band) { Band = band; }
-        public UltraGridBand Band { get; }
     }
 
     public class AfterSelectChangeEventArgs : EventArgs
     {
-        public AfterSelectChangeEventArgs(Type type) { Type = type; }
-        /// <summary>The kind of item whose selection changed (typeof(UltraGridRow) or typeof(UltraGridCell)).</summary>
-        public Type Type { get; }
     }
 
     public class CellDataErrorEventArgs : EventArgs
     {
-        public CellDataErrorEventArgs(bool forceExit) { ForceExit = forceExit; RaiseErrorEvent = true; RestoreOriginalValue = true; StayInEditMode = true; }
-        public bool ForceExit { get; }
+        public CellDataErrorEventArgs() { RaiseErrorEvent = true; RestoreOriginalValue = true; StayInEditMode = true; }
         public bool RaiseErrorEvent { get; set; }
         public bool RestoreOriginalValue { get; set; }
         public bool StayInEditMode { get; set; }
@@ -77,8 +66,6 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class DoubleClickRowEventArgs : EventArgs
     {
-        public DoubleClickRowEventArgs(UltraGridRow row) { Row = row; }
-        public UltraGridRow Row { get; }
     }
 
     public class DoubleClickCellEventArgs : EventArgs
@@ -89,8 +76,7 @@ namespace Infragistics.Win.UltraWinGrid
 
     public class BeforeRowsDeletedEventArgs : CancelEventArgs
     {
-        public BeforeRowsDeletedEventArgs(UltraGridRow[] rows, bool displayPromptMsg) { Rows = rows; DisplayPromptMsg = displayPromptMsg; }
-        public UltraGridRow[] Rows { get; }
+        public BeforeRowsDeletedEventArgs(bool displayPromptMsg) { DisplayPromptMsg = displayPromptMsg; }
         public bool DisplayPromptMsg { get; set; }
     }
 
@@ -109,26 +95,21 @@ namespace Infragistics.Win.UltraWinGrid
     /// <summary>What went wrong in a data error: where it came from and the exception.</summary>
     public class DataErrorInfo
     {
-        public DataErrorInfo(Exception exception, object invalidValue, UltraGridRow row, UltraGridCell cell, DataErrorSource source, string errorText)
+        public DataErrorInfo(Exception exception, DataErrorSource source)
         {
-            Exception = exception; InvalidValue = invalidValue; Row = row; Cell = cell; Source = source; ErrorText = errorText;
+            Exception = exception; Source = source;
         }
         public Exception Exception { get; }
-        public object InvalidValue { get; }
-        public UltraGridRow Row { get; }
-        public UltraGridCell Cell { get; }
         public DataErrorSource Source { get; }
-        public string ErrorText { get; set; }
     }
 
     public class ErrorEventArgs : CancelEventArgs
     {
-        public ErrorEventArgs(ErrorType errorType, DataErrorInfo dataErrorInfo, string errorText)
+        public ErrorEventArgs(ErrorType errorType, DataErrorInfo dataErrorInfo)
         {
-            ErrorType = errorType; DataErrorInfo = dataErrorInfo; ErrorText = errorText;
+            ErrorType = errorType; DataErrorInfo = dataErrorInfo;
         }
         public ErrorType ErrorType { get; }
         public DataErrorInfo DataErrorInfo { get; }
-        public string ErrorText { get; set; }
     }
 }
