@@ -21,7 +21,7 @@ namespace Infragistics.Win.Printing
     }
 
     /// <summary>
-    /// The header or footer of each printed page: three texts (left, centre, right; "\n" breaks a
+    /// The header of each printed page: two texts (centre, right; "\n" breaks a
     /// line). "[Page #]", "[Date Printed]" and "[Time Printed]" are replaced when printed.
     /// </summary>
     public class PageSection
@@ -29,15 +29,11 @@ namespace Infragistics.Win.Printing
         public PageSection()
         {
             Margins = new Margins();
-            Appearance = new Appearance();
         }
 
-        public string TextLeft { get; set; }
         public string TextCenter { get; set; }
         public string TextRight { get; set; }
         public Margins Margins { get; }
-        public Appearance Appearance { get; set; }
-        public int Height { get; set; }
 
         /// <summary>The text with its place holders filled in for this page.</summary>
         internal static string Fill(string text, int page)
@@ -49,15 +45,15 @@ namespace Infragistics.Win.Printing
                 .Replace("[User Name]", Environment.UserName);
         }
 
-        /// <summary>Draws the three texts in the band and returns the band's height.</summary>
+        /// <summary>Draws the two texts in the band and returns the band's height.</summary>
         internal float Draw(Graphics g, RectangleF band, Font font, int page)
         {
-            string l = Fill(TextLeft, page), c = Fill(TextCenter, page), r = Fill(TextRight, page);
-            if (l.Length == 0 && c.Length == 0 && r.Length == 0 && Height <= 0) return 0;
+            string c = Fill(TextCenter, page), r = Fill(TextRight, page);
+            if (c.Length == 0 && r.Length == 0) return 0;
             RectangleF inner = new RectangleF(band.Left + Margins.Left, band.Top + Margins.Top,
                 Math.Max(1, band.Width - Margins.Left - Margins.Right), band.Height);
-            float h = Math.Max(Height, 0);
-            foreach (var part in new[] { Tuple.Create(l, StringAlignment.Near), Tuple.Create(c, StringAlignment.Center), Tuple.Create(r, StringAlignment.Far) })
+            float h = 0;
+            foreach (var part in new[] { Tuple.Create(c, StringAlignment.Center), Tuple.Create(r, StringAlignment.Far) })
             {
                 if (part.Item1.Length == 0) continue;
                 using (StringFormat sf = new StringFormat { Alignment = part.Item2 })
@@ -73,17 +69,13 @@ namespace Infragistics.Win.Printing
 
     public class HeaderFooterPrintingEventArgs : EventArgs
     {
-        public HeaderFooterPrintingEventArgs(Graphics graphics, PageSection section, RectangleF bounds)
+        public HeaderFooterPrintingEventArgs(Graphics graphics)
         {
             Graphics = graphics;
-            Section = section;
-            Bounds = bounds;
         }
 
         /// <summary>The page's graphics, to draw more into the header.</summary>
         public Graphics Graphics { get; }
-        public PageSection Section { get; }
-        public RectangleF Bounds { get; }
     }
 
     public class PrintingEventArgs : CancelEventArgs

@@ -431,8 +431,6 @@ namespace Infragistics.Win.UltraWinGrid
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
-    public enum FilterLogicalOperator { And, Or }
-
     /// <summary>The conditions on one column; a row passes when its cell meets them.</summary>
     public class ColumnFilter
     {
@@ -446,25 +444,15 @@ namespace Infragistics.Win.UltraWinGrid
         internal UltraGridBand Band { get; }
         internal string Key { get; }
         public FilterConditionsCollection FilterConditions { get; }
-        public FilterLogicalOperator LogicalOperator { get; set; }
 
+        /// <summary>A value passes when it meets every condition.</summary>
         internal bool Passes(object value, FilterComparisonType comparisonType)
         {
-            bool any = false;
             foreach (FilterCondition c in FilterConditions)
             {
-                bool ok = c.Meets(value, comparisonType);
-                if (LogicalOperator == FilterLogicalOperator.Or)
-                {
-                    if (ok) return true;
-                }
-                else if (!ok)
-                {
-                    return false;
-                }
-                any = true;
+                if (!c.Meets(value, comparisonType)) return false;
             }
-            return LogicalOperator == FilterLogicalOperator.And || !any;
+            return true;
         }
     }
 

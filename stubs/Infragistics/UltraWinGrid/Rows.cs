@@ -26,7 +26,6 @@ namespace Infragistics.Win.UltraWinGrid
             ListObject = listObject;
             ListIndex = listIndex;
             CellAppearance = new Appearance();
-            Appearance = new Appearance();
         }
 
         internal UltraGrid Grid { get; }
@@ -86,11 +85,9 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         public Appearance CellAppearance { get; set; }
-        public Appearance Appearance { get; set; }
         public ShowExpansionIndicator ExpansionIndicator { get; set; }
 
-        public bool HasChild() => HasChild(false);
-        public bool HasChild(bool includeHidden) => Grid != null && Grid.ChildRowsOf(this).Count > 0;
+        public bool HasChild() => Grid != null && Grid.ChildRowsOf(this).Count > 0;
         public bool HasParent() => ParentRow != null;
 
         public UltraGridRow GetChild(ChildRow child)
@@ -113,14 +110,9 @@ namespace Infragistics.Win.UltraWinGrid
         /// <summary>A neighbour row among those shown (filtered-out and hidden rows are skipped).</summary>
         public UltraGridRow GetSibling(SiblingRow sibling, bool spanBands)
         {
-            return GetSibling(sibling, spanBands, false);
-        }
-
-        public UltraGridRow GetSibling(SiblingRow sibling, bool spanBands, bool includeHidden)
-        {
             if (Grid == null) return null;
             List<UltraGridRow> rows = ParentRow == null ? Grid.Rows.ToList() : Grid.ChildRowsOf(ParentRow).FindAll(r => r.Band == Band);
-            Predicate<UltraGridRow> shown = r => includeHidden || (!r.Hidden && !r.IsFilteredOut);
+            Predicate<UltraGridRow> shown = r => !r.Hidden && !r.IsFilteredOut;
             switch (sibling)
             {
                 case SiblingRow.First: return rows.Find(shown);
@@ -306,12 +298,10 @@ namespace Infragistics.Win.UltraWinGrid
         {
             Row = row;
             Column = column;
-            Appearance = new Appearance();
         }
 
         public UltraGridRow Row { get; }
         public UltraGridColumn Column { get; }
-        public Appearance Appearance { get; set; }
 
         internal UltraGrid Grid => Row.Grid;
 
@@ -404,11 +394,9 @@ namespace Infragistics.Win.UltraWinGrid
         internal Selected(UltraGrid grid)
         {
             Rows = new SelectedRowsCollection(grid);
-            Cells = new SelectedCellsCollection(grid);
         }
 
         public SelectedRowsCollection Rows { get; }
-        public SelectedCellsCollection Cells { get; }
     }
 
     /// <summary>The selected rows, in the order shown.</summary>
@@ -425,18 +413,6 @@ namespace Infragistics.Win.UltraWinGrid
         public void Clear() => grid.ClearRowSelection();
 
         public IEnumerator<UltraGridRow> GetEnumerator() => List.GetEnumerator();
-        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
-    }
-
-    public class SelectedCellsCollection : IEnumerable<UltraGridCell>
-    {
-        private readonly UltraGrid grid;
-
-        internal SelectedCellsCollection(UltraGrid grid) { this.grid = grid; }
-
-        private List<UltraGridCell> List => grid.GetSelectedCells();
-
-        public IEnumerator<UltraGridCell> GetEnumerator() => List.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 }

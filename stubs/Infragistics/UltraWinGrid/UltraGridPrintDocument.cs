@@ -13,7 +13,7 @@ namespace Infragistics.Win.UltraWinGrid
 {
     /// <summary>
     /// Prints a grid: on each page the header section (PageHeaderPrinting lets the caller draw more
-    /// into it), the column captions and as many rows as fit, then the footer section.
+    /// into it), then the column captions and as many rows as fit.
     /// FitWidthToPages 1 (or more) narrows the columns to the page width.
     /// </summary>
     public class UltraGridPrintDocument : PrintDocument
@@ -27,7 +27,6 @@ namespace Infragistics.Win.UltraWinGrid
         public UltraGridPrintDocument()
         {
             Header = new PageSection();
-            Footer = new PageSection();
         }
 
         public UltraGridPrintDocument(IContainer container) : this()
@@ -36,13 +35,10 @@ namespace Infragistics.Win.UltraWinGrid
         }
 
         public event HeaderFooterPrintingEventHandler PageHeaderPrinting;
-        public event HeaderFooterPrintingEventHandler PageFooterPrinting;
 
         public UltraGrid Grid { get; set; }
         public PageSection Header { get; }
-        public PageSection Footer { get; }
         public int FitWidthToPages { get; set; }
-        public Font PrintFont { get; set; }
 
         protected override void OnBeginPrint(PrintEventArgs e)
         {
@@ -69,7 +65,7 @@ namespace Infragistics.Win.UltraWinGrid
             if (e.Cancel) return;
             page++;
             Graphics g = e.Graphics;
-            Font font = PrintFont ?? (Grid != null ? Grid.Font : SystemFonts.DefaultFont);
+            Font font = Grid != null ? Grid.Font : SystemFonts.DefaultFont;
             if (!rendering && Type.GetType("Mono.Runtime") != null)
             {
                 // Mono's printer graphics place text in points but lines in hundredths of an inch,
@@ -83,17 +79,9 @@ namespace Infragistics.Win.UltraWinGrid
             float y = area.Top;
 
             float headerHeight = Header.Draw(g, new RectangleF(area.Left, y, area.Width, area.Height), font, page);
-            HeaderFooterPrintingEventArgs he = new HeaderFooterPrintingEventArgs(g, Header, new RectangleF(area.Left, y, area.Width, headerHeight));
+            HeaderFooterPrintingEventArgs he = new HeaderFooterPrintingEventArgs(g);
             PageHeaderPrinting?.Invoke(this, he);
             y += headerHeight + 4;
-
-            float footerHeight;
-            using (Bitmap probe = new Bitmap(1, 1))
-            using (Graphics pg = Graphics.FromImage(probe))
-            {
-                footerHeight = Footer.Draw(pg, new RectangleF(0, 0, area.Width, area.Height), font, page);
-            }
-            float bottom = area.Bottom - footerHeight;
 
             if (columns != null && columns.Count > 0)
             {
@@ -104,18 +92,12 @@ namespace Infragistics.Win.UltraWinGrid
                     DrawLine(g, bold, area.Left, y, widths, lineHeight, c => c.Header.Caption, true);
                 }
                 y += lineHeight;
-                while (nextRow < rows.Count && y + lineHeight <= bottom)
+                while (nextRow < rows.Count && y + lineHeight <= area.Bottom)
                 {
                     UltraGridRow r = rows[nextRow++];
                     DrawLine(g, font, area.Left, y, widths, lineHeight, c => r.Cells[c].Text, false);
                     y += lineHeight;
                 }
-            }
-
-            if (footerHeight > 0)
-            {
-                Footer.Draw(g, new RectangleF(area.Left, bottom, area.Width, footerHeight), font, page);
-                PageFooterPrinting?.Invoke(this, new HeaderFooterPrintingEventArgs(g, Footer, new RectangleF(area.Left, bottom, area.Width, footerHeight)));
             }
             e.HasMorePages = rows != null && nextRow < rows.Count;
         }
