@@ -78,7 +78,6 @@ namespace Infragistics.Win.UltraWinToolbars
     public class RibbonTab
     {
         private readonly RibbonGroupCollection groups;
-        private bool visible = true;
         private string caption;
 
         public RibbonTab(string key)
@@ -98,12 +97,6 @@ namespace Infragistics.Win.UltraWinToolbars
         {
             get { return caption ?? Key; }
             set { caption = value; Changed(); }
-        }
-
-        public bool Visible
-        {
-            get { return visible; }
-            set { visible = value; Changed(); }
         }
 
         public RibbonGroupCollection Groups
@@ -244,12 +237,10 @@ namespace Infragistics.Win.UltraWinToolbars
         internal ApplicationMenu(UltraToolbarsManager manager)
         {
             ToolAreaLeft = new UltraToolbar("ApplicationMenuLeft") { Manager = manager };
-            ToolAreaRight = new UltraToolbar("ApplicationMenuRight") { Manager = manager };
             FooterToolbar = new UltraToolbar("ApplicationMenuFooter") { Manager = manager };
         }
 
         public UltraToolbar ToolAreaLeft { get; private set; }
-        public UltraToolbar ToolAreaRight { get; private set; }
         public UltraToolbar FooterToolbar { get; private set; }
     }
 

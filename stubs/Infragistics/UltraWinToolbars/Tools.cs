@@ -19,42 +19,23 @@ namespace Infragistics.Win.UltraWinToolbars
 
     public class ToolClickEventArgs : ToolEventArgs
     {
-        public ToolClickEventArgs(ToolBase tool, ListToolItem listToolItem) : base(tool)
+        public ToolClickEventArgs(ToolBase tool) : base(tool)
         {
-            ListToolItem = listToolItem;
         }
-
-        public ListToolItem ListToolItem { get; private set; }
-    }
-
-    /// <summary>An item of a list tool (none are used here; kept for the click arguments).</summary>
-    public class ListToolItem
-    {
     }
 
     public class BeforeToolDropdownEventArgs : CancelEventArgs
     {
-        public BeforeToolDropdownEventArgs(ToolBase tool, Control sourceControl)
+        public BeforeToolDropdownEventArgs(ToolBase tool)
         {
             Tool = tool;
-            SourceControl = sourceControl;
         }
 
         public ToolBase Tool { get; private set; }
-        public Control SourceControl { get; private set; }
     }
 
     public delegate void ToolEventHandler(object sender, ToolEventArgs e);
     public delegate void ToolClickEventHandler(object sender, ToolClickEventArgs e);
-    public delegate void BeforeToolDropdownEventHandler(object sender, BeforeToolDropdownEventArgs e);
-    public delegate void ToolDropdownEventHandler(object sender, ToolDropdownEventArgs e);
-
-    public class ToolDropdownEventArgs : ToolEventArgs
-    {
-        public ToolDropdownEventArgs(ToolBase tool) : base(tool)
-        {
-        }
-    }
 
     /// <summary>
     /// A tool. The tool in the manager's Tools collection with a key is the root; tools with the
@@ -219,7 +200,7 @@ namespace Infragistics.Win.UltraWinToolbars
         internal void RaiseToolClick(ToolBase instance)
         {
             UltraToolbarsManager m = ResolveManager();
-            if (m != null) m.OnToolClick(new ToolClickEventArgs(instance ?? this, null));
+            if (m != null) m.OnToolClick(new ToolClickEventArgs(instance ?? this));
         }
 
         public override string ToString()
@@ -527,11 +508,6 @@ namespace Infragistics.Win.UltraWinToolbars
             item.DropDown.Opening += (s, e) =>
             {
                 UltraToolbarsManager m = popup.ResolveManager();
-                if (m != null && m.OnBeforeToolDropdown(popup, null))
-                {
-                    e.Cancel = true;
-                    return;
-                }
                 item.DropDownItems.Clear();
                 if (m != null) m.FillMenu(item.DropDownItems, popup.EffectiveTools);
                 if (item.DropDownItems.Count == 0) e.Cancel = true;
@@ -551,20 +527,6 @@ namespace Infragistics.Win.UltraWinToolbars
 
         public string ControlName { get; set; }
 
-        public Control Control
-        {
-            get
-            {
-                ControlContainerTool root = (ControlContainerTool)Root;
-                return root.control ?? control;
-            }
-            set
-            {
-                control = value;
-                if (value != null) ControlName = value.Name;
-            }
-        }
-
         public bool CanSetWidth { get; set; }
         public VerticalDisplayStyle VerticalDisplayStyle { get; set; }
 
@@ -578,7 +540,7 @@ namespace Infragistics.Win.UltraWinToolbars
         internal override ToolStripItem CreateItem(ToolBase instance, bool large, bool inMenu)
         {
             ControlContainerTool cct = (ControlContainerTool)instance;
-            Control c = cct.Control;
+            Control c = ((ControlContainerTool)instance.Root).control;
             string name = !string.IsNullOrEmpty(cct.ControlName) ? cct.ControlName : ControlName;
             UltraToolbarsManager m = instance.ResolveManager();
             if (c == null && m != null && m.DockWithinContainer != null && !string.IsNullOrEmpty(name))

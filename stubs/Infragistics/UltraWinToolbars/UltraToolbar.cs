@@ -47,10 +47,8 @@ namespace Infragistics.Win.UltraWinToolbars
             get { return tools; }
         }
 
-        public DockedPosition DockedPosition { get; set; }
         public int DockedColumn { get; set; }
         public int DockedRow { get; set; }
-        public bool IsMainMenuBar { get; set; }
 
         internal UltraToolbarsManager Manager { get; set; }
 

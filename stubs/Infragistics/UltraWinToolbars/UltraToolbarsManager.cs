@@ -61,8 +61,6 @@ namespace Infragistics.Win.UltraWinToolbars
 
         public event ToolClickEventHandler ToolClick;
         public event ToolEventHandler ToolValueChanged;
-        public event BeforeToolDropdownEventHandler BeforeToolDropdown;
-        public event ToolDropdownEventHandler AfterToolCloseup;
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public RootToolsCollection Tools
@@ -148,19 +146,9 @@ namespace Infragistics.Win.UltraWinToolbars
             cms.Items.Add(new ToolStripMenuItem(popup.SharedProps.Caption));
             cms.Opening += (s, e) =>
             {
-                if (OnBeforeToolDropdown(popup, control))
-                {
-                    e.Cancel = true;
-                    return;
-                }
                 cms.Items.Clear();
                 FillMenu(cms.Items, popup.EffectiveTools);
                 e.Cancel = cms.Items.Count == 0;
-            };
-            cms.Closed += (s, e) =>
-            {
-                ToolDropdownEventHandler h = AfterToolCloseup;
-                if (h != null) h(this, new ToolDropdownEventArgs(popup));
             };
             control.ContextMenuStrip = cms;
         }
@@ -194,7 +182,6 @@ namespace Infragistics.Win.UltraWinToolbars
             }
             foreach (UltraToolbar tb in toolbars) queue.Add(tb.Tools);
             queue.Add(ribbon.ApplicationMenu.ToolAreaLeft.Tools);
-            queue.Add(ribbon.ApplicationMenu.ToolAreaRight.Tools);
             queue.Add(ribbon.ApplicationMenu.FooterToolbar.Tools);
             foreach (ToolBase root in tools)
             {
@@ -257,24 +244,6 @@ namespace Infragistics.Win.UltraWinToolbars
             {
                 dispatching--;
             }
-        }
-
-        /// <summary>Raises BeforeToolDropdown; true when a handler cancelled the drop down.</summary>
-        internal bool OnBeforeToolDropdown(ToolBase tool, Control source)
-        {
-            BeforeToolDropdownEventHandler h = BeforeToolDropdown;
-            if (h == null) return false;
-            BeforeToolDropdownEventArgs e = new BeforeToolDropdownEventArgs(tool, source);
-            dispatching++;
-            try
-            {
-                h(this, e);
-            }
-            finally
-            {
-                dispatching--;
-            }
-            return e.Cancel;
         }
 
         /// <summary>Rebuilds the tool strips now, or once initialization ends (or the current event returns).</summary>
@@ -365,11 +334,6 @@ namespace Infragistics.Win.UltraWinToolbars
                 file.Name = "ApplicationMenu";
                 file.ShowDropDownArrow = true;
                 FillMenu(file.DropDownItems, ribbon.ApplicationMenu.ToolAreaLeft.Tools);
-                if (ribbon.ApplicationMenu.ToolAreaRight.Tools.Count > 0)
-                {
-                    file.DropDownItems.Add(new ToolStripSeparator());
-                    FillMenu(file.DropDownItems, ribbon.ApplicationMenu.ToolAreaRight.Tools);
-                }
                 if (ribbon.ApplicationMenu.FooterToolbar.Tools.Count > 0)
                 {
                     file.DropDownItems.Add(new ToolStripSeparator());
@@ -381,7 +345,6 @@ namespace Infragistics.Win.UltraWinToolbars
             bool manyTabs = ribbon.Tabs.Count > 1;
             foreach (RibbonTab tab in ribbon.Tabs)
             {
-                if (!tab.Visible) continue;
                 if (manyTabs)
                 {
                     if (strip.Items.Count > 0) strip.Items.Add(new ToolStripSeparator());
@@ -418,17 +381,11 @@ namespace Infragistics.Win.UltraWinToolbars
 
         private ToolStrip BuildToolbarStrip(UltraToolbar tb)
         {
-            ToolStrip strip = tb.IsMainMenuBar ? new MenuStrip() : new ToolStrip();
+            ToolStrip strip = new ToolStrip();
             strip.Name = tb.Key;
             strip.Text = tb.Text;
             strip.GripStyle = ToolStripGripStyle.Hidden;
-            switch (tb.DockedPosition)
-            {
-                case DockedPosition.Bottom: strip.Dock = DockStyle.Bottom; break;
-                case DockedPosition.Left: strip.Dock = DockStyle.Left; break;
-                case DockedPosition.Right: strip.Dock = DockStyle.Right; break;
-                default: strip.Dock = DockStyle.Top; break;
-            }
+            strip.Dock = DockStyle.Top;
             bool first = true;
             foreach (ToolBase inst in tb.Tools)
             {
@@ -441,7 +398,7 @@ namespace Infragistics.Win.UltraWinToolbars
 
         private static bool HasTools(ApplicationMenu menu)
         {
-            return menu.ToolAreaLeft.Tools.Count + menu.ToolAreaRight.Tools.Count + menu.FooterToolbar.Tools.Count > 0;
+            return menu.ToolAreaLeft.Tools.Count + menu.FooterToolbar.Tools.Count > 0;
         }
 
         /// <summary>
@@ -469,26 +426,18 @@ namespace Infragistics.Win.UltraWinToolbars
                 if (a.DockedPosition == DockedPosition.Top && top == null) top = a;
                 else a.ShowStrips(new ToolStrip[0]);
             }
-            List<ToolStrip> topStrips = new List<ToolStrip>();
-            List<ToolStrip> others = new List<ToolStrip>();
-            foreach (ToolStrip s in strips)
-            {
-                if (s.Dock == DockStyle.Top || s.Dock == DockStyle.None) topStrips.Add(s);
-                else others.Add(s);
-            }
             if (top != null)
             {
-                top.ShowStrips(topStrips);
+                top.ShowStrips(strips);
             }
             else
             {
-                for (int i = topStrips.Count - 1; i >= 0; i--)
+                for (int i = strips.Count - 1; i >= 0; i--)
                 {
-                    topStrips[i].Dock = DockStyle.Top;
-                    dockWithinContainer.Controls.Add(topStrips[i]);
+                    strips[i].Dock = DockStyle.Top;
+                    dockWithinContainer.Controls.Add(strips[i]);
                 }
             }
-            foreach (ToolStrip s in others) dockWithinContainer.Controls.Add(s);
         }
     }
 
