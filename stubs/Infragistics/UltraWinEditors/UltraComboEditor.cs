@@ -262,7 +262,7 @@ namespace Infragistics.Win.UltraWinEditors
             try
             {
                 valueList.ValueListItems.Clear();
-                foreach (ValueListItem item in ListSourceReader.ReadItems(dataSource, null, displayMember, valueMember))
+                foreach (ValueListItem item in ListSourceReader.ReadItems(dataSource, displayMember, valueMember))
                     valueList.ValueListItems.Add(item);
             }
             finally
@@ -294,10 +294,7 @@ namespace Infragistics.Win.UltraWinEditors
                     Array.Sort(all, (a, b) => string.Compare(a.DisplayText, b.DisplayText, StringComparison.CurrentCultureIgnoreCase));
                     if (valueList.SortStyle == ValueListSortStyle.Descending) Array.Reverse(all);
                 }
-                foreach (ValueListItem item in all)
-                {
-                    if (item.Visible) base.Items.Add(item);
-                }
+                foreach (ValueListItem item in all) base.Items.Add(item);
                 EndUpdate();
                 int i = selected == null ? -1 : base.Items.IndexOf(selected);
                 if (i >= 0) base.SelectedIndex = i;

@@ -22,12 +22,10 @@ namespace Infragistics.Win
             BorderColor = Color.Empty;
         }
 
+        /// <summary>The key only names the appearance; nothing here reads it.</summary>
         public Appearance(string key) : this()
         {
-            Key = key;
         }
-
-        public string Key { get; set; }
 
         /// <summary>Raised when a property shown by the controls (colours, image, alignment) changes.</summary>
         internal event EventHandler Changed;
@@ -76,14 +74,6 @@ namespace Infragistics.Win
 
         private HAlign textHAlign;
 
-        public VAlign TextVAlign
-        {
-            get { return textVAlign; }
-            set { textVAlign = value; OnChanged(); }
-        }
-
-        private VAlign textVAlign;
-
         public TextTrimming TextTrimming { get; set; }
 
         public string TextHAlignAsString
@@ -92,11 +82,7 @@ namespace Infragistics.Win
             set { TextHAlign = ParseEnum(value, HAlign.Default); }
         }
 
-        public string TextVAlignAsString
-        {
-            get { return TextVAlign.ToString(); }
-            set { TextVAlign = ParseEnum(value, VAlign.Default); }
-        }
+        public string TextVAlignAsString { get; set; }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public FontData FontData
@@ -117,25 +103,12 @@ namespace Infragistics.Win
     public class FontData
     {
         public DefaultableBoolean Bold { get; set; }
-        public DefaultableBoolean Italic { get; set; }
-        public DefaultableBoolean Underline { get; set; }
-        public DefaultableBoolean Strikeout { get; set; }
-        public string Name { get; set; }
-        public float SizeInPoints { get; set; }
 
         internal void ApplyTo(System.Windows.Forms.Control control)
         {
-            if (Bold == DefaultableBoolean.Default && Italic == DefaultableBoolean.Default
-                && Underline == DefaultableBoolean.Default && string.IsNullOrEmpty(Name) && SizeInPoints <= 0)
-                return;
+            if (Bold == DefaultableBoolean.Default) return;
             Font f = control.Font;
-            FontStyle style = f.Style;
-            style = Apply(style, FontStyle.Bold, Bold);
-            style = Apply(style, FontStyle.Italic, Italic);
-            style = Apply(style, FontStyle.Underline, Underline);
-            style = Apply(style, FontStyle.Strikeout, Strikeout);
-            control.Font = new Font(string.IsNullOrEmpty(Name) ? f.FontFamily.Name : Name,
-                SizeInPoints > 0 ? SizeInPoints : f.SizeInPoints, style);
+            control.Font = new Font(f.FontFamily.Name, f.SizeInPoints, Apply(f.Style, FontStyle.Bold, Bold));
         }
 
         private static FontStyle Apply(FontStyle style, FontStyle flag, DefaultableBoolean value)

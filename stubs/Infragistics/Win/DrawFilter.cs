@@ -19,15 +19,7 @@ namespace Infragistics.Win
     /// <summary>What a draw filter is told about the element being drawn.</summary>
     public struct UIElementDrawParams
     {
-        public UIElementDrawParams(UIElement element, Graphics graphics)
-        {
-            Element = element;
-            Graphics = graphics;
-            AppearanceData = new AppearanceData();
-        }
-
         public UIElement Element { get; set; }
-        public Graphics Graphics { get; set; }
 
         /// <summary>The resolved look of the element; filters change it in place.</summary>
         public AppearanceData AppearanceData;

@@ -7,18 +7,14 @@ using System.Data;
 
 namespace Infragistics.Win
 {
-    /// <summary>Turns a data source (DataTable, DataSet+member, DataView, IList, IEnumerable) into value list items.</summary>
+    /// <summary>Turns a data source (DataTable, DataSet, DataView, IList, IEnumerable) into value list items.</summary>
     internal static class ListSourceReader
     {
-        public static IEnumerable ResolveList(object dataSource, string dataMember)
+        public static IEnumerable ResolveList(object dataSource)
         {
             if (dataSource == null) return new object[0];
             DataSet ds = dataSource as DataSet;
-            if (ds != null)
-            {
-                if (!string.IsNullOrEmpty(dataMember) && ds.Tables.Contains(dataMember)) return ds.Tables[dataMember].DefaultView;
-                return ds.Tables.Count > 0 ? ds.Tables[0].DefaultView : (IEnumerable)new object[0];
-            }
+            if (ds != null) return ds.Tables.Count > 0 ? ds.Tables[0].DefaultView : (IEnumerable)new object[0];
             DataTable dt = dataSource as DataTable;
             if (dt != null) return dt.DefaultView;
             IListSource ls = dataSource as IListSource;
@@ -46,10 +42,10 @@ namespace Infragistics.Win
             return pd == null ? null : pd.GetValue(row);
         }
 
-        public static List<ValueListItem> ReadItems(object dataSource, string dataMember, string displayMember, string valueMember)
+        public static List<ValueListItem> ReadItems(object dataSource, string displayMember, string valueMember)
         {
             List<ValueListItem> result = new List<ValueListItem>();
-            foreach (object row in ResolveList(dataSource, dataMember))
+            foreach (object row in ResolveList(dataSource))
             {
                 object value = GetMember(row, string.IsNullOrEmpty(valueMember) ? displayMember : valueMember);
                 object display = GetMember(row, string.IsNullOrEmpty(displayMember) ? valueMember : displayMember);

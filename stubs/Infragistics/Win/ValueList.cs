@@ -16,18 +16,11 @@ namespace Infragistics.Win
             SelectedItemIndex = -1;
         }
 
-        /// <summary>Creates a list with a numeric key (the key only names the list).</summary>
+        /// <summary>Creates a list with a numeric key (the key only names the list; nothing here reads it).</summary>
         public ValueList(int key) : this()
         {
-            Key = key.ToString();
         }
 
-        public ValueList(string key) : this()
-        {
-            Key = key;
-        }
-
-        public string Key { get; set; }
         public ValueListSortStyle SortStyle { get; set; }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
@@ -71,32 +64,8 @@ namespace Infragistics.Win
         }
     }
 
-    /// <summary>A value list filled from a data source (a list, DataTable or DataView) by display and value member.</summary>
+    /// <summary>A value list filled from a data source; the program only asks whether a list is one, and makes none.</summary>
     public class BindableValueList : ValueList
     {
-        public BindableValueList()
-        {
-        }
-
-        public BindableValueList(object dataSource, string dataMember, string displayMember, string valueMember)
-        {
-            SetDataBinding(dataSource, dataMember, displayMember, valueMember);
-        }
-
-        public object DataSource { get; private set; }
-        public string DataMember { get; private set; }
-        public string DisplayMember { get; private set; }
-        public string ValueMember { get; private set; }
-
-        public void SetDataBinding(object dataSource, string dataMember, string displayMember, string valueMember)
-        {
-            DataSource = dataSource;
-            DataMember = dataMember;
-            DisplayMember = displayMember;
-            ValueMember = valueMember;
-            ValueListItems.Clear();
-            foreach (ValueListItem item in ListSourceReader.ReadItems(dataSource, dataMember, displayMember, valueMember))
-                ValueListItems.Add(item);
-        }
     }
 }

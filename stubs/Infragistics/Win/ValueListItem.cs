@@ -49,8 +49,6 @@ namespace Infragistics.Win
             set { checkState = value; NotifyOwner(); }
         }
 
-        public bool Visible { get; set; } = true;
-
         /// <summary>The collection holding this item (null while it is in none).</summary>
         public ValueListItemsCollection Collection { get; internal set; }
 
