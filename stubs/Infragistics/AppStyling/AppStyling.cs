@@ -16,16 +16,10 @@ namespace Infragistics.Win.AppStyling.Runtime
     /// <summary>Whether styling applies to a standard control.</summary>
     public class InboxControlStyleSettings
     {
-        public InboxControlStyleSettings()
-        {
-        }
-
+        /// <summary>Hot tracking is not shown here: nothing reads the setting.</summary>
         public InboxControlStyleSettings(DefaultableBoolean hotTrackingEnabled)
         {
-            HotTrackingEnabled = hotTrackingEnabled;
         }
-
-        public DefaultableBoolean HotTrackingEnabled { get; set; }
     }
 
     /// <summary>Keeps per-control styling settings for standard WinForms controls.</summary>

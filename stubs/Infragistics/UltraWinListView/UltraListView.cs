@@ -69,17 +69,12 @@ namespace Infragistics.Win.UltraWinListView
             }
         }
 
-        public string Text
-        {
-            get { return ListViewItem.Text; }
-        }
-
         /// <summary>The WinForms list item showing this item.</summary>
         public ListViewItem ListViewItem { get; private set; }
 
         public override string ToString()
         {
-            return Text;
+            return ListViewItem.Text;
         }
     }
 
@@ -264,8 +259,6 @@ namespace Infragistics.Win.UltraWinListView
             ApplyView();
         }
 
-        public event EventHandler ItemActivated;
-
         public new UltraListViewItemsCollection Items
         {
             get { return items; }
@@ -362,13 +355,6 @@ namespace Infragistics.Win.UltraWinListView
         {
             base.OnResize(e);
             if (base.View == System.Windows.Forms.View.Details && Columns.Count == 1) Columns[0].Width = Math.Max(ClientSize.Width - 4, 100);
-        }
-
-        protected override void OnItemActivate(EventArgs e)
-        {
-            base.OnItemActivate(e);
-            EventHandler h = ItemActivated;
-            if (h != null) h(this, EventArgs.Empty);
         }
     }
 }

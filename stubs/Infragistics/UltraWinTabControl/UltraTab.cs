@@ -233,19 +233,7 @@ namespace Infragistics.Win.UltraWinTabControl
 
     public class SelectedTabChangedEventArgs : EventArgs
     {
-        public SelectedTabChangedEventArgs(UltraTab tab, UltraTab previousSelectedTab)
-        {
-            Tab = tab;
-            PreviousSelectedTab = previousSelectedTab;
-        }
-
-        public UltraTab Tab { get; private set; }
-        public UltraTab PreviousSelectedTab { get; private set; }
-    }
-
-    public class SelectedTabChangingEventArgs : CancelEventArgs
-    {
-        public SelectedTabChangingEventArgs(UltraTab tab)
+        public SelectedTabChangedEventArgs(UltraTab tab)
         {
             Tab = tab;
         }
@@ -254,18 +242,4 @@ namespace Infragistics.Win.UltraWinTabControl
     }
 
     public delegate void SelectedTabChangedEventHandler(object sender, SelectedTabChangedEventArgs e);
-    public delegate void SelectedTabChangingEventHandler(object sender, SelectedTabChangingEventArgs e);
-    public delegate void ActiveTabChangedEventHandler(object sender, ActiveTabChangedEventArgs e);
-
-    public class ActiveTabChangedEventArgs : EventArgs
-    {
-        public ActiveTabChangedEventArgs(UltraTab tab, UltraTab previousActiveTab)
-        {
-            Tab = tab;
-            PreviousActiveTab = previousActiveTab;
-        }
-
-        public UltraTab Tab { get; private set; }
-        public UltraTab PreviousActiveTab { get; private set; }
-    }
 }

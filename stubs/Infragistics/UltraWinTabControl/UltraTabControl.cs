@@ -58,8 +58,6 @@ namespace Infragistics.Win.UltraWinTabControl
         }
 
         public event SelectedTabChangedEventHandler SelectedTabChanged;
-        public event SelectedTabChangingEventHandler SelectedTabChanging;
-        public event ActiveTabChangedEventHandler ActiveTabChanged;
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public UltraTabsCollection Tabs
@@ -239,18 +237,7 @@ namespace Infragistics.Win.UltraWinTabControl
             if (syncing || e.Cancel) return;
             UltraTabPageControl page = e.TabPage as UltraTabPageControl;
             UltraTab tab = page == null ? null : page.Tab;
-            if (tab != null && !tab.Enabled)
-            {
-                e.Cancel = true;
-                return;
-            }
-            SelectedTabChangingEventHandler h = SelectedTabChanging;
-            if (h != null && tab != null)
-            {
-                SelectedTabChangingEventArgs args = new SelectedTabChangingEventArgs(tab);
-                h(this, args);
-                if (args.Cancel) e.Cancel = true;
-            }
+            if (tab != null && !tab.Enabled) e.Cancel = true;
         }
 
         protected override void OnSelectedIndexChanged(EventArgs e)
@@ -263,16 +250,13 @@ namespace Infragistics.Win.UltraWinTabControl
         {
             UltraTab now = SelectedTab;
             if (now == lastSelected) return;
-            UltraTab before = lastSelected;
             lastSelected = now;
             // Without a handle the base control only notes the index and leaves the page it showed visible.
             foreach (TabPage page in TabPages) if (page != base.SelectedTab) ((Control)page).Visible = false;
             MoveSharedPage();
             if (initializing) return;
             SelectedTabChangedEventHandler h = SelectedTabChanged;
-            if (h != null) h(this, new SelectedTabChangedEventArgs(now, before));
-            ActiveTabChangedEventHandler a = ActiveTabChanged;
-            if (a != null) a(this, new ActiveTabChangedEventArgs(now, before));
+            if (h != null) h(this, new SelectedTabChangedEventArgs(now));
         }
 
         private void MoveSharedPage()

@@ -63,19 +63,7 @@ namespace Infragistics.Win.UltraWinTree
 
     public class BeforeCheckEventArgs : CancelEventArgs
     {
-        public BeforeCheckEventArgs(UltraTreeNode node, CheckState newValue)
-        {
-            TreeNode = node;
-            NewValue = newValue;
-        }
-
-        public UltraTreeNode TreeNode { get; private set; }
-        public CheckState NewValue { get; private set; }
-    }
-
-    public class NodeEventArgs : EventArgs
-    {
-        public NodeEventArgs(UltraTreeNode node)
+        public BeforeCheckEventArgs(UltraTreeNode node)
         {
             TreeNode = node;
         }
@@ -84,7 +72,6 @@ namespace Infragistics.Win.UltraWinTree
     }
 
     public delegate void BeforeCheckEventHandler(object sender, BeforeCheckEventArgs e);
-    public delegate void AfterNodeChangedEventHandler(object sender, NodeEventArgs e);
 
     /// <summary>
     /// A node with a key and a three-way check state (shown as checked for Checked, unchecked
@@ -226,8 +213,7 @@ namespace Infragistics.Win.UltraWinTree
     /// <summary>
     /// A tree of keyed nodes. With a check box node style, a click on a check box raises
     /// BeforeCheck (cancellable); if not cancelled the node's state moves Unchecked → Checked
-    /// (→ Indeterminate for tri-state) → Unchecked, then AfterCheck and, unless turned off in the
-    /// EventManager, AfterCheckStateCommitted follow.
+    /// (→ Indeterminate for tri-state) → Unchecked.
     /// </summary>
     public class UltraTree : TreeView, ISupportInitialize
     {
@@ -243,9 +229,6 @@ namespace Infragistics.Win.UltraWinTree
         }
 
         public new event BeforeCheckEventHandler BeforeCheck;
-        public new event AfterNodeChangedEventHandler AfterCheck;
-        public event AfterNodeChangedEventHandler AfterCheckStateCommitted;
-        public event AfterNodeChangedEventHandler AfterActivate;
 
         public new TreeNodesCollection Nodes
         {
@@ -326,7 +309,7 @@ namespace Infragistics.Win.UltraWinTree
                     break;
                 default: next = CheckState.Unchecked; break;
             }
-            BeforeCheckEventArgs args = new BeforeCheckEventArgs(node, next);
+            BeforeCheckEventArgs args = new BeforeCheckEventArgs(node);
             if (eventManager.IsEnabled(TreeEventIds.BeforeCheck))
             {
                 BeforeCheckEventHandler h = BeforeCheck;
@@ -337,24 +320,6 @@ namespace Infragistics.Win.UltraWinTree
             BeginInvokeIfPossible(node.ShowCheckedState);
             if (args.Cancel) return;
             node.CheckedState = next;
-            if (eventManager.IsEnabled(TreeEventIds.AfterCheck))
-            {
-                AfterNodeChangedEventHandler h = AfterCheck;
-                if (h != null) h(this, new NodeEventArgs(node));
-            }
-            if (eventManager.IsEnabled(TreeEventIds.AfterCheckStateCommitted))
-            {
-                AfterNodeChangedEventHandler h = AfterCheckStateCommitted;
-                if (h != null) h(this, new NodeEventArgs(node));
-            }
-        }
-
-        protected override void OnAfterSelect(TreeViewEventArgs e)
-        {
-            base.OnAfterSelect(e);
-            if (!eventManager.IsEnabled(TreeEventIds.AfterActivate)) return;
-            AfterNodeChangedEventHandler h = AfterActivate;
-            if (h != null) h(this, new NodeEventArgs(e.Node as UltraTreeNode));
         }
 
         private void BeginInvokeIfPossible(Action a)
