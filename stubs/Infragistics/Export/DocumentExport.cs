@@ -18,15 +18,13 @@ namespace Infragistics.Win.UltraWinGrid.DocumentExport
 
     public class ExportStartedEventArgs : CancelEventArgs
     {
-        internal ExportStartedEventArgs(ISection section, UltraGridLayout layout)
+        internal ExportStartedEventArgs(ISection section)
         {
             Section = section;
-            Layout = layout;
         }
 
         /// <summary>The section the grid goes into; AddHeader gives the band repeated on each page.</summary>
         public ISection Section { get; }
-        public UltraGridLayout Layout { get; }
     }
 
     public class RowExportedEventArgs : EventArgs
@@ -35,13 +33,11 @@ namespace Infragistics.Win.UltraWinGrid.DocumentExport
         public UltraGridRow GridRow { get; }
     }
 
+    /// <summary>The arguments of a row's export; this exporter raises no event with them.</summary>
     public class DocumentExportInitializeRowEventArgs : EventArgs
     {
-        internal DocumentExportInitializeRowEventArgs(UltraGridRow row) { Row = row; }
-        public UltraGridRow Row { get; }
-        public bool SkipRow { get; set; }
+        internal DocumentExportInitializeRowEventArgs() { }
         public bool SkipDescendants { get; set; }
-        public bool TerminateExport { get; set; }
     }
 
     /// <summary>Writes a grid to a PDF file.</summary>
@@ -56,8 +52,6 @@ namespace Infragistics.Win.UltraWinGrid.DocumentExport
 
         public event EventHandler<ExportStartedEventArgs> ExportStarted;
         public event EventHandler<RowExportedEventArgs> RowExported;
-        public event EventHandler<DocumentExportInitializeRowEventArgs> InitializeRow;
-        public event EventHandler ExportEnded;
 
         public PageOrientation TargetPaperOrientation { get; set; }
         public AutoSize AutoSize { get; set; }
@@ -69,7 +63,7 @@ namespace Infragistics.Win.UltraWinGrid.DocumentExport
             if (string.IsNullOrEmpty(fileName)) throw new ArgumentNullException(nameof(fileName));
 
             SectionModel section = new SectionModel();
-            ExportStartedEventArgs se = new ExportStartedEventArgs(section, grid.DisplayLayout);
+            ExportStartedEventArgs se = new ExportStartedEventArgs(section);
             ExportStarted?.Invoke(this, se);
             if (se.Cancel) return;
 
@@ -84,10 +78,6 @@ namespace Infragistics.Win.UltraWinGrid.DocumentExport
             foreach (UltraGridRow r in grid.Rows)
             {
                 if (r.Hidden || r.IsFilteredOut) continue;
-                DocumentExportInitializeRowEventArgs ie = new DocumentExportInitializeRowEventArgs(r);
-                InitializeRow?.Invoke(this, ie);
-                if (ie.TerminateExport) break;
-                if (ie.SkipRow) continue;
                 string[] values = new string[columns.Count];
                 for (int i = 0; i < columns.Count; i++) values[i] = r.Cells[columns[i]].Text;
                 lines.Add(values);
@@ -107,7 +97,6 @@ namespace Infragistics.Win.UltraWinGrid.DocumentExport
                 right[i] = tc >= TypeCode.SByte && tc <= TypeCode.Decimal && columns[i].ValueList == null;
             }
             w.Write(fileName, section.Header, captions, gridWidths, right, lines, AutoSize == AutoSize.SizeOfColumnsAndContent);
-            ExportEnded?.Invoke(this, EventArgs.Empty);
         }
     }
 

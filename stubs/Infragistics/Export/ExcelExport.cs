@@ -27,14 +27,12 @@ namespace Infragistics.Win.UltraWinGrid.ExcelExport
     /// <summary>Raised once per exported column before rows are written; ExcelFormatStr sets the cells' number format.</summary>
     public class InitializeColumnEventArgs : EventArgs
     {
-        internal InitializeColumnEventArgs(UltraGridColumn column, string frameworkFormat)
+        internal InitializeColumnEventArgs(UltraGridColumn column)
         {
             Column = column;
-            FrameworkFormatStr = frameworkFormat;
         }
 
         public UltraGridColumn Column { get; }
-        public string FrameworkFormatStr { get; }
         public string ExcelFormatStr { get; set; }
     }
 
@@ -59,11 +57,6 @@ namespace Infragistics.Win.UltraWinGrid.ExcelExport
 
         public void Export(UltraGrid grid, string fileName)
         {
-            Export(grid, fileName, WorkbookFormat.Excel2007);
-        }
-
-        public void Export(UltraGrid grid, string fileName, WorkbookFormat format)
-        {
             if (grid == null) throw new ArgumentNullException(nameof(grid));
             if (string.IsNullOrEmpty(fileName)) throw new ArgumentNullException(nameof(fileName));
 
@@ -80,7 +73,7 @@ namespace Infragistics.Win.UltraWinGrid.ExcelExport
             for (int i = 0; i < columns.Count; i++)
             {
                 UltraGridColumn c = columns[i];
-                InitializeColumnEventArgs e = new InitializeColumnEventArgs(c, c.Format);
+                InitializeColumnEventArgs e = new InitializeColumnEventArgs(c);
                 InitializeColumn?.Invoke(this, e);
                 keys[i] = "C" + i.ToString(CultureInfo.InvariantCulture);
                 DynamicExcelColumn dc = new DynamicExcelColumn(keys[i])

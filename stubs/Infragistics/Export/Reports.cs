@@ -97,14 +97,13 @@ namespace Infragistics.Documents.Reports.Report.Text
 
     public class Style
     {
+        /// <summary>The PDF writer draws all text in black: the brush is not kept.</summary>
         public Style(Infragistics.Documents.Reports.Graphics.Font font, Infragistics.Documents.Reports.Graphics.Brush brush)
         {
             Font = font;
-            Brush = brush;
         }
 
         public Infragistics.Documents.Reports.Graphics.Font Font { get; }
-        public Infragistics.Documents.Reports.Graphics.Brush Brush { get; }
     }
 }
 
@@ -116,14 +115,13 @@ namespace Infragistics.Documents.Reports.Graphics
     {
         public Font(string name, float size) : this(name, size, FontStyle.Regular) { }
 
+        /// <summary>The PDF writer draws Helvetica: the name is not kept.</summary>
         public Font(string name, float size, FontStyle style)
         {
-            Name = name;
             Size = size;
             Style = style;
         }
 
-        public string Name { get; }
         public float Size { get; }
         public FontStyle Style { get; }
         public bool Bold => (Style & FontStyle.Bold) != 0;
@@ -135,8 +133,7 @@ namespace Infragistics.Documents.Reports.Graphics
 
     public class SolidColorBrush : Brush
     {
-        public SolidColorBrush(System.Drawing.Color color) { Color = color; }
-        public System.Drawing.Color Color { get; }
+        public SolidColorBrush(System.Drawing.Color color) { }
     }
 
     public static class Brushes
@@ -144,25 +141,19 @@ namespace Infragistics.Documents.Reports.Graphics
         public static Brush Black { get; } = new SolidColorBrush(System.Drawing.Color.Black);
     }
 
-    /// <summary>A picture for a report (kept as given; the plain PDF writer leaves its place empty).</summary>
+    /// <summary>A picture for a report; the PDF writer draws its source picture (one made by size only has none).</summary>
     public class Image
     {
         public Image(int width, int height)
         {
-            Width = width;
-            Height = height;
         }
 
         public Image(System.Drawing.Image image)
         {
             Source = image;
-            Width = image == null ? 0 : image.Width;
-            Height = image == null ? 0 : image.Height;
         }
 
         public System.Drawing.Image Source { get; }
-        public int Width { get; }
-        public int Height { get; }
     }
 }
 
