@@ -24,7 +24,6 @@ namespace Infragistics.Win.UltraWinEditors
         }
 
         public string Key { get; set; }
-        public int Width { get; set; }
 
         public bool Enabled
         {
@@ -110,7 +109,6 @@ namespace Infragistics.Win.UltraWinEditors
             set { CheckState = value ? CheckState.Checked : CheckState.Unchecked; }
         }
 
-        public bool ThreeState { get; set; }
     }
 
     /// <summary>The buttons at one side of an editor. Keys ignore case.</summary>
@@ -118,15 +116,8 @@ namespace Infragistics.Win.UltraWinEditors
     {
         private readonly List<EditorButtonBase> buttons = new List<EditorButtonBase>();
 
-        public EditorButtonsCollection(Control owner)
-        {
-            Owner = owner;
-        }
-
         /// <summary>Raised after buttons are added, removed or changed.</summary>
         public event EventHandler CollectionChanged;
-
-        public Control Owner { get; private set; }
 
         public int Count
         {
@@ -178,31 +169,26 @@ namespace Infragistics.Win.UltraWinEditors
 
     public class EditorButtonEventArgs : EventArgs
     {
-        public EditorButtonEventArgs(EditorButtonBase button, object context)
+        public EditorButtonEventArgs(EditorButtonBase button)
         {
             Button = button;
-            Context = context;
         }
 
         public EditorButtonBase Button { get; private set; }
-        public object Context { get; private set; }
     }
 
     public delegate void EditorButtonEventHandler(object sender, EditorButtonEventArgs e);
 
+    /// <summary>The arguments of a check button's coming change; the editors here raise no event with them.</summary>
     public class BeforeCheckStateChangedEventArgs : CancelEventArgs
     {
-        public BeforeCheckStateChangedEventArgs(EditorButtonBase button, CheckState newCheckState)
+        public BeforeCheckStateChangedEventArgs(CheckState newCheckState)
         {
-            Button = button;
             NewCheckState = newCheckState;
         }
 
-        public EditorButtonBase Button { get; private set; }
         public CheckState NewCheckState { get; private set; }
     }
-
-    public delegate void BeforeCheckStateChangedEventHandler(object sender, BeforeCheckStateChangedEventArgs e);
 
     /// <summary>
     /// Shows an editor's left and right buttons as real child controls (a Button for an
@@ -218,8 +204,8 @@ namespace Infragistics.Win.UltraWinEditors
         public EditorButtonHost(Control owner)
         {
             this.owner = owner;
-            ButtonsLeft = new EditorButtonsCollection(owner);
-            ButtonsRight = new EditorButtonsCollection(owner);
+            ButtonsLeft = new EditorButtonsCollection();
+            ButtonsRight = new EditorButtonsCollection();
             ButtonsLeft.CollectionChanged += delegate { Rebuild(); };
             ButtonsRight.CollectionChanged += delegate { Rebuild(); };
         }
@@ -230,7 +216,6 @@ namespace Infragistics.Win.UltraWinEditors
         public ImageList ImageList { get; set; }
 
         public Action<EditorButtonBase> Click;
-        public Func<StateEditorButton, CheckState, bool> BeforeCheck;
         public Action<StateEditorButton> AfterCheck;
 
         public void Rebuild()
@@ -279,16 +264,13 @@ namespace Infragistics.Win.UltraWinEditors
             if (sb != null)
             {
                 CheckBox cb = new CheckBox();
-                cb.ThreeState = sb.ThreeState;
                 cb.CheckState = sb.CheckState;
-                cb.Width = b.Width > 0 ? b.Width : 16;
+                cb.Width = 16;
                 cb.Text = string.Empty;
                 cb.AutoCheck = false;
                 cb.Click += delegate
                 {
-                    CheckState next = sb.CheckState == CheckState.Unchecked ? CheckState.Checked
-                        : sb.ThreeState && sb.CheckState == CheckState.Checked ? CheckState.Indeterminate : CheckState.Unchecked;
-                    if (BeforeCheck != null && !BeforeCheck(sb, next)) return;
+                    CheckState next = sb.CheckState == CheckState.Unchecked ? CheckState.Checked : CheckState.Unchecked;
                     syncing = true;
                     try
                     {
@@ -315,7 +297,7 @@ namespace Infragistics.Win.UltraWinEditors
                 else if (b.Appearance.Image is string && ImageList.Images.ContainsKey((string)b.Appearance.Image)) img = ImageList.Images[(string)b.Appearance.Image];
             }
             if (img != null) btn.Image = img;
-            int w = b.Width > 0 ? b.Width : Math.Max(20, TextRenderer.MeasureText(btn.Text, owner.Font).Width + 8);
+            int w = Math.Max(20, TextRenderer.MeasureText(btn.Text, owner.Font).Width + 8);
             if (img != null && string.IsNullOrEmpty(btn.Text)) w = Math.Max(w, img.Width + 6);
             btn.Width = w;
             btn.Click += delegate

@@ -16,9 +16,6 @@ namespace Infragistics.Win.UltraWinEditors
             CheckAlign = ContentAlignment.MiddleLeft;
         }
 
-        /// <summary>Raised when Checked or CheckState changes (as CheckStateChanged).</summary>
-        public event EventHandler ValueChanged;
-
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public new Appearance Appearance
         {
@@ -35,13 +32,6 @@ namespace Infragistics.Win.UltraWinEditors
         {
             get { return BackColor; }
             set { BackColor = value; }
-        }
-
-        protected override void OnCheckStateChanged(EventArgs e)
-        {
-            base.OnCheckStateChanged(e);
-            EventHandler h = ValueChanged;
-            if (h != null) h(this, EventArgs.Empty);
         }
 
         public void BeginInit()

@@ -7,18 +7,6 @@ namespace Infragistics.Win.UltraWinEditors
 {
     public class ValidationErrorEventArgs : EventArgs
     {
-        public ValidationErrorEventArgs(object lastValidValue, string invalidText)
-        {
-            LastValidValue = lastValidValue;
-            InvalidText = invalidText;
-            RetainFocus = false;
-            Beep = false;
-        }
-
-        public object LastValidValue { get; private set; }
-        public string InvalidText { get; private set; }
-        public bool RetainFocus { get; set; }
-        public bool Beep { get; set; }
     }
 
     public delegate void ValidationErrorEventHandler(object sender, ValidationErrorEventArgs e);
@@ -48,11 +36,6 @@ namespace Infragistics.Win.UltraWinEditors
         public UltraComboEditor()
         {
             buttons = new EditorButtonHost(this);
-            buttons.Click = b =>
-            {
-                EditorButtonEventHandler h = EditorButtonClick;
-                if (h != null) h(this, new EditorButtonEventArgs(b, this));
-            };
             ValueList = new ValueList();
         }
 
@@ -70,10 +53,7 @@ namespace Infragistics.Win.UltraWinEditors
         public event EventHandler ValueChanged;
         public event EventHandler SelectionChanged;
         public event EventHandler AfterCloseUp;
-        public event EventHandler BeforeDropDown;
-        public event EventHandler AfterDropDown;
         public event ValidationErrorEventHandler ItemNotInList;
-        public event EditorButtonEventHandler EditorButtonClick;
 
         /// <summary>The list whose items are shown. Setting it replaces the items.</summary>
         public ValueList ValueList
@@ -379,15 +359,6 @@ namespace Infragistics.Win.UltraWinEditors
             base.OnKeyPress(e);
         }
 
-        protected override void OnDropDown(EventArgs e)
-        {
-            EventHandler h = BeforeDropDown;
-            if (h != null) h(this, EventArgs.Empty);
-            base.OnDropDown(e);
-            h = AfterDropDown;
-            if (h != null) h(this, EventArgs.Empty);
-        }
-
         protected override void OnDropDownClosed(EventArgs e)
         {
             base.OnDropDownClosed(e);
@@ -400,11 +371,8 @@ namespace Infragistics.Win.UltraWinEditors
             base.OnValidating(e);
             if (LimitToList && base.DropDownStyle != ComboBoxStyle.DropDownList && !string.IsNullOrEmpty(base.Text) && !IsItemInList)
             {
-                ValidationErrorEventArgs args = new ValidationErrorEventArgs(lastValue, base.Text);
                 ValidationErrorEventHandler h = ItemNotInList;
-                if (h != null) h(this, args);
-                if (args.Beep) System.Media.SystemSounds.Beep.Play();
-                if (args.RetainFocus) e.Cancel = true;
+                if (h != null) h(this, new ValidationErrorEventArgs());
             }
         }
     }

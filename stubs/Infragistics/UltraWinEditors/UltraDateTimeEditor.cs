@@ -24,12 +24,6 @@ namespace Infragistics.Win.UltraWinEditors
         {
             buttons = new EditorButtonHost(this);
             buttons.ButtonsLeft.CollectionChanged += delegate { SyncStateButton(); };
-            buttons.Click = b =>
-            {
-                EditorButtonEventHandler h = EditorButtonClick;
-                if (h != null) h(this, new EditorButtonEventArgs(b, this));
-            };
-            buttons.BeforeCheck = (b, next) => RaiseBeforeCheck(b, next);
             buttons.AfterCheck = b => RaiseAfterCheck(b);
             isNull = false;
         }
@@ -45,10 +39,7 @@ namespace Infragistics.Win.UltraWinEditors
             }
         }
 
-        public event EventHandler AfterExitEditMode;
-        public event EditorButtonEventHandler EditorButtonClick;
         public event EditorButtonEventHandler AfterEditorButtonCheckStateChanged;
-        public event BeforeCheckStateChangedEventHandler BeforeEditorButtonCheckStateChanged;
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public EditorButtonsCollection ButtonsLeft
@@ -150,8 +141,6 @@ namespace Infragistics.Win.UltraWinEditors
             }
         }
         public char PromptChar { get; set; } = '_';
-        public bool Nullable { get; set; } = true;
-        public bool ReadOnly { get; set; }
         public ButtonDisplayStyle DropDownButtonDisplayStyle { get; set; }
         public ButtonDisplayStyle SpinButtonDisplayStyle { get; set; }
 
@@ -205,18 +194,10 @@ namespace Infragistics.Win.UltraWinEditors
             }
         }
 
-        private bool RaiseBeforeCheck(StateEditorButton b, CheckState next)
-        {
-            BeforeCheckStateChangedEventArgs e = new BeforeCheckStateChangedEventArgs(b, next);
-            BeforeCheckStateChangedEventHandler h = BeforeEditorButtonCheckStateChanged;
-            if (h != null) h(this, e);
-            return !e.Cancel;
-        }
-
         private void RaiseAfterCheck(StateEditorButton b)
         {
             EditorButtonEventHandler h = AfterEditorButtonCheckStateChanged;
-            if (h != null) h(this, new EditorButtonEventArgs(b, this));
+            if (h != null) h(this, new EditorButtonEventArgs(b));
         }
 
         protected override void OnValueChanged(EventArgs e)
@@ -226,12 +207,6 @@ namespace Infragistics.Win.UltraWinEditors
             if (sb != null && ShowCheckBox && sb.Checked != base.Checked)
             {
                 CheckState next = base.Checked ? CheckState.Checked : CheckState.Unchecked;
-                if (!RaiseBeforeCheck(sb, next))
-                {
-                    syncing = true;
-                    try { base.Checked = sb.Checked; } finally { syncing = false; }
-                    return;
-                }
                 syncing = true;
                 try { sb.CheckState = next; } finally { syncing = false; }
                 RaiseAfterCheck(sb);
@@ -247,20 +222,13 @@ namespace Infragistics.Win.UltraWinEditors
 
         protected override void OnKeyDown(KeyEventArgs e)
         {
-            if (Nullable && (e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back) && !ReadOnly)
+            if (e.KeyCode == Keys.Delete || e.KeyCode == Keys.Back)
             {
                 Value = null;
                 e.Handled = true;
                 return;
             }
             base.OnKeyDown(e);
-        }
-
-        protected override void OnLeave(EventArgs e)
-        {
-            base.OnLeave(e);
-            EventHandler h = AfterExitEditMode;
-            if (h != null) h(this, EventArgs.Empty);
         }
     }
 }

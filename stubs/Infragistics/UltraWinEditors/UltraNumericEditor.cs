@@ -41,11 +41,6 @@ namespace Infragistics.Win.UltraWinEditors
                 if (tb != null) editor.Attach(tb);
             }
             buttons = new EditorButtonHost(this);
-            buttons.Click = b =>
-            {
-                EditorButtonEventHandler h = EditorButtonClick;
-                if (h != null) h(this, new EditorButtonEventArgs(b, this));
-            };
             PromptChar = '_';
         }
 
@@ -61,8 +56,6 @@ namespace Infragistics.Win.UltraWinEditors
         }
 
         public event EventHandler AfterExitEditMode;
-        public event EventHandler AfterEnterEditMode;
-        public event EditorButtonEventHandler EditorButtonClick;
 
         public EmbeddableEditorBase Editor
         {
@@ -239,13 +232,6 @@ namespace Infragistics.Win.UltraWinEditors
                 base.Text = value;
                 if (!updatingText) UserEdit = true;
             }
-        }
-
-        protected override void OnEnter(EventArgs e)
-        {
-            base.OnEnter(e);
-            EventHandler h = AfterEnterEditMode;
-            if (h != null) h(this, EventArgs.Empty);
         }
 
         protected override void OnLeave(EventArgs e)

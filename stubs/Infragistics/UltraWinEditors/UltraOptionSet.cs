@@ -25,7 +25,6 @@ namespace Infragistics.Win.UltraWinEditors
         }
 
         public event EventHandler ValueChanged;
-        public event EventHandler CheckedIndexChanged;
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public ValueListItemsCollection Items
@@ -68,7 +67,6 @@ namespace Infragistics.Win.UltraWinEditors
         public int ItemSpacingVertical { get; set; }
         public Point ItemOrigin { get; set; }
         public int TextIndentation { get; set; }
-        public bool ReadOnly { get; set; }
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public Appearance Appearance
@@ -173,11 +171,6 @@ namespace Infragistics.Win.UltraWinEditors
             if (building) return;
             RadioButton r = (RadioButton)sender;
             if (!r.Checked) return;
-            if (ReadOnly)
-            {
-                SyncRadios();
-                return;
-            }
             int i = (int)r.Tag;
             if (i == checkedIndex) return;
             checkedIndex = i;
@@ -186,9 +179,7 @@ namespace Infragistics.Win.UltraWinEditors
 
         private void OnChoiceChanged()
         {
-            EventHandler h = CheckedIndexChanged;
-            if (h != null) h(this, EventArgs.Empty);
-            h = ValueChanged;
+            EventHandler h = ValueChanged;
             if (h != null) h(this, EventArgs.Empty);
         }
     }

@@ -19,8 +19,6 @@ namespace Infragistics.Win.UltraWinEditors
         {
             buttons = new EditorButtonHost(this);
             buttons.Click = OnEditorButtonClick;
-            buttons.BeforeCheck = OnBeforeCheck;
-            buttons.AfterCheck = OnAfterCheck;
             editor.Attach(this);
         }
 
@@ -36,11 +34,7 @@ namespace Infragistics.Win.UltraWinEditors
         }
 
         public event EditorButtonEventHandler EditorButtonClick;
-        public event EditorButtonEventHandler AfterEditorButtonCheckStateChanged;
-        public event BeforeCheckStateChangedEventHandler BeforeEditorButtonCheckStateChanged;
         public event EventHandler ValueChanged;
-        public event EventHandler AfterEnterEditMode;
-        public event EventHandler AfterExitEditMode;
 
         [DesignerSerializationVisibility(DesignerSerializationVisibility.Content)]
         public EditorButtonsCollection ButtonsRight
@@ -86,41 +80,13 @@ namespace Infragistics.Win.UltraWinEditors
         protected virtual void OnEditorButtonClick(EditorButtonBase button)
         {
             EditorButtonEventHandler h = EditorButtonClick;
-            if (h != null) h(this, new EditorButtonEventArgs(button, this));
-        }
-
-        private bool OnBeforeCheck(StateEditorButton button, CheckState next)
-        {
-            BeforeCheckStateChangedEventArgs e = new BeforeCheckStateChangedEventArgs(button, next);
-            BeforeCheckStateChangedEventHandler h = BeforeEditorButtonCheckStateChanged;
-            if (h != null) h(this, e);
-            return !e.Cancel;
-        }
-
-        private void OnAfterCheck(StateEditorButton button)
-        {
-            EditorButtonEventHandler h = AfterEditorButtonCheckStateChanged;
-            if (h != null) h(this, new EditorButtonEventArgs(button, this));
+            if (h != null) h(this, new EditorButtonEventArgs(button));
         }
 
         protected override void OnTextChanged(EventArgs e)
         {
             base.OnTextChanged(e);
             EventHandler h = ValueChanged;
-            if (h != null) h(this, EventArgs.Empty);
-        }
-
-        protected override void OnEnter(EventArgs e)
-        {
-            base.OnEnter(e);
-            EventHandler h = AfterEnterEditMode;
-            if (h != null) h(this, EventArgs.Empty);
-        }
-
-        protected override void OnLeave(EventArgs e)
-        {
-            base.OnLeave(e);
-            EventHandler h = AfterExitEditMode;
             if (h != null) h(this, EventArgs.Empty);
         }
 

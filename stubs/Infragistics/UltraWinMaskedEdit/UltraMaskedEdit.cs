@@ -19,14 +19,11 @@ namespace Infragistics.Win.UltraWinMaskedEdit
 
     public class MaskValidationErrorEventArgs : EventArgs
     {
-        public MaskValidationErrorEventArgs(string invalidText)
+        public MaskValidationErrorEventArgs()
         {
-            InvalidText = invalidText;
             Beep = true;
             RetainFocus = true;
         }
-
-        public string InvalidText { get; private set; }
 
         /// <summary>Whether to beep about the incomplete input.</summary>
         public bool Beep { get; set; }
@@ -108,7 +105,7 @@ namespace Infragistics.Win.UltraWinMaskedEdit
             base.OnValidating(e);
             if (string.IsNullOrEmpty(Mask) || IsFullyInput) return;
             if (MaskedTextProvider != null && MaskedTextProvider.AssignedEditPositionCount == 0) return;
-            MaskValidationErrorEventArgs args = new MaskValidationErrorEventArgs(Text);
+            MaskValidationErrorEventArgs args = new MaskValidationErrorEventArgs();
             MaskValidationErrorEventHandler h = MaskValidationError;
             if (h != null) h(this, args);
             if (args.Beep) SystemSounds.Beep.Play();
