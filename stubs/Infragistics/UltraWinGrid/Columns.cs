@@ -498,8 +498,8 @@ namespace Infragistics.Win.UltraWinGrid
             CompareValue = compareValue;
         }
 
-        public FilterComparisionOperator ComparisionOperator { get; set; }
-        public object CompareValue { get; set; }
+        public FilterComparisionOperator ComparisionOperator { get; }
+        public object CompareValue { get; }
 
         internal bool Meets(object value, FilterComparisonType comparisonType)
         {

@@ -371,7 +371,6 @@ namespace Infragistics.Win.UltraWinToolbars
                 int i = SelectedIndex;
                 return i >= 0 ? ValueList.ValueListItems[i] : null;
             }
-            set { SelectedIndex = value == null ? -1 : ValueList.ValueListItems.IndexOf(value); }
         }
 
         public string Text
