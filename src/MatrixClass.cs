@@ -93,7 +93,7 @@ namespace MELDADEX.RMSPOP.Forms
 
 
         //=================
-        private void AddCompItemDetails(borClassComponent borClassComponent)
+        private void AddCompItemDetails(borClassComponent borClassComponent, int dimensionsCount)
         {
             // Builds the parameter set for one component row. Call it only after ItemID and
             // ItemClassID hold keys of the target database.
@@ -106,10 +106,9 @@ namespace MELDADEX.RMSPOP.Forms
             hsCompItem["Detail2"] = string.Empty;
             hsCompItem["Detail3"] = string.Empty;
 
-            // The dimension count comes from Current, not from the matrix being saved, so Load or
-            // InitRec must have run first. Details above that count stay empty strings, and a
-            // count outside 1 to 3 leaves all three empty.
-            switch (_co.DimensionsCount)
+            // The dimension count comes from the matrix being saved. Details above that count stay
+            // empty strings, and a count outside 1 to 3 leaves all three empty.
+            switch (dimensionsCount)
             {
                 case 1:
                     hsCompItem["Detail1"] = GetDetailValue(borClassComponent, 1);
@@ -361,7 +360,7 @@ namespace MELDADEX.RMSPOP.Forms
                             classComponent.ItemClassID = borMatrix.Item.ID;
                         }
 
-                        AddCompItemDetails(classComponent);
+                        AddCompItemDetails(classComponent, borMatrix.DimensionsCount);
 
                         // Zero updated rows means a new component row. Its key is kept on the
                         // component, so a later save updates this row instead of inserting

@@ -93,6 +93,7 @@ namespace MELDADEX.RMSPOP.Forms
             AddEntry("Items", "Item &Custom Properties", () => OpenList(new frmItemCustomPropertyList(), "ItemCustomProperty"));
             AddEntry("Items", "&Items", () => OpenList(new frmItemList(enumListType.RMS), "ItemList"));
             AddEntry("Items", "&Serial Numbers...", OpenSerialNumbers);
+            AddEntry("Items", "&Grid Display...", () => ShowModal(new frmAddColumns()));
             ToolStripMenuItem kits = AddEntry("Items", "&Kits", null);
             AddSubEntry(kits, "&Build Kit...", () => BuildOrBreakKit(enumKitAction.Build));
             AddSubEntry(kits, "B&reak Out Kit...", () => BuildOrBreakKit(enumKitAction.Break));

@@ -270,6 +270,8 @@ namespace MELDADEX.RMSPOP.Forms
                 Convert.ToString(cmbWizardItemType.Value) != "0";
 
             tabItemAttrib.Tabs["MATRIX"].Enabled = false;
+            // Changing the type resets the dimension count to 1.
+            txtDimension.Value = (1);
             // Changing the type drops the chosen supplier and the item's supplier list.
             sup = null;
             _borItemBatch.borItem.Suppliers.Clear();
@@ -289,8 +291,6 @@ namespace MELDADEX.RMSPOP.Forms
             // tab while that tab is disabled.
             tabItemAttrib.Tabs["General"].Selected = true;
             tabItemAttrib.Tabs["MATRIX"].Enabled = blnEnable;
-            // Switching matrix mode on or off resets the dimension count to 1.
-            txtDimension.Value = (1);
             ctlDimension2.Enabled = ctlDimension3.Enabled = blnEnable;
         }
 

@@ -53,9 +53,9 @@ namespace MELDADEX.RMSPOP.Forms.Tests
         }
 
         /// <summary>
-        /// The wizard makes a matrix from a dimension typed into its Matrix tab (the attributes
-        /// typed into the dimension's grid cells), one component item per attribute, previewed
-        /// and saved.
+        /// The wizard makes a matrix from two dimensions typed into its Matrix tab (the attributes
+        /// typed into the dimensions' grid cells), one component item per pair of attributes,
+        /// previewed and saved with its dimension count and each component's attributes.
         /// </summary>
         [Fact]
         public void ItemWizardMakesAMatrixFromADimensionSet()
@@ -70,12 +70,18 @@ namespace MELDADEX.RMSPOP.Forms.Tests
                 var dimension = Find<ctlDimension>(f, "ctlDimension1");
                 dimension.txtDimension.Text = "Shirt sizes";
                 TypeRows(dimension.Grid, "Small", "S", "Large", "L");
+                Find<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(f, "txtDimension").Value = 2;
+                var colour = Find<ctlDimension>(f, "ctlDimension2");
+                colour.txtDimension.Text = "Colour";
+                TypeRows(colour.Grid, "Red", "R", "Blue", "B");
                 return true;
             }, previewed);
-            Assert.Equal(new[] { "Large", "Small" }, previewed.Select(p => p.Split(' ')[0]).OrderBy(d => d));
+            Assert.Equal(new[] { "Small Red SH001 Shirt", "Small Blue SH002 Shirt", "Large Red SH003 Shirt", "Large Blue SH004 Shirt" }, previewed);
             Assert.Equal(2, shown.Count);   // create? and created
             string matrix = _db.Scalar("SELECT ID FROM ItemClass WHERE ItemLookupCode = 'SHIRT'");
-            Assert.Equal(new[] { "SH001 Shirt", "SH002 Shirt" }, _db.Query("SELECT I.ItemLookupCode, I.Description FROM ItemClassComponent C "
+            Assert.Equal("2", _db.Scalar("SELECT Dimensions FROM ItemClass WHERE ID = " + matrix));
+            Assert.Equal(new[] { "SH001 Shirt Small Red", "SH002 Shirt Small Blue", "SH003 Shirt Large Red", "SH004 Shirt Large Blue" },
+                _db.Query("SELECT I.ItemLookupCode, I.Description, C.Detail1, C.Detail2 FROM ItemClassComponent C "
                 + "INNER JOIN Item I ON I.ID = C.ItemID WHERE C.ItemClassID = " + matrix + " ORDER BY I.ItemLookupCode").Select(r => string.Join(" ", r)));
         }
 

@@ -118,6 +118,10 @@ namespace MELDADEX.RMSPOP.Forms.Tests
                     Assert.True(mail.Wait(TimeSpan.FromSeconds(10)), "no mail reached the server: " + string.Join(" | ", shown));
                     Assert.Contains("To: jane@example.com", mail.Result);
                     Assert.Contains("Subject: Emailing Receipt", mail.Result);
+                    // A sale's receipt: its lines, and no VOID head.
+                    string receipt = Encoding.UTF8.GetString(Convert.FromBase64String(mail.Result.Substring(mail.Result.IndexOf(Environment.NewLine + Environment.NewLine))));
+                    Assert.Contains("Apple", receipt);
+                    Assert.DoesNotContain("VOID", receipt);
                 }
                 finally
                 {

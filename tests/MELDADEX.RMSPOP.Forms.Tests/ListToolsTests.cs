@@ -135,7 +135,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             File.Delete(file);
             try
             {
-                List<string> shown = Modals(() => new frmAddColumns().ShowDialog(), f =>
+                List<string> shown = FromMenu("Items/Grid Display...", f =>
                 {
                     if (!(f is frmAddColumns))
                         return false;
@@ -148,7 +148,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
                     Find<Button>(f, "btnOk").PerformClick();
                     return true;
                 });
-                shown.AddRange(Modals(() => new frmAddColumns().ShowDialog(), f =>
+                shown.AddRange(FromMenu("Items/Grid Display...", f =>
                 {
                     if (!(f is frmAddColumns))
                         return false;

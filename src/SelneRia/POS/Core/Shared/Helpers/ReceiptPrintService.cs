@@ -10,8 +10,8 @@ namespace SelneRia.POS.Core.Shared.Helpers
         /// Gives the HTML of page pageNumber (from 1) of the receipt, or an empty string for a
         /// page it does not have, and sets pageCount to its number of pages. Compressed receipt
         /// text is unpacked, and receiptData is set to the unpacked XML. The transaction type is
-        /// the page title; isEMailReceipt gives the e-mail form (all pages as one); isVoid heads
-        /// each section with "VOID".
+        /// the page title; isEMailReceipt gives the e-mail form (all pages as one); isVoid changes
+        /// nothing in the HTML.
         /// </summary>
         public string GetHtmlOnPage(int pageNumber, ref string receiptData, string transactionType, bool isEMailReceipt, bool isVoid, ref int pageCount)
         {
@@ -20,7 +20,6 @@ namespace SelneRia.POS.Core.Shared.Helpers
 
             HtmlReceiptPrinter printer = new HtmlReceiptPrinter(isEMailReceipt);
             printer.Title = transactionType;
-            printer.MarkAsVoid = isVoid;
             printer.Print(XMLReceiptBuilder.Instance.SerializeDocument(receiptData), false);
 
             pageCount = printer.HtmlPages.Count;

@@ -9,10 +9,6 @@ namespace SelneRia.POS.Receipt.Framework.Printer
     public abstract class ReceiptPrinterBase : IReceiptPrinter
     {
         internal const string DuplicateBanner = "DUPLICATE";
-        internal const string VoidBanner = "VOID";
-
-        /// <summary>Heads each section with "VOID".</summary>
-        internal bool MarkAsVoid { get; set; }
 
         public void Print(INode receipt)
         {
@@ -22,8 +18,6 @@ namespace SelneRia.POS.Receipt.Framework.Printer
         public void Print(INode receipt, bool isGift, bool markAsDuplicate)
         {
             List<string> banners = new List<string>();
-            if (MarkAsVoid)
-                banners.Add(VoidBanner);
             if (markAsDuplicate)
                 banners.Add(DuplicateBanner);
             Output(ReceiptLayout.Create(receipt, isGift, banners));
