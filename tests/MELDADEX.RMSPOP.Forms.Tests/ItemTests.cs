@@ -70,7 +70,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
                 var dimension = Find<ctlDimension>(f, "ctlDimension1");
                 dimension.txtDimension.Text = "Shirt sizes";
                 TypeRows(dimension.Grid, "Small", "S", "Large", "L");
-                Find<Infragistics.Win.UltraWinEditors.UltraNumericEditor>(f, "txtDimension").Value = 2;
+                Find<UltraNumericEditor>(f, "txtDimension").Value = 2;
                 var colour = Find<ctlDimension>(f, "ctlDimension2");
                 colour.txtDimension.Text = "Colour";
                 TypeRows(colour.Grid, "Red", "R", "Blue", "B");
