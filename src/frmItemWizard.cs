@@ -239,7 +239,7 @@ namespace MELDADEX.RMSPOP.Forms
             ctlDimension1.SetDetails(borDim);
             ctlDimension2.SetDetails(borDim);
             ctlDimension3.SetDetails(borDim);
-            // The dimension count starts at 1, the same value EnableMatrix sets.
+            // The dimension count starts at 1, the same value a type change (ChangeType) sets.
             txtDimension.Value = (Convert.ToInt16(1));
         }
 
