@@ -128,7 +128,7 @@ namespace MELDADEX.RMSPOP.Forms
                 }
                 catch (Exception ex)
                 {
-                    if (transaction != null) transaction.Rollback();
+                    if (transaction != null && transaction.Connection != null) transaction.Rollback();
                     conn.Close();
                     GlobalRMS.HandleError(ex.Message);
                 }
