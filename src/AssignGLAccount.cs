@@ -455,7 +455,7 @@ namespace MELDADEX.RMSPOP.Forms
         /// <summary>
         /// Writes the credit and debit account of every row in the first table back by its ID,
         /// inside the caller's transaction; the caller commits or rolls back. The return value is
-        /// always true, and failures surface only through HandleError.
+        /// false when a row fails, and the error is also reported through HandleError.
         /// </summary>
         public bool Save(SqlTransaction tran, DataSet dsGLAccount)
         {
@@ -474,12 +474,13 @@ namespace MELDADEX.RMSPOP.Forms
 
                     DO.commandAssignGLAccount.UpdateAccounting(tran, iPos, sCreditAccount, sDebitAccount);
                 }
+                retval = true;
             }
             catch (Exception ex)
             {
                 GlobalRMS.HandleError(ex.Message);
             }
-            return true;
+            return retval;
         }
 
         /// <summary>
