@@ -149,7 +149,7 @@ namespace MELDADEX.RMSPOP.Forms.Base
         /// </summary>
         private void InitCentralMode()
         {
-            var entityNames = new[] { "storeconfiguration", "passwordpolicy", "timeclock", "paymentprofile", "deviceprofile", "functionalityprofile", "receiptformat", "offlineinv", "salesrep", "register", "transferIn", "transferout", "order", "invoice", "creditnote", "customposbutton", "customer", "frmshippingaddress", "ordercharge", "posprofile", "poledisplay", "displaychannel", "custombutton", "layout", "panel", "postaskpad", "userroles", "privilegeseditor" };
+            var entityNames = new[] { "storeconfiguration", "passwordpolicy", "timeclock", "paymentprofile", "deviceprofile", "functionalityprofile", "receiptformat", "offlineinv", "salesrep", "register", "transferin", "transferout", "order", "invoice", "creditnote", "customposbutton", "customer", "frmshippingaddress", "ordercharge", "posprofile", "poledisplay", "displaychannel", "custombutton", "layout", "panel", "postaskpad", "userroles", "privilegeseditor" };
 
             if (ApplicationSession.Configuration.StoreType == MELDADEX.APP.Core.Shared.Contracts.StoreDatabaseType.sREMOTE)
             {
@@ -733,6 +733,8 @@ namespace MELDADEX.RMSPOP.Forms.Base
                     //The Execution order is important; must flow from most specific to more generic
                     if (base.Validate() && SaveRecordBase(0))
                         this.DialogResult = DialogResult.OK;
+                    else
+                        _saveActionPerformed = false;
                     break;
                 case "SAVE2":
                     //SAVE & NEW
