@@ -1667,8 +1667,11 @@ namespace MELDADEX.RMSPOP.Forms.Base
 					if (list.Count > 0)
 					{
 						int index = list.Find(property, ID);
-						GridHelper.ActivateGridRow(ultraGrid, index, true);
-						result = true;
+						if (index >= 0)
+						{
+							GridHelper.ActivateGridRow(ultraGrid, index, true);
+							result = true;
+						}
 					}
 					else
 						result = false;
@@ -2625,9 +2628,14 @@ namespace MELDADEX.RMSPOP.Forms.Base
 
 		void IParentNavigator.Navigate(int action, frmBaseCard cardForm)
 		{
-            Navigate(action, 0, 0);
+            if (ultraGrid.ActiveRow == null)
+                return;
 
-            DataRowView view = ultraGrid.ActiveRow.ListObject as DataRowView;
+            Navigate(action, GridHelper.GetDataRowKey(ultraGrid.ActiveRow), 0);
+
+            DataRowView view = ultraGrid.ActiveRow?.ListObject as DataRowView;
+            if (view == null)
+                return;
             // KeyColumn defaults to "ID" on first use and keeps that value afterwards.
             KeyColumn = KeyColumn ?? "ID";
             int currentID = Convert.ToInt32(view.Row[KeyColumn]);
@@ -2717,7 +2725,7 @@ namespace MELDADEX.RMSPOP.Forms.Base
                 "offlineinventory",
                 "salesrep",
                 "register",
-                "transferIn",
+                "transferin",
                 "transferout",
                 "order",
                 "invoice",
