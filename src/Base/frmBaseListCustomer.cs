@@ -1836,6 +1836,12 @@ namespace MELDADEX.RMSPOP.Forms.Base
 				_formFilter.Dispose();
 				_formFilter =  null;
 			}
+			// release search form
+			if (_formSearch != null)
+			{
+				_formSearch.Dispose();
+				_formSearch = null;
+			}
 		}
 
 		/// <summary>
