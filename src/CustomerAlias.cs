@@ -80,7 +80,7 @@ namespace MELDADEX.RMSPOP.Forms
             try
             {
                 borCustomerAlias myCustomerAlias = null;
-                myCustomerAlias = Search(AliasKey);
+                myCustomerAlias = _CustomerAlias.FirstOrDefault(a => a.CustAliasDeleted == 0 && string.Equals(a.AccountAlias, AliasKey, StringComparison.OrdinalIgnoreCase));
                 if (myCustomerAlias != null)
                     myCustomerAlias.CustAliasDeleted = 1;
             }
