@@ -68,6 +68,7 @@ namespace MELDADEX.RMSPOP.Forms
                         // hsCat is rebuilt for each category, so each command sees only that
                         // category's values.
                         this.AssignCatDetails(oCat);
+                        hsCat["DepartmentID"] = borDepartment.ID;
                         // Categories flagged Deleted = 1 are deleted. Any other value is updated,
                         // or inserted when no row was updated.
                         if (oCat.Deleted != 1)
