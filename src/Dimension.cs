@@ -68,7 +68,7 @@ namespace MELDADEX.RMSPOP.Forms
                     borDimension.ID = GlobalRMS.DbRms.DO.CommandMatrixItem.InsertDimension(trans, hsDim);
                 }
                 //insert/update each child record -- pass in the foreign value
-                if (borDimension.DimensionAttributes.NonDeletedCount > 0)
+                if (borDimension.DimensionAttributes.Count > 0)
                 {
                     foreach (DimensionAttribute dimAttribute in borDimension.DimensionAttributes)
                     {
