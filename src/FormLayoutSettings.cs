@@ -73,9 +73,12 @@ namespace MELDADEX.RMSPOP.Forms
 						break;
 					case 3 :
 						rll = (rrListLayout)MELDADEX.RMSPOP.Common.ObjectEncoder.TryParse(r.Data, typeof(rrListLayout),null);
-						// Insert requires Number not to exceed the layouts read so far, so numbers
-						// must arrive ascending from 0 without gaps.
-						if (rll != null) _layoutlist.Insert((int)r.Number, rll);
+						// Each layout is stored at the index given by its Number; missing numbers
+						// are left as null entries.
+						if (rll != null) {
+							while (_layoutlist.Count <= (int)r.Number) _layoutlist.Add(null);
+							_layoutlist[(int)r.Number] = rll;
+						}
 						break;
 				}
 			}
