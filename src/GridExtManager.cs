@@ -164,12 +164,12 @@ namespace MELDADEX.RMSPOP.Forms
                         if (!Convert.IsDBNull(dr[col_index]))
                         {
                             string wrapText = dr[col_index].ToString();
-                            // Only values containing a comma are quoted. For example, 1,5 is
-                            // written as "1,5".
-                            if (wrapText.Contains(","))
+                            // Only values containing a comma, quote or line break are quoted,
+                            // with inner quotes doubled. For example, 1,5 is written as "1,5".
+                            if (wrapText.IndexOfAny(new[] { ',', '"', '\r', '\n' }) >= 0)
                             {
                                 //wrap the entire cell in quotes
-                                wrapText = string.Format("\"{0}\"", wrapText);
+                                wrapText = string.Format("\"{0}\"", wrapText.Replace("\"", "\"\""));
                                 sw.Write(wrapText);
                             }
                             else
@@ -254,11 +254,11 @@ namespace MELDADEX.RMSPOP.Forms
         private void UltraGridExport_RowExported(object sender, Infragistics.Win.UltraWinGrid.DocumentExport.RowExportedEventArgs e)
         {
 
-            // The cast assumes any collapsed row with children is a group-by row. Its first child
-            // band's rows are hidden, so the PDF shows the group as collapsed.
+            // For any collapsed row with children, its first child band's rows are hidden, so the
+            // PDF shows the row as collapsed.
             if (e.GridRow.HasChild() && !e.GridRow.IsExpanded)
             {
-                foreach (UltraGridRow row in ((UltraGridChildBand)((UltraGridGroupByRow)e.GridRow).ChildBands.All[0]).Rows.All)
+                foreach (UltraGridRow row in ((UltraGridChildBand)e.GridRow.ChildBands.All[0]).Rows.All)
                     row.Hidden = true;
             }
         }

@@ -4,6 +4,7 @@ using System;
 using System.Collections;
 using System.Collections.Generic;
 using System.ComponentModel;
+using System.Linq;
 using System.Windows.Forms;
 using Infragistics.Win;
 
@@ -88,6 +89,19 @@ namespace Infragistics.Win.UltraWinGrid
         public ShowExpansionIndicator ExpansionIndicator { get; set; }
 
         public bool HasChild() => Grid != null && Grid.ChildRowsOf(this).Count > 0;
+
+        /// <summary>The rows under this row, one entry per child band.</summary>
+        public ChildBandsCollection ChildBands
+        {
+            get
+            {
+                ChildBandsCollection bands = new ChildBandsCollection();
+                List<UltraGridRow> rows = Grid?.ChildRowsOf(this) ?? new List<UltraGridRow>();
+                foreach (UltraGridBand band in rows.ConvertAll(r => r.Band).Distinct())
+                    bands.Items.Add(new UltraGridChildBand(new RowsCollection(rows.FindAll(r => r.Band == band))));
+                return bands;
+            }
+        }
         public bool HasParent() => ParentRow != null;
 
         public UltraGridRow GetChild(ChildRow child)
@@ -143,23 +157,12 @@ namespace Infragistics.Win.UltraWinGrid
         public override string ToString() => "Row " + Index;
     }
 
-    /// <summary>A row heading a group of rows. The stand-in grid shows no groups, so none is made by it.</summary>
-    public class UltraGridGroupByRow : UltraGridRow
-    {
-        internal UltraGridGroupByRow(UltraGrid grid, UltraGridBand band) : base(grid, band, null, -1)
-        {
-            ChildBands = new ChildBandsCollection();
-        }
-
-        public ChildBandsCollection ChildBands { get; }
-    }
-
     public class ChildBandsCollection : IEnumerable<UltraGridChildBand>
     {
-        private readonly List<UltraGridChildBand> items = new List<UltraGridChildBand>();
-        public UltraGridChildBand[] All => items.ToArray();
+        internal readonly List<UltraGridChildBand> Items = new List<UltraGridChildBand>();
+        public UltraGridChildBand[] All => Items.ToArray();
 
-        public IEnumerator<UltraGridChildBand> GetEnumerator() => items.GetEnumerator();
+        public IEnumerator<UltraGridChildBand> GetEnumerator() => Items.GetEnumerator();
         IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
     }
 
