@@ -292,7 +292,10 @@ namespace MELDADEX.RMSPOP.Forms
                 
                 if (!string.IsNullOrEmpty(searchText))
                 {
-                    dv.RowFilter = string.Format("[{0}] like '%{1}%'", col.Key, searchText);
+                    if (col.DataType == typeof(string))
+                        dv.RowFilter = string.Format("[{0}] like '%{1}%'", col.Key, searchText);
+                    else
+                        dv.RowFilter = string.Format("Convert([{0}], 'System.String') like '%{1}%'", col.Key, searchText);
                 }
                 else
                     dv.RowFilter = string.Empty;
