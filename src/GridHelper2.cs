@@ -464,7 +464,7 @@ namespace MELDADEX.RMSPOP.Forms
 
 			// The search starts at the active row when there is one; otherwise it starts at the
 			// midpoint, which is 5 for i = 2 and j = 9.
-			int curIdx = (g.ActiveRow != null && g.ActiveRow.Index >= 0 ? g.ActiveRow.Index : (i + j) / 2);
+			int curIdx = (g.ActiveRow != null && g.ActiveRow.Band.Index == 0 && g.ActiveRow.Index >= 0 ? g.ActiveRow.Index : (i + j) / 2);
 			int idx = -1;
 			int comparison;
 
@@ -494,6 +494,8 @@ namespace MELDADEX.RMSPOP.Forms
 				}
 				else if (comparison == 0)
 				{
+					if (!row.IsFilteredOut)
+						idx = curIdx;
 					break;
 				}
 				curIdx = (i + j) / 2;
