@@ -375,6 +375,7 @@ namespace MELDADEX.RMSPOP.Forms
                         _tran.Commit();
 
                     conn.Dispose();
+                    _tran = null;
                 }
             }
             
@@ -520,7 +521,8 @@ namespace MELDADEX.RMSPOP.Forms
                     if (borItem.ItemType == ItemType.DiscreteKeyed || borItem.ItemType == ItemType.DiscreteScanned)
                         inventoryTransferLogEntries = SaveSerialDetailsAndGetInvTransferLogEntries(borItem, tran);
 
-                    changedItemFields = getChangedFields(_beforeItemupdate, borItem, isClassComponent);
+                    if ((_beforeItemupdate != null) | isClassComponent)
+                        changedItemFields = getChangedFields(_beforeItemupdate, borItem, isClassComponent);
 
                     if (borItem.ItemType == ItemType.PresetTare)
                         borItem.PresetTare.Save(tran, borItem.ID);
@@ -567,9 +569,9 @@ namespace MELDADEX.RMSPOP.Forms
                         }
                     }
 
-                    if (!isClassComponent)
+                    if (!isClassComponent && _tran == null)
                     {
-                        // A plain central save commits here and then clears tran, so the finally
+                        // A plain central save that owns its transaction commits here and then clears tran, so the finally
                         // block does not commit it a second time. A class-component save leaves
                         // the commit to the finally block when this method owns the transaction,
                         // or to the owner of _tran otherwise.
@@ -683,12 +685,17 @@ namespace MELDADEX.RMSPOP.Forms
                 // and SqlClient rejects a command on a connection that still has an uncommitted
                 // local transaction. tran is still set here for non-central stores, or for central
                 // ones saved as a class component.
-                if (_tran == null)
+                if (_tran == null && conn != null && conn.State == ConnectionState.Open)
                 {
                     if (tran != null)
-                        tran.Commit();
+                    {
+                        if (success)
+                            tran.Commit();
+                        else
+                            tran.Rollback();
+                    }
 
-                    if (changedItemFields.Count > 0)
+                    if (success && changedItemFields.Count > 0)
                     {
                         session.RaiseEvent_OnItemPricesSavedAfter(borItem, changedItemFields, GlobalRMS.DbRms.Session.Store.StoreID);
 
