@@ -94,7 +94,7 @@ namespace MELDADEX.RMSPOP.Forms
                         {
                             foreach (Supplier supplier in borItem.Suppliers)
                             {
-                                supplier.ItemID = borItem.ID;
+                                supplier.ItemID = targetDatabase == enumTargetDatabase.HQDatabase ? borItem.HQID : borItem.ID;
                                 supplier.Save(trn);
                             }
                         }
