@@ -72,6 +72,8 @@ namespace MELDADEX.RMSPOP.Forms
         {
             ApplicationSession gApp = (ApplicationSession)ServiceProvider.Instance.GetObject(typeof(ApplicationSession));
             bool bCancel = gApp.RaiseEvent_onItemMessageSavedBefore(borItemMessage);
+            if (bCancel)
+                return false;
 
            
             bool bResult = false;
