@@ -64,7 +64,7 @@ namespace MELDADEX.RMSPOP.Forms
                     Rounding = rec.Field<short>("Rounding")
                 }).FirstOrDefault();
 
-            if (_tare == null) return;
+            if (_tare == null) { _tare = new borPresetTare(); return; }
             
             _tare.TareDetails =
                 new List<borPresetTareDetails>(ds.Tables["PresetTareDetails"].AsEnumerable().Join(DSTareConfig.Tables["TARECONFIG"].AsEnumerable(),
