@@ -64,9 +64,11 @@ namespace MELDADEX.RMSPOP.Forms
         /// </summary>
         public DataSet DataSource()
         {
-            SqlConnection cnn = new SqlConnection(GlobalRMS.DbRms.Session.ConnectionString);
-            cnn.Open();
-            return GlobalRMS.DbRms.DO.CommandItemProfile.getItemProfileList(cnn);
+            using (SqlConnection cnn = new SqlConnection(GlobalRMS.DbRms.Session.ConnectionString))
+            {
+                cnn.Open();
+                return GlobalRMS.DbRms.DO.CommandItemProfile.getItemProfileList(cnn);
+            }
         }
         /// <summary>
         /// The duplicate-code check and the write share one transaction, so a duplicate code leaves
