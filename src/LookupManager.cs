@@ -4,6 +4,7 @@ using System.Reflection;
 using MELDADEX.RMSPOP.Common;
 using MELDADEX.RMS.BO;
 using System.ComponentModel;
+using System.Linq;
 using MELDADEX.APP.Core.Shared.Contracts;
 using MELDADEX.APP.ServiceClient;
 using MELDADEX.AR.BO;
@@ -39,9 +40,11 @@ namespace MELDADEX.RMSPOP.Forms
         frmRMSReasonCode        _frmRMSREAS0;
         frmRMSTenderList        _frmRMSTEND0;
         frmRMSGlobalVoucherItemList _frmRMSGV0;
+        bool                    _frmRMSGV0Flag;
         frmItemList             _fItem0;
         frmItemList             _fItem1;
         frmMatrixItemList       _fMItem0;
+        string[]                _fMItem0CustomID;
         frmMatrixItemList       _fMItem1;
         frmCrItemMessageList    _fMessage;
         frmComponentItemList _fCompItemList;
@@ -212,12 +215,18 @@ namespace MELDADEX.RMSPOP.Forms
 
         public virtual bool RmsGV(ILookupable lookup, DateTime timestamp, bool GVFlag)
         {
+            if (_frmRMSGV0 != null && !_frmRMSGV0.Visible && _frmRMSGV0Flag != GVFlag)
+            {
+                this._frmRMSGV0.Dispose();
+                this._frmRMSGV0 = null;
+            }
             if (_frmRMSGV0 == null)
             {
                 // GVFlag reaches the form only through its constructor, so it takes effect on the
-                // call that creates the form. Later calls reuse the cached form whatever flag they
-                // pass, until a failed Open clears the field. Close does not clear this field.
+                // call that creates the form. Later calls reuse the cached form only while they
+                // pass the same flag; a different flag rebuilds it. Close does not clear this field.
                 this._frmRMSGV0 = new frmRMSGlobalVoucherItemList(GVFlag);
+                this._frmRMSGV0Flag = GVFlag;
                 if (!this._frmRMSGV0.Initialize(GlobalRMS.TableSchema["GV"], true))
                 {
                     this._frmRMSGV0.Dispose();
@@ -683,12 +692,18 @@ namespace MELDADEX.RMSPOP.Forms
 
         public virtual bool MatrixItemList(ILookupable lookup, DateTime timestamp, string[] CustomID)
         {
+            if (_fMItem0 != null && !_fMItem0.Visible && !SameCustomIDs(_fMItem0CustomID, CustomID))
+            {
+                this._fMItem0.Dispose();
+                this._fMItem0 = null;
+            }
             if (_fMItem0 == null)
             {
                 // CustomID reaches the form only through its constructor. Later calls reuse the
-                // cached form with the IDs from the first call, until a failed Open clears the
-                // field. Close does not clear this field.
+                // cached form only while they pass the same IDs; different IDs rebuild it.
+                // Close does not clear this field.
                 this._fMItem0 = new frmMatrixItemList(enumListType.MatrixForFrame, CustomID);
+                this._fMItem0CustomID = CustomID == null ? null : (string[])CustomID.Clone();
                 if (!this._fMItem0.Initialize(GlobalRMS.TableSchema["MatrixItemList"], true))
                 {
                     this._fMItem0.Dispose();
@@ -709,6 +724,12 @@ namespace MELDADEX.RMSPOP.Forms
                 this._fMItem0 = null;
             }
             return false;
+        }
+
+        private static bool SameCustomIDs(string[] a, string[] b)
+        {
+            if (a == null || b == null) return a == b;
+            return a.SequenceEqual(b);
         }
 
         public virtual bool MatrixItemListForCustom(ILookupable lookup, DateTime timestamp)
