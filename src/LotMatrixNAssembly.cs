@@ -89,6 +89,11 @@ namespace MELDADEX.RMSPOP.Forms
             {
                 throw ex;
             }
+            finally
+            {
+                // Closing rolls back any transaction left uncommitted and returns the connection to the pool.
+                cnn.Close();
+            }
 
             return success;
         }
