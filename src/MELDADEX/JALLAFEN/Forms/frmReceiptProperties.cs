@@ -89,7 +89,14 @@ namespace MELDADEX.JALLAFEN.Forms
         {
             // Only COLOR and NAME cells get value lists, so this wraps a chosen color or font name
             // in double quotes, e.g. Arial is stored as "Arial" with the quotes in the value.
-            e.Cell.SetValue(string.Format("\"{0}\"", e.Cell.Text), true);
+            // A listed color is stored by its data value, and a value already quoted is kept.
+            string text = e.Cell.Text;
+            ValueList list = e.Cell.ValueList as ValueList;
+            if (list != null)
+                foreach (ValueListItem item in list.ValueListItems)
+                    if (item.DisplayText == text) text = Convert.ToString(item.DataValue);
+            if (!text.StartsWith("\""))
+                e.Cell.SetValue(string.Format("\"{0}\"", text), true);
         }
         private void GrdProperties_AfterRowActivate(object sender, EventArgs e)
         {
@@ -338,7 +345,7 @@ namespace MELDADEX.JALLAFEN.Forms
                 {
                     // SET rows are matched by their exact description text. When descriptions are
                     // duplicated, only the first matching element is updated.
-                    stElement = _doc.Root.Elements(xmlFile.Name).Where(desc => desc.Attribute("description").Value == priElement).FirstOrDefault();
+                    stElement = _doc.Root.Elements(xmlFile.Name).Where(desc => (string)desc.Attribute("description") == priElement).FirstOrDefault();
                     if (stElement != null)
                         stElement.SetValue(e.Cell.Value);
                 }
@@ -351,7 +358,7 @@ namespace MELDADEX.JALLAFEN.Forms
                     // maps back to the empty name here.
                     int strTemp = priElement.IndexOf(" ");
                     string str1 = priElement.Substring(strTemp, priElement.Length - strTemp).Trim();
-                    string attriValue = str1.Substring(0, str1.IndexOf(" ")).Trim();
+                    string attriValue = str1.Substring(0, str1.LastIndexOf(" ")).Trim();
                     string attriName = str1.Substring(attriValue.Length, str1.Length - attriValue.Length).Trim();
                     if (attriValue == "default")
                         attriValue = "";
