@@ -407,7 +407,7 @@ namespace MELDADEX.RMSPOP.Forms
                 }
 
                 //Delete dimension attributes before add so not longer valid/index code are removed
-                GlobalRMS.DbRms.DO.CommandMatrixItem.DelFromMatrixAttrDispOrderByItemClassID(Trans, borMatrix.Item.ID);
+                GlobalRMS.DbRms.DO.CommandMatrixItem.DelFromMatrixAttrDispOrderByItemClassID(Trans, (targetDatabase == enumTargetDatabase.HQ) ? borMatrix.Item.HQID : borMatrix.Item.ID);
 
                 foreach (borDimension dim in borMatrix.Dimensions)
                 {
@@ -450,14 +450,14 @@ namespace MELDADEX.RMSPOP.Forms
                 hqConn.Close();
                 GlobalRMS.HandleError(ex.Message);
             }
-            // This is reached after commit and after rollback alike. The events get whatever
-            // entries Item.Save collected during the loop.
+            // This is reached after commit and after rollback alike. The events are raised only
+            // after a commit, with the entries Item.Save collected during the loop.
             var currentSession = (ApplicationSession)ServiceProvider.Instance.GetObject(typeof(ApplicationSession));
-            if (newLogEntries != null && newLogEntries.Count > 0)
+            if (_bSave && newLogEntries != null && newLogEntries.Count > 0)
             {
                 currentSession.RaiseEvent_onInventoryTransferLogEntriesSaved(newLogEntries);
             }
-            if (itemSerialList != null && itemSerialList.Count > 0)
+            if (_bSave && itemSerialList != null && itemSerialList.Count > 0)
             {
                 currentSession.RaiseEvent_OnItemSerialSavedAfter(itemSerialList);
             }
