@@ -118,6 +118,10 @@ namespace MELDADEX.RMSPOP.Forms
             }
             catch (Exception ex)
             {
+                if (transaction != null) transaction.Rollback();
+
+                connection.Close();
+
                 throw ex;
 
             }
