@@ -67,7 +67,7 @@ namespace MELDADEX.RMSPOP.Forms
                             {
                                 CashierID = borItem.CashierID,
                                 ComputedQuantity = Convert.ToDouble(hsInv["ComputedQuantity"]),
-                                Cost = borItem.Cost,
+                                Cost = comp.Cost,
                                 ID = invLogID,
                                 ItemID = comp.ComponentItemID,
                                 Quantity = -1 * comp.Quantity * borItem.KitToBuildBreakout, // Insert -ve value
@@ -118,7 +118,7 @@ namespace MELDADEX.RMSPOP.Forms
                             {
                                 CashierID = borItem.CashierID,
                                 ComputedQuantity = Convert.ToDouble(hsInv["ComputedQuantity"]),
-                                Cost = borItem.Cost,
+                                Cost = comp.Cost,
                                 ID = invLogID,
                                 ItemID = comp.ComponentItemID,
                                 Quantity = comp.Quantity * borItem.KitToBuildBreakout,
