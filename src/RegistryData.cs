@@ -23,7 +23,7 @@ namespace MELDADEX.RMSPOP.Forms
                 return "";
             }
 
-            RegistryKey rk = Registry.LocalMachine.OpenSubKey(Key, true);
+            RegistryKey rk = Registry.LocalMachine.OpenSubKey(Key, false);
             if (rk == null) return "";
             // Returns null when the value is absent. A value that is not a string makes this cast
             // throw.
