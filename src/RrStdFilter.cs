@@ -147,7 +147,7 @@ namespace MELDADEX.RMSPOP.Forms
             this.cmbFilterType.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
             this.cmbFilterType.AutoCompleteMode = Infragistics.Win.AutoCompleteMode.Suggest;
-            this.cmbFilterType.DropDownStyle = Infragistics.Win.DropDownStyle.DropDown;
+            this.cmbFilterType.DropDownStyle = Infragistics.Win.DropDownStyle.DropDownList;
             this.cmbFilterType.Location = new System.Drawing.Point(104, 4);
             this.cmbFilterType.Name = "cmbFilterType";
             this.cmbFilterType.Size = new System.Drawing.Size(264, 21);
