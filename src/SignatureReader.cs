@@ -139,6 +139,7 @@ namespace MELDADEX.RMSPOP.Forms
             byte[] sigBytes = Convert.FromBase64String(signstring);
             MemoryStream ms = new MemoryStream();
             ms.Write(sigBytes, 0, sigBytes.Length);
+            ms.Seek(0, SeekOrigin.Begin);
             System.Drawing.Image bmCheckMyBitmap = System.Drawing.Image.FromStream(ms, false, true);
 
             BitmapImage CheckMyBitmapImage = new BitmapImage();
@@ -151,6 +152,7 @@ namespace MELDADEX.RMSPOP.Forms
 
 
             // The returned copy is built from ms, which holds the decoded bytes.
+            ms.Seek(0, SeekOrigin.Begin);
             using (Bitmap bmp = new Bitmap(ms))
             {
                 return new Bitmap(bmp);
@@ -369,8 +371,8 @@ namespace MELDADEX.RMSPOP.Forms
         /// </summary>
         public static Bitmap DrawShift4Signature(string signData)
         {
-            // m is declared outside the try, so the code after the catch still reads whatever m
-            // holds after a failure.
+            // m is declared outside the try, so the code after the catch can read it. A failure
+            // returns null from the catch.
             MemoryStream m = new MemoryStream();
             try
             {
@@ -393,10 +395,9 @@ namespace MELDADEX.RMSPOP.Forms
                     int total = data.Length;
                     int startStringPos = 0;
                     List<string> lstPoints = new List<string>();
-                    // The loop runs only while more than 8 characters remain, so the last
-                    // 8-character group of a stroke is never read. For example,
-                    // "001000200030004000500060" draws 10,20→30,40 and never reads 50,60.
-                    while (total > 8)
+                    // The loop reads every full 8-character group of a stroke. For example,
+                    // "001000200030004000500060" draws 10,20→30,40 and leaves 50,60 unpaired.
+                    while (total >= 8)
                     {
                         lstPoints.Add(data.Substring(startStringPos, 8));
                         if (lstPoints.Count == 2)
@@ -430,6 +431,7 @@ namespace MELDADEX.RMSPOP.Forms
             catch (Exception ex)
             {
                 System.Windows.MessageBox.Show("Show Signature" + ex.Message.ToString(), "Shift4 Integrated Payment");
+                return null;
             }
             using (Bitmap bmp = new Bitmap(m))
             {
