@@ -36,16 +36,16 @@ namespace MELDADEX.RMSPOP.Forms
             }
         }
         /// <summary>
-        /// Document Element gets the first child node of the DOMDocument.
+        /// Document Element gets the root element of the DOMDocument.
         /// Setting it appends the passed node to the DOMDocument.
         /// </summary>
         public XmlNode DocumentElement
         {
             get
             {
-                // Returns the first child of any type. For text that starts with an XML
-                // declaration, this is the declaration, not the root element.
-                return m_objDOMDocument.ChildNodes[0];
+                // Returns the root element, skipping any XML declaration, comment or other
+                // node that comes before it.
+                return m_objDOMDocument.DocumentElement;
             }
             set
             {
