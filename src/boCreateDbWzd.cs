@@ -43,6 +43,10 @@ namespace MELDADEX.RMSPOP.Forms
                 GlobalRMS.HandleError(ex.Message);
                 return null;
             }
+            finally
+            {
+                conn.Close();
+            }
             return _dbList;
         }
 
