@@ -219,9 +219,11 @@ namespace MELDADEX.RMSPOP.Forms
             DataSet ds = null;
             try
             {
-                System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(GlobalRMS.DbRms.Session.ConnectionString);
-                conn.Open();
-                ds = GlobalRMS.DbRms.DO.CommandItem.SelectItemClass(conn, ItemClassID);
+                using (System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(GlobalRMS.DbRms.Session.ConnectionString))
+                {
+                    conn.Open();
+                    ds = GlobalRMS.DbRms.DO.CommandItem.SelectItemClass(conn, ItemClassID);
+                }
             }
             catch (Exception e)
             {
@@ -239,9 +241,11 @@ namespace MELDADEX.RMSPOP.Forms
             DataSet ds = null;
             try
             {
-                System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(GlobalRMS.DbRms.Session.ConnectionString);
-                conn.Open();
-                ds = GlobalRMS.DbRms.DO.CommandItem.SelectLotMatrixItemByID(conn, ItemClassID);
+                using (System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(GlobalRMS.DbRms.Session.ConnectionString))
+                {
+                    conn.Open();
+                    ds = GlobalRMS.DbRms.DO.CommandItem.SelectLotMatrixItemByID(conn, ItemClassID);
+                }
             }
             catch (Exception e)
             {
@@ -259,9 +263,11 @@ namespace MELDADEX.RMSPOP.Forms
                 // neither the item values nor OriginalSupplierID change.
                 if (itemID == 0)
                     return;
-                System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(GlobalRMS.DbRms.Session.ConnectionString);
-                conn.Open();
-                ds = GlobalRMS.DbRms.DO.CommandItem.SelectItemByID(conn, itemID);
+                using (System.Data.SqlClient.SqlConnection conn = new System.Data.SqlClient.SqlConnection(GlobalRMS.DbRms.Session.ConnectionString))
+                {
+                    conn.Open();
+                    ds = GlobalRMS.DbRms.DO.CommandItem.SelectItemByID(conn, itemID);
+                }
                 if (ds.Tables[0].Rows.Count > 0)
                 {
                     DataRow dr = ds.Tables[0].Rows[0];
@@ -297,7 +303,7 @@ namespace MELDADEX.RMSPOP.Forms
             _itemclassid = Convert.ToInt32(dr["ItemClassID"]);
             _itemid = Convert.ToInt32(dr["CompItemID"]);
             _price = Convert.ToDecimal(dr["CompPrice"]);
-            _quantity = Convert.ToInt64(dr["CompQuantity"]);
+            _quantity = Convert.ToDecimal(dr["CompQuantity"]);
             PrvQuantity = Convert.ToInt64(dr["Quantity"]);
             _Notes = Convert.ToString(dr["Notes"]);
             // Set after SetItemValues, so it holds the supplier from this row.
