@@ -489,7 +489,7 @@ namespace MELDADEX.RMSPOP.Forms
                         // Aliases are fetched by the account number read from the row, so they
                         // follow the customer actually found on either lookup path.
                         LoadCustomerAlias(conn, Convert.ToString(drCustomer["AccountNumber"]));
-                        LoadShippingAddress(conn, ID);
+                        LoadShippingAddress(conn, this.ID);
 
                         // Registration comes after the row, aliases and shipping addresses are
                         // assigned, so anyone resolving ICustomer gets the fully loaded instance.
