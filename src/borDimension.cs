@@ -92,10 +92,12 @@ namespace MELDADEX.RMSPOP.Forms
         public DataSet CheckDuplicateDimensionName(string Description, int ID)
         {
             DataSet dst;
-            SqlConnection cn = new SqlConnection(GlobalRMS.DbRms.Session.ConnectionString);
-            cn.Open();
-            dst = GlobalRMS.DbRms.DO.CommandMatrixItem.CheckDuplicateDimensionName(cn, Description, ID);
-            return dst;
+            using (SqlConnection cn = new SqlConnection(GlobalRMS.DbRms.Session.ConnectionString))
+            {
+                cn.Open();
+                dst = GlobalRMS.DbRms.DO.CommandMatrixItem.CheckDuplicateDimensionName(cn, Description, ID);
+                return dst;
+            }
         }
 
         public DataSet CheckDuplicateDimensionName2(string Name, string Description)
