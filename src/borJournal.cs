@@ -245,7 +245,7 @@ namespace MELDADEX.RMSPOP.Forms
 
             int numOfPages = 0;
 
-            receiptHtmlContent = printService.GetHtmlOnPage(1, ref receiptData, this.TransactionTypeText, isEMailReceipt: false, isVoid: true, pageCount: ref numOfPages);
+            receiptHtmlContent = printService.GetHtmlOnPage(1, ref receiptData, this.TransactionTypeText, isEMailReceipt: true, isVoid: false, pageCount: ref numOfPages);
            
             return receiptHtmlContent;
         }
