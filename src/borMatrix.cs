@@ -537,7 +537,11 @@ namespace MELDADEX.RMSPOP.Forms
 
 		public borRmsItem Item {
 			get { return _borItem; }
-			set { _borItem = value; }
+			set {
+				if (_borItem != null) _borItem.PropertyChanged -= _borItem_PropertyChanged;
+				_borItem = value;
+				if (_borItem != null) _borItem.PropertyChanged += _borItem_PropertyChanged;
+			}
 		}
 
 		#endregion
