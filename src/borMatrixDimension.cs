@@ -202,7 +202,7 @@ namespace MELDADEX.RMSPOP.Forms
         #region Validation
         public bool DetailValidation()
         {
-            bool _Status = false;
+            bool _Status = true;
 
             // Null and empty both fail, but a Detail made only of spaces passes.
             if (string.IsNullOrEmpty(this.Detail))
@@ -213,7 +213,7 @@ namespace MELDADEX.RMSPOP.Forms
         }
         public bool Validation()
         {
-            bool _Status = false;
+            bool _Status = true;
 
             // Null and empty both fail, but a Title made only of spaces passes.
             if (string.IsNullOrEmpty(this.Title))
