@@ -330,9 +330,9 @@ namespace MELDADEX.RMSPOP.Forms
                             _strRefrenceNo = _strRefrenceNo + "0";
                         }
                         int _intCode;
-                        // Convert.ToInt16 throws OverflowException above 32767, and the catch
-                        // rethrows it to the caller.
-                        _intCode = Convert.ToInt16(strMaxID) + 1;
+                        // Convert.ToInt32 covers the full seven-digit range, and the catch
+                        // rethrows any conversion error to the caller.
+                        _intCode = Convert.ToInt32(strMaxID) + 1;
                         _strRefrenceNo = _strRefrenceNo + _intCode;
                     }
                     else
