@@ -277,7 +277,8 @@ namespace MELDADEX.RMSPOP.Forms
                                          + " Value11, Charge11, Value12,Charge12, Value13, Charge13, Value14, Charge14, Value15, Charge15,"
                                       + "LastUpdated from ShippingService Where ID = @ID";
                 string connectionstr = MELDADEX.RMSPOP.Common.GlobalRMS.DbRms.Session.ConnectionString;
-                System.Data.SqlClient.SqlConnection Conn = new System.Data.SqlClient.SqlConnection(connectionstr);
+                using (System.Data.SqlClient.SqlConnection Conn = new System.Data.SqlClient.SqlConnection(connectionstr))
+                {
                 System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand();
                 cmd.Connection = Conn;
                 cmd.CommandType = System.Data.CommandType.Text;               
@@ -299,6 +300,7 @@ namespace MELDADEX.RMSPOP.Forms
                     dt.Rows.Add(new object[] { ds.Tables[0].Rows[0]["Value" + i], ds.Tables[0].Rows[0]["Charge" + i] });
                 }              
                 return dt; 
+                }
             }
         }
 
@@ -310,7 +312,8 @@ namespace MELDADEX.RMSPOP.Forms
         {
             const string strSQL = "select ID,Name from ShippingService where CarrierID = @ID";
             string connectionstr = MELDADEX.RMSPOP.Common.GlobalRMS.DbRms.Session.ConnectionString;
-            System.Data.SqlClient.SqlConnection Conn = new System.Data.SqlClient.SqlConnection(connectionstr);
+            using (System.Data.SqlClient.SqlConnection Conn = new System.Data.SqlClient.SqlConnection(connectionstr))
+            {
             System.Data.SqlClient.SqlCommand cmd = new System.Data.SqlClient.SqlCommand();
             cmd.Connection = Conn;
             cmd.CommandType = System.Data.CommandType.Text;
@@ -327,6 +330,7 @@ namespace MELDADEX.RMSPOP.Forms
             System.Data.DataSet ds = new System.Data.DataSet();
             objda.Fill(ds);
             return ds.Tables[0];
+            }
         }
         #endregion
 
