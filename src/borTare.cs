@@ -132,7 +132,8 @@ namespace MELDADEX.RMSPOP.Forms
             // The duplicate-label query runs first, before the local checks, so even a blank label
             // goes to the database. Checks run in this order: duplicate, zero weight, blank label.
             // Only the first failure is reported. ValidationResult must be set beforehand.
-            System.Data.SqlClient.SqlConnection Conn = new System.Data.SqlClient.SqlConnection(GlobalRMS.DbRms.Session.ConnectionString);
+            using (System.Data.SqlClient.SqlConnection Conn = new System.Data.SqlClient.SqlConnection(GlobalRMS.DbRms.Session.ConnectionString))
+            {
             Conn.Open();
 
             if (GlobalRMS.DbRms.DO.CommandTare.SelectDuplicateLabel(Conn, _ID, _Label))
@@ -156,6 +157,7 @@ namespace MELDADEX.RMSPOP.Forms
             }
             else
                 return true; 
+            }
         }// end of Validate()
         #endregion
         #endregion
