@@ -4,6 +4,7 @@ namespace MELDADEX.RMSPOP.Forms
     using MELDADEX.APP.Resources;
     using MELDADEX.RMSPOP.Common;
     using System;
+    using System.Collections.Generic;
     using System.ComponentModel;
     using System.Data;
     using System.Drawing;
@@ -261,9 +262,13 @@ namespace MELDADEX.RMSPOP.Forms
             {
                 using (Infragistics.Win.UltraWinListView.UltraListViewStateSpecificItemsCollectionBase.UltraListViewItemEnumerator enumerator = source.SelectedItems.GetEnumerator())
                 {
+                    List<Infragistics.Win.UltraWinListView.UltraListViewItem> selected = new List<Infragistics.Win.UltraWinListView.UltraListViewItem>();
                     while (enumerator.MoveNext())
                     {
-                        Infragistics.Win.UltraWinListView.UltraListViewItem current = enumerator.Current;
+                        selected.Add(enumerator.Current);
+                    }
+                    foreach (Infragistics.Win.UltraWinListView.UltraListViewItem current in selected)
+                    {
                         source.Items.Remove(current);
                         destination.Items.Add(current);
                     }
