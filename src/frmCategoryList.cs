@@ -254,6 +254,7 @@ namespace MELDADEX.RMSPOP.Forms
                 _toolBar.Tools["FltAdd"].SharedProps.Visible = true;
                 _toolBar.Tools["FltDel"].SharedProps.Visible = true;
                 _toolBar.Ribbon.Tabs["HOME"].Groups["FILTER"].Visible = true;
+                _listView.SystFilters = new rrFilterConditions();
 
             }
             else
