@@ -319,6 +319,7 @@ namespace MELDADEX.RMSPOP.Forms
 
             if (ItemDescriptorValue != 0)
             {
+                if (ItemDescriptorValue > enumDimensionCount.DimensionThree) ItemDescriptorValue -= (int)enumDimensionCount.DimensionThree;
                 switch (ItemDescriptorValue)
                 {
                     case enumDimensionCount.DimensionOne:
@@ -451,7 +452,7 @@ namespace MELDADEX.RMSPOP.Forms
                 {
                     case enumEqualDimensionMode.OneTwoEqual:
                         sDim = nDim;
-                        nDesc = sDesc;
+                        sDesc = nDesc;
                         break;
                     default:
                         break;
