@@ -226,7 +226,8 @@ namespace MELDADEX.RMSPOP.Forms
 
                 case "FN_REMOVE":
                     {
-                        if (_frmShippingAddress.dsShippingAddress.Tables[0].Rows.Count != 0)
+                        DataRowView drvShip = grdShippingAdd.ActiveRow != null ? grdShippingAdd.ActiveRow.ListObject as DataRowView : null;
+                        if (_frmShippingAddress.dsShippingAddress.Tables[0].Rows.Count != 0 && drvShip != null)
                         {
                             if (_frmShippingAddress.dsShippingAddress.Tables[0].Rows.Count != 0)
                             {
@@ -235,12 +236,11 @@ namespace MELDADEX.RMSPOP.Forms
                             }
                             DataRow dr = delete_dtCustID.NewRow();
                             // The ID is copied into delete_dtCustID before RemoveAt, because once
-                            // removed the row can no longer be read. The grid's active row index
-                            // is used as the table row position, so this needs an active row and a
-                            // grid shown in table order.
-                            dr["ID"] = _frmShippingAddress.dsShippingAddress.Tables[0].Rows[grdShippingAdd.ActiveRow.Index]["ID"];
+                            // removed the row can no longer be read. The table row bound to the
+                            // grid's active row is the one removed.
+                            dr["ID"] = drvShip.Row["ID"];
                             delete_dtCustID.Rows.Add(dr);
-                            _frmShippingAddress.dsShippingAddress.Tables[0].Rows.RemoveAt(grdShippingAdd.ActiveRow.Index);
+                            _frmShippingAddress.dsShippingAddress.Tables[0].Rows.Remove(drvShip.Row);
                             grdShippingAdd.DataSource = _frmShippingAddress.dsShippingAddress.Tables[0];
                             // The first row becomes active so that later Remove and Property
                             // clicks have a row to act on.
@@ -252,7 +252,7 @@ namespace MELDADEX.RMSPOP.Forms
 
                 case "FN_PROP":
                     {
-                        if (_frmShippingAddress.dsShippingAddress.Tables[0].Rows.Count != 0)
+                        if (_frmShippingAddress.dsShippingAddress.Tables[0].Rows.Count != 0 && grdShippingAdd.ActiveRow != null)
                         {
                             if (_frmShippingAddress == null)
                             {
@@ -265,7 +265,7 @@ namespace MELDADEX.RMSPOP.Forms
                                 _frmShippingAddress.GridRowIndex = Convert.ToInt32(_frmShippingAddress.dsShippingAddress.Tables[0].Rows[grdShippingAdd.ActiveRow.Index]["ID"]);
                             }
                             // The dialog is bound to the table row whose ID matches the active
-                            // grid row. With no active row, ID stays 0.
+                            // grid row.
                             DataRow[] rw = _frmShippingAddress.dsShippingAddress.Tables[0].Select("ID=" + ID);
                             _frmShippingAddress.DataRow = rw[0];
                             if (_frmShippingAddress.OpenRecord(CardFormAction.Edit, ID))
