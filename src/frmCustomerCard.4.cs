@@ -173,6 +173,7 @@ namespace MELDADEX.RMSPOP.Forms
                     {
                         if (tran != null) tran.Rollback();
                         GlobalRMS.HandleError(ex.Message);
+                        return false;
                     }
                 }
                 // This is reached only after the using block ends normally or through a caught
