@@ -232,12 +232,13 @@ namespace MELDADEX.RMSPOP.Forms
                     var arAccountString = Task.Run(async () => await RestServiceHelper.QueryApi(queryApi)).Result;
                     if (!string.IsNullOrWhiteSpace(arAccountString) && arAccountString != "{}")
                     {
-                        // The account is already saved here, so this return leaves it without a
-                        // link row.
+                        // The account is already saved here, so the link row is written without
+                        // the central SyncGuid before returning.
                         if (arAccountString == RestServiceHelper.SERVER_CONNECT_ERROR)
                         {
                             MessageBox.Show(RestServiceHelper.SERVER_CONNECT_ERROR, AppResource.STORE_OPR_MANAGER,
                                 MessageBoxButtons.OK, MessageBoxIcon.Stop);
+                            MELDADEXStoreEntityFramework.Instance.ARService.AccountLinkSave(link);
                             return;
                         }
 
