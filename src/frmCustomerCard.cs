@@ -266,9 +266,8 @@ namespace MELDADEX.RMSPOP.Forms {
 
         private void BtnChangeAccNo_Click(object sender, EventArgs e)
         {
-            // The change is refused only when the user has view-only rights and the database type
-            // is SqlConnection together; both conditions must hold for this early return.
-            if (AccessManager != null && (AccessManager.HasViewOnlyAccess || AccessManager.CheckHasViewOnlyAccess(GetManagerRightKey)) && AppSettings.Database.DatabaseType == DatabaseType.SqlConnection)
+            // The change is refused whenever the user has view-only rights.
+            if (AccessManager != null && (AccessManager.HasViewOnlyAccess || AccessManager.CheckHasViewOnlyAccess(GetManagerRightKey)))
                 return;
 
             // A customer being added has no stored record yet, so there is no account number to
