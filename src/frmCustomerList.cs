@@ -382,8 +382,10 @@ namespace MELDADEX.RMSPOP.Forms
             }
 
 
-            // This replaces the whole filter, including the account type condition InitForm may
+            // This replaces the whole filter, keeping the account type condition InitForm may
             // have set, and then reloads from the database.
+            if (intAccountTypeID != 0)
+                sFilter = " AccountTypeID = " + intAccountTypeID + (sFilter.Length > 0 ? " AND " + sFilter : string.Empty);
             _listView.Query.Filters = sFilter;
             RefreshData(true);
         }
@@ -685,7 +687,7 @@ namespace MELDADEX.RMSPOP.Forms
                 case "RecDel":
                     // A row with ID 0 is neither confirmed nor deleted, but the list is still
                     // reloaded.
-                    var nID = Convert.ToInt32(ultraGrid.ActiveRow.Cells["ID"].Value);
+                    var nID = ultraGrid.ActiveRow == null ? 0 : Convert.ToInt32(ultraGrid.ActiveRow.Cells["ID"].Value);
                     if (nID != 0)
                         if (MessageBox.Show(AppResource.MSG_DELETE_CUSTOMRE, AppResource.STORE_OPR_MANAGER,
                                             MessageBoxButtons.YesNo, MessageBoxIcon.Exclamation) == DialogResult.Yes)
