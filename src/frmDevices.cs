@@ -256,7 +256,7 @@ namespace MELDADEX.RMSPOP.Forms
                     band.Columns["Description"].Header.Caption = "Device Type";
                     // The device type list is read-only, so editing the root band needs no
                     // BeforeEnterEditMode case.
-                    band.Layout.Override.AllowUpdate = DefaultableBoolean.False;
+                    band.Override.AllowUpdate = DefaultableBoolean.False;
                     band.Columns["Description"].CellAppearance.BackColor = Color.LightGray;
                     continue;
                 }
