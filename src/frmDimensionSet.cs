@@ -142,7 +142,7 @@ namespace MELDADEX.RMSPOP.Forms
 
         protected override void InitRecordControl()
         {
-            _borDimension = BO.Current;
+            _borDimension = _borDimensionEdit ?? BO.Current;
 
             txtSet.Text = Convert.ToString(_borDimension.Description);
             txtDimension.Text = Convert.ToString(_borDimension.DimensionName);
@@ -378,11 +378,16 @@ namespace MELDADEX.RMSPOP.Forms
             {
                 if (GlobalRMS.Confirm("The selected entry will be deleted.\r\n This operation can NOT be undone, do you wish to continue?", true))
                 {
-                    // The key is read before the row is removed, because ActiveRow no longer
-                    // points to it after deletion. The band has AllowDelete set to False, so this
+                    // The keys of the selected rows, or of the active row when none is selected (the
+                    // row DeleteSelectedRows then removes), are read before the rows are removed,
+                    // because they can no longer be read after deletion. The band has AllowDelete set to False, so this
                     // handler is the only delete path. Passing false skips the grid's own prompt
                     // after the confirmation above.
-                    _deletedAttributeKeys.Add(Convert.ToString(grdAttribute.ActiveRow.Cells["Key"].Value));
+                    if (grdAttribute.Selected.Rows.Count > 0)
+                        foreach (UltraGridRow _selRow in grdAttribute.Selected.Rows)
+                            _deletedAttributeKeys.Add(Convert.ToString(_selRow.Cells["Key"].Value));
+                    else if (grdAttribute.ActiveRow != null)
+                        _deletedAttributeKeys.Add(Convert.ToString(grdAttribute.ActiveRow.Cells["Key"].Value));
                     grdAttribute.DeleteSelectedRows(false);
                 }
             }
