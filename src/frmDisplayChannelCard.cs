@@ -445,6 +445,8 @@ namespace MELDADEX.RMSPOP.Forms
 
         private void MoveUp()
         {
+            if (grdDisplayChannel.ActiveRow == null)
+                return;
             if (grdDisplayChannel.ActiveRow.Index != 0)
             {
                 // For an active row at index 2, the active row gets position 2 and the row above
@@ -691,7 +693,7 @@ namespace MELDADEX.RMSPOP.Forms
         private void grdDisplayChannel_Click(object sender, EventArgs e)
         {
             // View-only users leave the move tool states unchanged when they click the grid.
-            if (AccessManager.HasViewOnlyAccess || AccessManager.CheckHasViewOnlyAccess(GetManagerRightKey))
+            if (AccessManager != null && (AccessManager.HasViewOnlyAccess || AccessManager.CheckHasViewOnlyAccess(GetManagerRightKey)))
                 return;
             if (grdDisplayChannel.CurrentState == 0)
             {
