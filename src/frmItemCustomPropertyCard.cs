@@ -192,6 +192,12 @@ namespace MELDADEX.RMSPOP.Forms
         GlobalRMS.HandleError(e.Message);
       }
 
+      catch (FormatException e)
+      {
+        base.ActiveControl = cmbType;
+        GlobalRMS.HandleError(e.Message);
+      }
+
       return result;
     }
 
