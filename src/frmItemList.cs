@@ -445,7 +445,7 @@ namespace MELDADEX.RMSPOP.Forms
         public void ChangesForFilter(int intDeptId)
         {
             // Zero shows the user filter tools again. Any nonzero value hides them and makes the
-            // list filter on column ID equal to that value.
+            // list filter on column DepartmentID equal to that value.
             if (intDeptId == 0)
             {
                 _toolBar.Tools["FltAdd"].SharedProps.Visible = true;
@@ -459,7 +459,7 @@ namespace MELDADEX.RMSPOP.Forms
 
                 rrFilterConditions systFilters = new rrFilterConditions();
 
-                rrTableColumn fKey = new rrTableColumn("ID", "ID", rrTableColumnType.Integer);
+                rrTableColumn fKey = new rrTableColumn("DepartmentID", "DepartmentID", rrTableColumnType.Integer);
                 systFilters.Add(new rrFilterCondition(fKey, rrFilterComparisionOperator.Eq, intDeptId));
 
                 _listView.SystFilters = systFilters;
