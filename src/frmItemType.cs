@@ -69,6 +69,11 @@ namespace MELDADEX.RMSPOP.Forms {
       }
     }
     void btnOk_Click(object sender, EventArgs e) {
+      if (lstItemType.ActiveItem == null) {
+        // Nothing chosen yet, so keep the dialog open.
+        DialogResult = DialogResult.None;
+        return;
+      }
       int type = Convert.ToInt32(lstItemType.ActiveItem.Key);
       // Setting DialogResult closes a modal form, after which the caller reads the choice.
       DialogResult = DialogResult.OK;
