@@ -131,7 +131,7 @@ namespace MELDADEX.RMSPOP.Forms
             _borItemBatch.borItem.Inactive = chkInactive.Checked;
             _borItemBatch.borItem.ItemNotDiscountable = chkNoDiscount.Checked;
 
-            if (sup != null)
+            if (sup != null && !_borItemBatch.borItem.Suppliers.Contains(sup))
                 _borItemBatch.borItem.Suppliers.Add(sup);
 
             // Order matters here. Each GetDetails_ builder replaces hsDetail, so every
@@ -359,6 +359,7 @@ namespace MELDADEX.RMSPOP.Forms
                         // filtered by department.
                         txtCat.Text = "";
                         txtCat.Tag = 0;
+                        _catCode = "";
                     }
                     // Runs even when the lookup is cancelled, so the category buttons always match
                     // the current department tag.
@@ -443,6 +444,7 @@ namespace MELDADEX.RMSPOP.Forms
                     txtSupplier.Text = "";
                     txtSupplier.Tag = 0;
                     _supCode = "";
+                    sup = null;
                     break;
             }
         }
@@ -591,6 +593,7 @@ namespace MELDADEX.RMSPOP.Forms
                 // Red and Blue and selects Red.
                 case enumFieldType.List:
                     row.Cells["ListValue"].Style = ColumnStyle.DropDownList;
+                    if (row.Cells["ListValue"].ValueList != null) break;
                     row.Cells["ListValue"].ValueList = GetValueTypeList(Convert.ToString(row.Cells["ListValue"].Value));
                     row.Cells["ListValue"].Value = row.Cells["ListValue"].ValueList.GetValue(0);
                     break;
