@@ -888,7 +888,7 @@ namespace MELDADEX.RMSPOP.Forms {
             // txtNotes
             // 
             this.txtNotes.Location = new System.Drawing.Point(447, 17);
-            this.txtNotes.MaxLength = 5;
+            this.txtNotes.MaxLength = 0;
             this.txtNotes.Multiline = true;
             this.txtNotes.Name = "txtNotes";
             this.txtNotes.Size = new System.Drawing.Size(294, 71);
