@@ -341,9 +341,8 @@ namespace MELDADEX.RMSPOP.Forms
                     break;
                 case "FINISH":
                 {
-                    // CreateItems runs only after the user confirms. The chkCreateNewItem check
-                    // below runs whether or not they confirm, so a declined prompt still either
-                    // resets the wizard or closes it.
+                    // CreateItems runs only after the user confirms. A declined prompt leaves the
+                    // wizard on this page without resetting or closing it.
                     if (GlobalRMS.Confirm("You are about to create new item, do you wish to continue?", true))
                     {
                         if ((enumWizardItemType) Enum.Parse(typeof (enumWizardItemType),
@@ -354,6 +353,7 @@ namespace MELDADEX.RMSPOP.Forms
                         else
                             ManageFinishTabForNextClick();
                     }
+                    else break;
                     if (chkCreateNewItem.Checked)
                     {
                         // Resetting the controls from a fresh batch and setting the combo back to
