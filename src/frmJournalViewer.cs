@@ -116,10 +116,18 @@ namespace MELDADEX.RMSPOP.Forms
                 {
                     // The last argument is true in tender view, so that view sends tender details
                     // rather than the receipt.
-                    _activeJournal.SendEmail(txtSubject.Text, txtEmail.Text, _currentViewType == ViewType.TenderInfo);
-                    this.Cursor = Cursors.Default;
-                    GlobalRMS.HandleValidation(AppResource.LBL_RECEIPT_SENT);
-                    txtSubject.Text = txtEmail.Text = string.Empty;
+                    try
+                    {
+                        _activeJournal.SendEmail(txtSubject.Text, txtEmail.Text, _currentViewType == ViewType.TenderInfo);
+                        this.Cursor = Cursors.Default;
+                        GlobalRMS.HandleValidation(AppResource.LBL_RECEIPT_SENT);
+                        txtSubject.Text = txtEmail.Text = string.Empty;
+                    }
+                    catch (Exception exc)
+                    {
+                        this.Cursor = Cursors.Default;
+                        GlobalRMS.HandleError(exc.Message);
+                    }
                 }
             }
         }
@@ -202,7 +210,7 @@ namespace MELDADEX.RMSPOP.Forms
             }
             else
                 printType = (PrinterOptions)borJournal.ActiveRegister.Printer1Options;
-            utraTB.Tools["RECEIPT_PRN1"].SharedProps.Enabled = _currentViewType == ViewType.Receipt && printType != PrinterOptions.Off && isGiftReceipt;
+            utraTB.Tools["RECEIPT_PRN1"].SharedProps.Enabled = _currentViewType == ViewType.Receipt && printType != PrinterOptions.Off;
 
             isGiftReceipt = false;
             if (borJournal.ActiveRegister.Printer2Options >= 4)
@@ -212,7 +220,7 @@ namespace MELDADEX.RMSPOP.Forms
             }
             else
                 printType = (PrinterOptions)borJournal.ActiveRegister.Printer2Options;
-            utraTB.Tools["RECEIPT_PRN2"].SharedProps.Enabled = _currentViewType == ViewType.Receipt && printType != PrinterOptions.Off && isGiftReceipt;
+            utraTB.Tools["RECEIPT_PRN2"].SharedProps.Enabled = _currentViewType == ViewType.Receipt && printType != PrinterOptions.Off;
         }
 
         /// <summary>
@@ -262,6 +270,8 @@ namespace MELDADEX.RMSPOP.Forms
             if (BO.Journals == null || BO.Journals.Count == 0)
                 return;
             _activeJournal = BO.Journals.Where((j) => j.Number == journalId).FirstOrDefault();
+            if (_activeJournal != null)
+                _currentReceipt = BO.Journals.IndexOf(_activeJournal);
             LoadHtmlReceiptPage();
             skipLoadingBatchList = true;
         }
