@@ -693,9 +693,9 @@ namespace MELDADEX.RMSPOP.Forms
                 // Uses ActiveCell rather than e.Cell to pick the column.
                 if (grdLotMatrixItem.ActiveCell.Column.Key == "DepartmentID")
                 {
-                    // The position of the chosen entry in the department list is what is passed on
-                    // as DeptID. Position 0 is the None entry that FillDepartmentList adds first.
-                    int selectedID = e.Cell.Column.ValueList.SelectedItemIndex;
+                    // The data value of the chosen entry in the department list is what is passed on
+                    // as DeptID. The None entry that FillDepartmentList adds first has value 0.
+                    int selectedID = Convert.ToInt32(((ValueList)e.Cell.Column.ValueList).ValueListItems[e.Cell.Column.ValueList.SelectedItemIndex].DataValue);
                     // Category goes back to 0, the None entry, before its list is replaced. This
                     // keeps a category picked under the former department from staying on the row.
                     this.grdLotMatrixItem.Rows[this.grdLotMatrixItem.ActiveRow.Index].Cells["CategoryID"].Value = 0;
