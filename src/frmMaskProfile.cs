@@ -324,7 +324,9 @@ namespace MELDADEX.RMSPOP.Forms
 
                 // For Box, the dimension group stays hidden until "Is Matrix" is ticked.
                 case enumWizardItemType.Box:
-                    grpMatrix.Visible = false;//for now
+                    if (chkIsMatrix.Checked)
+                        _type = enumWizardItemType.BoxMatrix;
+                    grpMatrix.Visible = chkIsMatrix.Checked;
                     chkIsMatrix.Visible = true;
                     break;
                 default:
@@ -368,6 +370,11 @@ namespace MELDADEX.RMSPOP.Forms
                 _type = enumWizardItemType.BoxMatrix;
                 grpMatrix.Visible = true;
                     
+            }
+            else if (_type == enumWizardItemType.BoxMatrix)
+            {
+                _type = enumWizardItemType.Box;
+                grpMatrix.Visible = false;
             }
         }
     }
