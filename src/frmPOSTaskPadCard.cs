@@ -101,8 +101,8 @@ namespace MELDADEX.RMSPOP.Forms
         /// </summary>
         private int LastButtonNumber;
         /// <summary>
-        /// These are the settings of the selected preview button. In Edit mode they may be the
-        /// stored list entry itself.
+        /// These are the settings of the selected preview button. They may be the stored list
+        /// entry itself.
         /// </summary>
         private ButtonControls currentButtonDetail = null;
         private Infragistics.Win.Misc.UltraButton currentbutton = null;
@@ -457,12 +457,17 @@ namespace MELDADEX.RMSPOP.Forms
             // which enables the type box again.
             cmbButtonType.Enabled = false;
 
-            // These codes use the same mapping as SetTaskPadDetails. Each branch except code 2
-            // restores the previous selection if the user declines the smaller grid.
+            // These codes use the same mapping as SetTaskPadDetails. Each branch restores the
+            // previous selection if the user declines the smaller grid.
             if (Convert.ToInt16(cmbLayout.Value) == 2)
             {
 
-                Layout2(1, 10, BO.current.buttonControlList);
+                bool validLayout = Layout2(1, 10, BO.current.buttonControlList);
+                if (!validLayout)
+                {
+                    cmbLayout.SelectedIndex = prevLayoutIndex;
+                    return;
+                }
             }
             else if (Convert.ToInt16(cmbLayout.Value) == 3)
             {
@@ -817,6 +822,7 @@ namespace MELDADEX.RMSPOP.Forms
                 if (cbutton.buttonindex == Convert.ToInt16(cButton.Tag))
                 {
                     EnableControl(true);
+                    currentButtonDetail = cbutton;
                     AssignPropertiesToControl(cbutton);
                     return false;
                 }
