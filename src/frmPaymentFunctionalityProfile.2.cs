@@ -314,6 +314,16 @@ namespace MELDADEX.RMSPOP.Forms
             Clear_WorldPay();
             Clear_Index();
             Clear_SmartPayCA();
+
+            chkPrintDeclineRec.Checked = ChkGCCardReciepts_Vantiv.Checked = chkAutoLogin.Checked = chkEnableCNPOpt.Checked = false;
+            chkToken_Elavon.Checked = chkCNP_WPUK.Checked = false;
+            uceAmountConfirmationPromt.Checked = uceBypassPINForDebit.Checked = uceDebitSupport.Checked = false;
+            uceDisableEMVSign.Checked = uceDisableZipCodePrompt.Checked = uceSupportSign.Checked = false;
+
+            txtCahsback_SmartMerchants.Text = txtCashBack_SoundPayment.Text = txtGift_SoundPayment.Text = string.Empty;
+            txtCahsback_SmartMerchants.Tag = txtCashBack_SoundPayment.Tag = txtGift_SoundPayment.Tag = 0;
+            txtGiftCardItem_Streling.Text = txtGiftCardItem_TDMS.Text = txtSurchargesItem_Tyro.Text = txtGiftItemPayG.Text = string.Empty;
+            txtGiftCardItem_Streling.Tag = txtGiftCardItem_TDMS.Tag = txtSurchargesItem_Tyro.Tag = txtGiftItemPayG.Tag = 0;
         }
         /// <summary>
         /// Fills the tab of the profile's processor type from the configuration XML and from a few
