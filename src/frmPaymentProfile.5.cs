@@ -478,13 +478,13 @@ namespace MELDADEX.RMSPOP.Forms
 
                             if (errors != null)
                             {
-                                // Only blocking errors are shown. Single requires exactly one
-                                // blocking error, and the count check guarantees there is at least
+                                // Only blocking errors are shown. The first blocking error is
+                                // reported, and the count check guarantees there is at least
                                 // one.
                                 if (errors.Count(x => x.Severity == EftErrorSeverity.Blocking) != 0)
                                 {
 
-                                    GlobalRMS.HandleError(errors.Single(x => x.Severity == EftErrorSeverity.Blocking).ErrorMessage);
+                                    GlobalRMS.HandleError(errors.First(x => x.Severity == EftErrorSeverity.Blocking).ErrorMessage);
                                 }
                             }
                         }
