@@ -224,9 +224,9 @@ namespace MELDADEX.RMSPOP.Forms
         }
 
         /// <summary>
-        /// Each selected batch is marked posted as soon as its lines are built. The event is raised
-        /// and the file written only after the loop. An exception ends the loop and is only
-        /// reported; batches updated before it stay posted.
+        /// Selected batches are marked posted only after the loop, once the event is raised and the
+        /// file written. An exception is only reported; no batch is marked posted before the file
+        /// is written.
         /// </summary>
         private void PostCSV()
         {
@@ -242,6 +242,7 @@ namespace MELDADEX.RMSPOP.Forms
           "DebitAccount#", "DebitAmount", "CreditAccount#", "CreditAmount", "CurrencyCode","IsSalesTotal","IsSalesTax"));
             sb.AppendLine();  
            List<IBatchModel> listOfBatches=new List<IBatchModel>();
+           List<UltraGridRow> postedRows = new List<UltraGridRow>();
             using (SqlConnection conn = new SqlConnection(_connectionString))
             {
                 conn.Open();
@@ -316,6 +317,18 @@ namespace MELDADEX.RMSPOP.Forms
                         }   
                         // A blank line separates batches.
                         sb.AppendLine();                     
+                        postedRows.Add(row);
+                    }
+
+                    // Subscribers receive the same CSV text that is then written to the file.
+                    appSession.RaiseEvent_PostClosedBatches(listOfBatches.ToArray(), sb.ToString());
+                    // File.WriteAllText replaces an existing file and writes UTF-8 without a byte
+                    // order mark.
+                    File.WriteAllText(txtFile.Text.Trim(), sb.ToString());
+                    foreach (UltraGridRow row in postedRows)
+                    {
+                        int batchNum = Convert.ToInt32(row.Cells["BatchNumber"].Value);
+                        int storeId = Convert.ToInt32(row.Cells["StoreID"].Value);
                         // The grid row shows Posted and is unchecked only when exactly one
                         // database row was updated. Any other result leaves it checked, so it is
                         // included in the next post.
@@ -336,12 +349,6 @@ namespace MELDADEX.RMSPOP.Forms
                             }
                         }
                     }
-
-                    // Subscribers receive the same CSV text that is then written to the file.
-                    appSession.RaiseEvent_PostClosedBatches(listOfBatches.ToArray(), sb.ToString());
-                    // File.WriteAllText replaces an existing file and writes UTF-8 without a byte
-                    // order mark.
-                    File.WriteAllText(txtFile.Text.Trim(), sb.ToString());
                     // The count is of selected batches, not of batches whose status changed.
                     if (cnt > 1)
                         GlobalRMS.Response(cnt + " " + AppResource.MSG_BATCHES_POSTED + txtFile.Text.Trim());
@@ -416,6 +423,7 @@ namespace MELDADEX.RMSPOP.Forms
                     try
                     {
                         List<IBatchModel> listOfBatches = new List<IBatchModel>();
+                        List<UltraGridRow> postedRows = new List<UltraGridRow>();
                         foreach (UltraGridRow row in this.ultraGrid1.Rows)
                         {
                             int select = Convert.ToInt32(row.Cells[0].Value);
@@ -497,6 +505,28 @@ namespace MELDADEX.RMSPOP.Forms
 
                             #endregion
                             
+                            postedRows.Add(row);
+                        }
+
+                        StringBuilder sb = new StringBuilder();
+                        // The declaration is written here because GetFormattedXml emits only
+                        // elements.
+                        sb.AppendLine("<?xml version=\"1.0\" encoding=\"utf-8\" ?>");
+                        GetFormattedXml(sb, journallTransList, 0);
+                        string xmlString = sb.ToString();
+
+                        // StreamWriter(string) replaces an existing file and writes UTF-8 without
+                        // a byte order mark, matching the declaration.
+                        using (var streamWriter = new StreamWriter(txtFile.Text.Trim()))
+                        {
+                            streamWriter.Write(xmlString);
+                            streamWriter.Flush();
+                        }
+
+                        foreach (UltraGridRow row in postedRows)
+                        {
+                            int batchNum = Convert.ToInt32(row.Cells["BatchNumber"].Value);
+                            int storeId = Convert.ToInt32(row.Cells["StoreID"].Value);
                             // Same rule as the CSV export: only a single updated row marks the
                             // grid row Posted and clears its check.
                             if (_exportSource == "Central")
@@ -515,21 +545,6 @@ namespace MELDADEX.RMSPOP.Forms
                                     row.Cells["Select"].Value = 0;
                                 }
                             }
-                        }
-
-                        StringBuilder sb = new StringBuilder();
-                        // The declaration is written here because GetFormattedXml emits only
-                        // elements.
-                        sb.AppendLine("<?xml version=\"1.0\" encoding=\"utf-8\" ?>");
-                        GetFormattedXml(sb, journallTransList, 0);
-                        string xmlString = sb.ToString();
-
-                        // StreamWriter(string) replaces an existing file and writes UTF-8 without
-                        // a byte order mark, matching the declaration.
-                        using (var streamWriter = new StreamWriter(txtFile.Text.Trim()))
-                        {
-                            streamWriter.Write(xmlString);
-                            streamWriter.Flush();
                         }
 
                         ApplicationSession appSession = (ApplicationSession)ServiceProvider.Instance.GetObject(typeof(ApplicationSession));
