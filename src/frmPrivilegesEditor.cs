@@ -194,6 +194,8 @@ namespace MELDADEX.RMSPOP.Forms
                 string[] tokens = CBOE.Privileges.Split('-');
                 LoadTokens(tokens);
             }                      
+            else
+                LoadTokens(new string[0]);
 
             if (Action == CardFormAction.Add)
             {
@@ -299,12 +301,14 @@ namespace MELDADEX.RMSPOP.Forms
                 // Same event guard as in BeforeCheck, for the whole rebuild. The finally block
                 // restores the event even if a build step throws.
                 utAccess.EventManager.SetEnabled(TreeEventIds.AfterCheckStateCommitted, false);
+                utAccess.EventManager.SetEnabled(TreeEventIds.BeforeCheck, false);
                 BuildAccessTree(utAccess.Nodes, are.Root);
                 this.ListOfRoleMaxLevel = BuildRoleTree(this.ListOfRole, are.Root, null);               
             }
             finally
             {
                 utAccess.EventManager.SetEnabled(TreeEventIds.AfterCheckStateCommitted, true);
+                utAccess.EventManager.SetEnabled(TreeEventIds.BeforeCheck, true);
             }
 
             // ListOfRole is the same list instance, refilled. The DataSource is set again so the
@@ -388,6 +392,7 @@ namespace MELDADEX.RMSPOP.Forms
                     // AfterCheckStateCommitted. The finally block turns the event back on even if
                     // Toggle throws.
                     utAccess.EventManager.SetEnabled(TreeEventIds.AfterCheckStateCommitted, false);
+                    utAccess.EventManager.SetEnabled(TreeEventIds.BeforeCheck, false);
                     AccessRuleEditorChange change = are.Toggle(e.TreeNode.Key);
                     if (change != null)
                     {
@@ -419,6 +424,7 @@ namespace MELDADEX.RMSPOP.Forms
             finally
             {
                 utAccess.EventManager.SetEnabled(TreeEventIds.AfterCheckStateCommitted, true);
+                utAccess.EventManager.SetEnabled(TreeEventIds.BeforeCheck, true);
             }
         }
         private void BuildAccessTree(TreeNodesCollection nodes, rrAccessRuleEdit rule)
