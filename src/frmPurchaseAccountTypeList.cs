@@ -262,24 +262,19 @@ namespace MELDADEX.RMSPOP.Forms
 		//with row data
 		protected override void RowToObject(ILookupable lookup, DataRowView drv)
 		{
-			lookup.ID = Convert.ToInt32(drv["ID"]);
-			lookup.Code = Convert.ToString(drv["AccountNumber"]);
-			
-			// With no selected rows, only ID and Code are mapped.
+			// With no selected rows, only ID and Code are mapped, from the row passed in.
 			if (GetGrid().Selected.Rows.Count > 0)
 			{
-				// Cells are read by position, so their meaning follows the order of the query's
-				// column list. Each pass writes into the same drv, so the last selected row wins.
+				// Each selected row replaces drv, so the last selected row wins, and ID and Code
+				// are read from it after this loop.
 				foreach (UltraGridRow ugrd in GetGrid().Selected.Rows)
 				{
-					drv["AccountNumber"] = ugrd.Cells[2].Value.ToString();
-					drv["FirstName"] = ugrd.Cells[4].Value.ToString();
-					drv["LastName"] = ugrd.Cells[5].Value.ToString();
-					drv["Company"] = ugrd.Cells[6].Value.ToString();
-					drv["PhoneNumber"] = ugrd.Cells[7].Value.ToString();
+					drv = (DataRowView)ugrd.ListObject;
 					lookup.ObjectType = drv;
 				}
 			}
+			lookup.ID = Convert.ToInt32(drv["ID"]);
+			lookup.Code = Convert.ToString(drv["Code"]);
 		}
 
 		//override this to prevent the popup window when lookup is 'add'
