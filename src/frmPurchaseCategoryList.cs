@@ -199,9 +199,9 @@ namespace MELDADEX.RMSPOP.Forms
 		protected override void RowToObject(ILookupable lookup, DataRowView drv)
 		{
 			lookup.ID = Convert.ToInt32(drv["ID"]);
-			lookup.Code = Convert.ToString(drv["AccountNumber"]);
-			// as yields null for any other lookup type, which then takes Name from LastName
-			// instead.
+			lookup.Code = Convert.ToString(drv["Code"]);
+			// as yields null for any other lookup type, which then takes Name from the Name
+			// column instead.
 			recCustomerLookup cl = lookup as recCustomerLookup;
 			//Use base class version of map for all the rest 
 			//For the customer lookup
@@ -213,7 +213,7 @@ namespace MELDADEX.RMSPOP.Forms
 			}
 		
 			else // For all others use the name field for display
-				lookup.Name = Convert.ToString(drv["LastName"]);
+				lookup.Name = Convert.ToString(drv["Name"]);
 		}
 
 		//override this to prevent the popup window when lookup is 'add'
