@@ -297,32 +297,26 @@ namespace MELDADEX.RMSPOP.Forms
         /// <param name="drv"></param>
         protected override void RowToObject(MELDADEX.RMSPOP.Common.ILookupable lookup, DataRowView drv)
         {
-            lookup.ID = Convert.ToInt32(drv["ID"]);
-            lookup.Code = Convert.ToString(drv["AccountNumber"]);
-
                 // rcp is null when the lookup is not a customer lookup, and then only Name is
                 // filled further down.
                 recCustomerLookup rcp = lookup as recCustomerLookup;
 
-            // ID and Code were taken before this loop, so they keep the values of the row passed
-            // in. Each ticked row then overwrites the other fields of drv, so with several ticks
-            // the last ticked row in grid order wins.
+            // Each ticked row replaces drv, so with several ticks the last ticked row in grid
+            // order wins, and ID and Code are read from it after this loop.
             if (_listGrid.Rows.Count > 0)
             {
                 foreach (UltraGridRow r in _listGrid.Rows)
                 {
                     if (Convert.ToInt32(r.Cells[1].Value) == 1)
                     {
-                        drv["AccountNumber"] = (r.Cells[2].Value).ToString();
-                        drv["FirstName"] = (r.Cells[4].Value).ToString();
-                        drv["LastName"] = (r.Cells[3].Value).ToString();
-                        drv["Company"] = (r.Cells[5].Value).ToString();
-                        drv["PhoneNumber"] = (r.Cells[6].Value).ToString();
+                        drv = (DataRowView)r.ListObject;
                     }
                     lookup.ObjectType = drv;
                 }
             }
 
+            lookup.ID = Convert.ToInt32(drv["ID"]);
+            lookup.Code = Convert.ToString(drv["AccountNumber"]);
             lookup.ObjectType = drv;
 
             if (rcp != null)
