@@ -31,11 +31,13 @@ namespace MELDADEX.RMSPOP.Forms
         {
             try
             {
-                // Only the last row's description is checked, whichever cell is being left.
+                // Only the last row's description is checked, and only when that cell is being left.
                 index = grdTenderDenomination.Rows.Count - 1;
+                UltraGridCell cell = grdTenderDenomination.ActiveCell;
                 // Convert.ToString turns a null cell value into "", so an unset description is
                 // caught here too.
-                if (Convert.ToString(grdTenderDenomination.Rows[index].Cells["TenderDiscription"].Value) == "")
+                if (cell != null && cell.Column.Key == "TenderDiscription" && cell.Row.Index == index &&
+                    Convert.ToString(grdTenderDenomination.Rows[index].Cells["TenderDiscription"].Value) == "")
                 {
                     MessageBox.Show(ResAppText.Text("MSG_TENDER_BLANKDESC"),
                                     AppResource.STORE_OPR_MANAGER,
