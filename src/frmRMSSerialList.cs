@@ -60,7 +60,7 @@ namespace MELDADEX.RMSPOP.Forms
         {
             rrFilterConditions filters = new rrFilterConditions();
             rrTableColumn bitItemID = new rrTableColumn("itemid", "itemid", rrTableColumnType.Number);
-            filters.Add(new rrFilterCondition(bitItemID, rrFilterComparisionOperator.Like, intItemID));
+            filters.Add(new rrFilterCondition(bitItemID, rrFilterComparisionOperator.Equals, intItemID));
             _listView.SystFilters = filters;
         }
         /// <summary>
