@@ -1549,10 +1549,10 @@ namespace MELDADEX.RMSPOP.Forms
                 || TerderType == EnumTenderType.OTHER
                 );
 
-            // This runs on every call, including from the print-on-tender and cash-back check
-            // boxes. Each of those toggles resets the box to the tender-type default: checked only
-            // for CreditCard and DebitCard.
-            this.chkOverTendering.Checked = TerderType == EnumTenderType.CreditCard || TerderType == EnumTenderType.DebitCard;
+            // The box is forced checked only while it is disabled (CreditCard and DebitCard).
+            // Otherwise the loaded or user-chosen value is kept.
+            if (!this.chkOverTendering.Enabled)
+                this.chkOverTendering.Checked = true;
 
             this.chkPopCashDrawer.Enabled =
                 (
