@@ -114,7 +114,7 @@ namespace MELDADEX.RMSPOP.Forms
                 {
                     res = BO.Load(ID);
                     this.Text = AppResource.FORM_CAPTION_RECEIPT_FORMAT + " : " + AppResource.TXT_NEW;
-                    res = true;
+                    if (!res) return false;
                 }
             }
             else
