@@ -253,7 +253,7 @@ namespace MELDADEX.RMSPOP.Forms
                     // With no active row the button does nothing.
                     if (ultraGrid.ActiveRow != null)
                     {
-                        string sign = (string)ultraGrid.ActiveRow.Cells["SignatureData"].Value;
+                        string sign = ultraGrid.ActiveRow.Cells["SignatureData"].Value as string;
                         EftProcessorType processorType = (EftProcessorType)ultraGrid.ActiveRow.Cells["ProcesserType"].Value;
 
                         // An empty signature only shows a warning, and the viewer is not opened.
