@@ -300,7 +300,7 @@ namespace MELDADEX.RMSPOP.Forms
             this.InitCardForm();
             if (this._frmSalesRepresentativeCard == null) this._frmSalesRepresentativeCard = new frmSalesRepresentativeCard();
             int iID = (int)dr[_listView.Table.Key];
-            if (_frmSalesRepresentativeCard.OpenRecord((_lookupMode ? CardFormAction.Edit : CardFormAction.Edit), iID))
+            if (_frmSalesRepresentativeCard.OpenRecord(CardFormAction.Copy, iID))
                 if (_frmSalesRepresentativeCard.ShowDialog() == System.Windows.Forms.DialogResult.OK)
                 {
 
