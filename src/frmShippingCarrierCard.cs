@@ -474,6 +474,7 @@ namespace MELDADEX.RMSPOP.Forms
 				else
 				{
 					ret = BO.Load(ID);
+					FillServices();
 					this.Text = AppResource.SHIPPING_CARRIER_NEW + " : " + AppResource.TXT_NEW;
 				}
 			}
