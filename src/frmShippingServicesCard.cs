@@ -475,7 +475,7 @@ namespace MELDADEX.RMSPOP.Forms
         {
             try
             {
-                if (this.grdServiceCharges.ActiveCell.Column.Header.Caption == "Charge")
+                if (this.grdServiceCharges.ActiveCell.Column.Key == "Charge")
                 {
                     if (grdServiceCharges.Rows[this.grdServiceCharges.ActiveRow.Index].Cells["Value"].Value == null)
                     {
