@@ -416,9 +416,9 @@ namespace MELDADEX.RMSPOP.Forms
             }
             catch (Exception ex)
             {
-                // If the failure came before the save, the stream is empty and the Bitmap
-                // constructor below throws ArgumentException.
+                // Shows the error and returns null, so callers get no bitmap on failure.
                 System.Windows.MessageBox.Show("Show Signature" + ex.Message.ToString(), "Shift4 Integrated Payment");
+                return null;
             }
 
             using (var tempBitmap = new System.Drawing.Bitmap(streamBitmap))
