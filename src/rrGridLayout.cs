@@ -348,7 +348,7 @@ namespace MELDADEX.RMSPOP.Forms
     public rrListLayoutExt(UltraGridLayout g, bool save)
       {
       if (g == null) throw new ArgumentNullException("grid");
-      _bands = new List<rrGridColumnExt>[g.Bands.Cast<UltraGridBand>().Count(b => !b.Hidden)];
+      _bands = new List<rrGridColumnExt>[g.Bands.Count];
       rrGridColumnTag tag;
       UltraGridBand bnd;
       UltraGridColumn gridCol;
@@ -356,8 +356,8 @@ namespace MELDADEX.RMSPOP.Forms
       for (int b = 0; b < g.Bands.Count; b++)
         {
         bnd = g.Bands[b];
-        if (bnd.Hidden) continue;
         _bands[b] = new List<rrGridColumnExt>();
+        if (bnd.Hidden) continue;
         for (int c = 0; c < bnd.Columns.Count; c++)
           {
           gridCol = bnd.Columns[c];
