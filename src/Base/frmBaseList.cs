@@ -1611,8 +1611,7 @@ namespace MELDADEX.RMSPOP.Forms.Base
 			{
 				if (expr == null)
 				{
-					FindByID(ID);
-					return true;
+					return FindByID(ID);
 				}
 
 				CurrencyManager cm = _listMng;
@@ -1637,7 +1636,7 @@ namespace MELDADEX.RMSPOP.Forms.Base
 					int index = list.Find(property, ID);
 
 					GridHelper.ActivateGridRow(ultraGrid, index, true);
-					result = true;
+					result = index >= 0;
 				}
 			}
 			catch

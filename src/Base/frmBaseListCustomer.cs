@@ -1529,14 +1529,13 @@ namespace MELDADEX.RMSPOP.Forms.Base
 					// use table's key to find record
 					PropertyDescriptor pd = cm.GetItemProperties()[_listView.Table.Key];
 					IBindingList bl = (IBindingList)cm.List;
-					// Find returns -1 when no row holds the ID. The method still reports success
-					// whenever a manager exists.
+					// Find returns -1 when no row holds the ID, and then no success is reported.
 					int r = bl.Find(pd, ID);
 
 					// update grid and manager to row found
 					GridHelper.ActivateGridRow(ultraGrid, r, true);
 					
-					success = true;
+					success = r >= 0;
 				}
 			} 
 			catch

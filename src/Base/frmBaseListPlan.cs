@@ -582,7 +582,7 @@ namespace MELDADEX.RMSPOP.Forms.Base {
 					IBindingList ibl = (IBindingList)cm.List;
 					int pos = ibl.Find(pd, ID);
 					GridHelper.ActivateGridRow(ultraGrid, pos, true);
-					res = true;
+					res = pos >= 0;
 
 				}
 

@@ -1084,7 +1084,7 @@ namespace MELDADEX.RMSPOP.Forms.Base
 
                     GridHelper.ActivateGridRow(this.ultraGrid, index, true);
 
-                    success = true;
+                    success = index >= 0;
                 }
             }
             catch
