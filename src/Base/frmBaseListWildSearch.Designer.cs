@@ -1354,6 +1354,11 @@ namespace MELDADEX.RMSPOP.Forms.Base
                 _formFilter.Dispose();
                 _formFilter = null;
             }
+            if (_formSearch != null)
+            {
+                _formSearch.Dispose();
+                _formSearch = null;
+            }
         }
 
         protected virtual void LayoutForm(bool lookup)
