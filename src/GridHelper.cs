@@ -244,7 +244,7 @@ namespace MELDADEX.RMSPOP.Forms
                 string cleanSearchText = SearchHelper.VerifySearchText(searchText);
                 
                 DataRow[] rd = cachedDataset.Tables[0].Select(
-                    string.Format("[{0}] like '%{1}%'", col.Key, cleanSearchText));
+                    string.Format(col.DataType == typeof(string) ? "[{0}] like '%{1}%'" : "Convert([{0}], 'System.String') like '%{1}%'", col.Key, cleanSearchText));
                 DataView dv = (DataView)cm.List;
                 // The table is cleared before importing, so only matching rows remain in it.
                 dv.Table.Clear();
