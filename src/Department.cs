@@ -91,7 +91,7 @@ namespace MELDADEX.RMSPOP.Forms
             }
             catch (Exception ex)
             {               
-                if (trans != null) trans.Rollback();
+                if (trans != null && trans.Connection != null) trans.Rollback();
                 conn.Close();
                 GlobalRMS.HandleError(ex.Message);
             }
