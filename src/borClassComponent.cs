@@ -304,7 +304,7 @@ namespace MELDADEX.RMSPOP.Forms
             _itemid = Convert.ToInt32(dr["CompItemID"]);
             _price = Convert.ToDecimal(dr["CompPrice"]);
             _quantity = Convert.ToDecimal(dr["CompQuantity"]);
-            PrvQuantity = Convert.ToInt64(dr["Quantity"]);
+            PrvQuantity = Convert.ToDouble(dr["Quantity"]);
             _Notes = Convert.ToString(dr["Notes"]);
             // Set after SetItemValues, so it holds the supplier from this row.
             OriginalSupplierID = SupplierID;     
