@@ -380,10 +380,10 @@ namespace MELDADEX.RMSPOP.Forms
 
                         List<string> items = new List<string>();
 
-                        // A chunk is read only while more than 8 characters remain, so the last
-                        // 8-character chunk of a segment is not read. Example: a 16-character
-                        // segment yields one chunk and draws nothing.
-                        while (val > 8)
+                        // A chunk is read while 8 characters remain, so every full 8-character
+                        // chunk of a segment is read. Example: a 16-character segment yields two
+                        // chunks and draws one line.
+                        while (val >= 8)
                         {
                             items.Add(str.Substring(start, 8));
                             // Points are joined in separate pairs: the list is emptied after each
