@@ -235,12 +235,12 @@ namespace MELDADEX.JALLAFEN.Forms
                     string check = Convert.ToString(drv["Attributes"]);
                     // Takes the word after the font name from the label built in DisplayFile. For
                     // "Font default Bold", the first space is at 4, str1 is "default Bold", and
-                    // the text after its first space gives "BOLD". A font name containing a space
-                    // leaves more than one word here, and the row keeps a plain text cell.
+                    // the text after its last space gives "BOLD", also for a font name containing
+                    // a space.
                     int strTemp = check.IndexOf(" ");
                     string str1 = check.Substring(strTemp, check.Length - strTemp).Trim();
-                    int strTemp2 = str1.IndexOf(" ");
-                    string str2 = str1.Substring(str1.IndexOf(" "), str1.Length - strTemp2).Trim().ToUpper();
+                    int strTemp2 = str1.LastIndexOf(" ");
+                    string str2 = str1.Substring(strTemp2, str1.Length - strTemp2).Trim().ToUpper();
 
                     if (str2 == "BOLD" || str2 == "UNDERLINE" || str2 == "ITALIC" || str2 == "REVERSE")
                     {
