@@ -434,7 +434,7 @@ namespace MELDADEX.RMSPOP.Forms
                         else
                         {
                             // Attributes marked deleted are removed by their display-order ID.
-                            GlobalRMS.DbRms.DO.CommandMatrixItem.DeleteFromMatrixAttributeDisplayOrer(Trans, da.MatrixDisplayOrderID);
+                            GlobalRMS.DbRms.DO.CommandMatrixItem.DeleteFromMatrixAttributeDisplayOrer(Trans, (targetDatabase == enumTargetDatabase.HQ) ? da.HQID : da.MatrixDisplayOrderID);
                         }
                     }
                 }
