@@ -238,6 +238,7 @@ namespace MELDADEX.RMSPOP.Forms
         {
             SqlConnection conn = new SqlConnection(Session.ConnectionString);
             conn.Open();
+            conn.Close();
         }
     }
 
