@@ -287,13 +287,14 @@ namespace MELDADEX.RMSPOP.Forms
         //*********************************************************************
         public void ChangesForFilter(int intDeptId)
         {
-            // A zero means no department limit and only restores the filter tools, leaving
-            // SystFilters as it was.
+            // A zero means no department limit: it restores the filter tools and clears an
+            // earlier department's SystFilters.
             if (intDeptId == 0)
             {
                 _toolBar.Tools["FltAdd"].SharedProps.Visible = true;
                 _toolBar.Tools["FltDel"].SharedProps.Visible = true;
                 _toolBar.Ribbon.Tabs["HOME"].Groups["FILTER"].Visible = true;
+                _listView.SystFilters = new rrFilterConditions();
             }
             else
             {

@@ -444,12 +444,14 @@ namespace MELDADEX.RMSPOP.Forms
         #region Public Methods
         public void ChangesForFilter(int intDeptId)
         {
-            // Zero shows the user filter tools again. Any nonzero value hides them and makes the
-            // list filter on column DepartmentID equal to that value.
+            // Zero shows the user filter tools again and clears an earlier department filter. Any
+            // nonzero value hides them and makes the list filter on column DepartmentID equal to
+            // that value.
             if (intDeptId == 0)
             {
                 _toolBar.Tools["FltAdd"].SharedProps.Visible = true;
                 _toolBar.Tools["FltDel"].SharedProps.Visible = true;
+                _listView.SystFilters = new rrFilterConditions();
 
             }
             else
