@@ -283,7 +283,7 @@ namespace MELDADEX.RMSPOP.Forms
             // columns.
             band.ColHeaderLines = 3;
             // This overrides the grid-wide EditAndSelectText for the printer band only.
-            band.Layout.Override.CellClickAction = CellClickAction.CellSelect;
+            band.Override.CellClickAction = CellClickAction.CellSelect;
             // ActivateOnly lets the cell take focus and be copied but not changed. The grey back
             // colour marks it as fixed.
             band.Columns["Printer"].CellActivation = Activation.ActivateOnly;
