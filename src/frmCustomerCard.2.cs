@@ -262,7 +262,7 @@ namespace MELDADEX.RMSPOP.Forms
                             if (grdShippingAdd.ActiveRow != null)
                             {
                                 ID = Convert.ToInt32(grdShippingAdd.ActiveRow.Cells["ID"].Value);
-                                _frmShippingAddress.GridRowIndex = Convert.ToInt32(_frmShippingAddress.dsShippingAddress.Tables[0].Rows[grdShippingAdd.ActiveRow.Index]["ID"]);
+                                _frmShippingAddress.GridRowIndex = ID;
                             }
                             // The dialog is bound to the table row whose ID matches the active
                             // grid row.

@@ -215,10 +215,8 @@ namespace MELDADEX.RMSPOP.Forms
                     int RowId = 0;
                     if (grdShippingAdd.ActiveRow != null)
                     {
-                        // The grid's row index is used to index the table, so grid rows must be in
-                        // the same order as the table rows.
                         RowId = Convert.ToInt32(grdShippingAdd.ActiveRow.Cells["ID"].Value);
-                        _frmShippingAddress.GridRowIndex = Convert.ToInt32(_frmShippingAddress.dsShippingAddress.Tables[0].Rows[grdShippingAdd.ActiveRow.Index]["ID"]);
+                        _frmShippingAddress.GridRowIndex = RowId;
                     }
 
                     // The row being edited is found by ID and handed to the dialog along with the
