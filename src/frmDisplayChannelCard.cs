@@ -428,6 +428,8 @@ namespace MELDADEX.RMSPOP.Forms
         /// </summary>
         private void MoveDown()
         {
+            if (grdDisplayChannel.ActiveRow == null)
+                return;
             if (grdDisplayChannel.ActiveRow.Index < grdDisplayChannel.Rows.Count - 1)
             {
                 grdDisplayChannel.ActiveRow.Cells["OrderPosition"].Value = grdDisplayChannel.ActiveRow.Index + 2;
