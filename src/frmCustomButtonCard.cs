@@ -334,6 +334,11 @@ namespace MELDADEX.RMSPOP.Forms
                 ActiveControl = txtNumber;
                 GlobalRMS.HandleError(ve.Message);
             }
+            catch (FormatException e)
+            {
+                ActiveControl = cmbStyle;
+                GlobalRMS.HandleError(e.Message);
+            }
             return saved;
         }
 
