@@ -70,7 +70,7 @@ namespace MELDADEX.RMSPOP.Forms
                 // Threshold cells must be numeric and must not repeat a value already in the
                 // charge list. A charge cell needs a threshold on its row. Every failure sets
                 // e.Cancel so that focus stays in the cell.
-                if (this.grdServiceCharges.ActiveCell.Column.Header.Caption != "Charge")
+                if (this.grdServiceCharges.ActiveCell.Column.Key != "Charge")
                 {
                     Int32 value = Convert.ToInt32(grdServiceCharges.Rows[0].Cells["Value"].Value);
                     Int32 ii = this.grdServiceCharges.ActiveRow.Index;
