@@ -1,216 +1,235 @@
-using JaldeVia.DbRms.DO;
-using MELDADEX.APP.Resources;
-using MELDADEX.RMSPOP.Common;
 using System;
-using System.Collections.Generic;
 using System.Data;
+using System.Collections;
+using System.Windows.Forms;
+using MELDADEX.RMSPOP.Common;
 using System.Data.SqlClient;
-
+using MELDADEX.RMSPOP.DB;
+using DbRms = GlobalRMS.DbRms;
+using static GlobalRMS.DbRms;
 
 namespace MELDADEX.RMSPOP.Forms
 {
     /// <summary>
-    /// One button on a task pad, as read from its button row.
+    /// Loads, saves and deletes register button pad layouts together with their buttons.
     /// </summary>
-    public class ButtonControls
+    public class POSTaskPad : boBase
     {
-        public int taskpadbutton_ID { get; set; }
-        public int taskpadID { get; set; }
-        public int type { get; set; }
-        public int fontsize { get; set; }
-        public string color { get; set; }
-        public string captioncustom { get; set; }
-        public int fontoption { get; set; }
-        public byte[] image { get; set; }
-        public int buttonindex { get; set; }
-        public string Command { get; set; }
-        public string TaskPadName { get; set; }
-        public int imagealignment { get; set; }
-        public string fontcolor { get; set; }
-    }
-
-    /// <summary>
-    /// Task pad header with its buttons. buttonControlList starts empty and Load appends to it.
-    /// </summary>
-    public class borPOSTaskPad
-    {
-        public borPOSTaskPad _Current;
-        private int id;
-        private string taskpadtname;
-        private int layout;
-
-        public List<ButtonControls> buttonControlList { get; set; }
-
-        public borPOSTaskPad()
-        {
-            buttonControlList = new List<ButtonControls>();
-        }
-         
-        public void AddButtonProperties(ButtonControls buttonControls)
-        {
-            this.buttonControlList.Add(buttonControls);
-        }
-
-        public void RemoveButtonProperties(ButtonControls buttonControls)
-        {
-            this.buttonControlList.Remove(buttonControls);
-        }
-
-        #region Define Properties
-        
-        public int ID
-        {
-            get { return id; }
-            set { id = value; }
-        }
-
-        public string TaskPadName
-        {
-            get { return taskpadtname; }
-            set { taskpadtname = value; }
-        }
-        public int Layout
-        {
-            get { return layout; }
-            set { layout = value; }
-        }
-        #endregion
-
-        #region Define Functions
-        public void Load(int ID)
-        {
-            using (SqlConnection con = new SqlConnection(JaldeVia.DbRms.Session.ConnectionString))
-            {
-                con.Open();
-
-                try
-                {
-                    // The header table is fetched before the button reader is opened on the same
-                    // connection.
-                    DataTable taskpadtable = JaldeVia.DbRms.DO.CommandPOSTaskPad.Load_SelectTaskPad(con, ID);
-
-                    SqlDataReader reader = JaldeVia.DbRms.DO.CommandPOSTaskPad.Load_SelectTaskPadButton(con, ID);
-
-                    // With no header row, id, name and layout keep their prior values, and the
-                    // buttons are still read.
-                    if (taskpadtable.Rows.Count > 0)
-                    {
-                        DataRow taskpadrow = taskpadtable.Rows[0];
-                        this.id = Convert.ToInt32(taskpadrow["ID"]);
-                        this.taskpadtname = Convert.ToString(taskpadrow["TaskpadName"]);
-                        this.layout = Convert.ToInt32(taskpadrow["Layout"]);
-                    }
-
-                    while (reader.Read())
-                    {
-                        SqlDataReader taskpadbutton = reader;
-
-                        ButtonControls buttonControl = new ButtonControls();
-
-                        buttonControl.taskpadbutton_ID = Convert.ToInt32(taskpadbutton["ID"]);
-                        buttonControl.taskpadID = Convert.ToInt32(taskpadbutton["TaskpadID"]);
-                        buttonControl.type = Convert.ToInt16(taskpadbutton["Type"]);
-                        buttonControl.fontsize = Convert.ToInt16(taskpadbutton["FontSize"]);
-                        // DBNull or empty Color and FontColor become null, while CaptionCustom and
-                        // Command become an empty string.
-                        buttonControl.color = (string.IsNullOrEmpty(Convert.ToString(taskpadbutton["Color"])) == true) ? null : Convert.ToString(taskpadbutton["Color"]);
-                        buttonControl.captioncustom = (string.IsNullOrEmpty(Convert.ToString(taskpadbutton["CaptionCustom"])) == true) ? "" : Convert.ToString(taskpadbutton["CaptionCustom"]);
-                        // DBNull turns into an empty string here, so image stays null. A byte
-                        // array gives non-empty text and is stored.
-                        if (!string.IsNullOrEmpty(taskpadbutton["Image"].ToString()))
-                            buttonControl.image = (byte[])taskpadbutton["Image"];
-                        buttonControl.buttonindex = Convert.ToInt16(taskpadbutton["ButtonIndex"]);
-                        buttonControl.Command = (string.IsNullOrEmpty(Convert.ToString(taskpadbutton["Command"])) == true) ? "" : Convert.ToString(taskpadbutton["Command"]);
-                        buttonControl.imagealignment = Convert.ToInt16(taskpadbutton["ImageAlignment"]);
-                        buttonControl.fontcolor = (string.IsNullOrEmpty(Convert.ToString(taskpadbutton["FontColor"])) == true) ? null : Convert.ToString(taskpadbutton["FontColor"]);
-                        // For type 12 the Command holds another pad's ID. It must parse as Int16,
-                        // or the exception ends the loop and later buttons are not added.
-                        if (buttonControl.type == 12 && !string.IsNullOrEmpty(taskpadbutton["Command"].ToString()))
-                            buttonControl.TaskPadName = ReadTaskPadName(Convert.ToInt16(taskpadbutton["Command"]));
-
-                        AddButtonProperties(buttonControl);
-                    }
-
-                    con.Close();
-                }
-                catch (Exception ex)
-                {
-                    JaldeVia.HandleError(ex.Message);
-                }
-            }
-        }
-
+        Hashtable hsTaskPad;
         /// <summary>
-        /// Opens its own connection, so it can run while Load still has a reader open on another
-        /// one. ID 0 returns an empty string without a query. An ID with no row makes Rows[0]
-        /// throw, which is reported and also yields an empty string.
+        /// Rebuilt for each button, holding that button's column values.
         /// </summary>
-        public string ReadTaskPadName(int ID)
+        Hashtable hsTaskPadButtons;
+
+        borPOSTaskPad _co = null;
+
+
+        public POSTaskPad()
         {
-            string taskpadname = "";
-            using (SqlConnection con = new SqlConnection(JaldeVia.DbRms.Session.ConnectionString))
-            {
-                con.Open();
-                try
-                {
-                    if (ID != 0)
-                    {
-                        DataTable ds = JaldeVia.DbRms.DO.CommandPOSTaskPad.Load_SelectTaskPad(con, ID);
-
-                        DataRow dr = ds.Rows[0];
-                        taskpadname = (string.IsNullOrEmpty(Convert.ToString(dr["TaskpadName"])) == true) ? "" : Convert.ToString(dr["TaskpadName"]);
-
-                        return taskpadname;
-                    }
-                }
-                catch (Exception ex)
-                {
-                    JaldeVia.HandleError(ex.Message);
-                }
-
-                return taskpadname;
-            }
         }
-        #endregion
 
-        #region Validation
-        /// <summary>
-        /// Throws ValidationException for an empty name, or when SelectDuplicateTaskPadName reports
-        /// a match for this ID and name. Otherwise returns true.
-        /// </summary>
-        public bool Validation()
+        public borPOSTaskPad current
         {
-            if (string.IsNullOrEmpty(this.TaskPadName))
-                throw new ValidationException(AppResource.MSG_TASKPADNAME_NOTBLANK);
-
-            SqlConnection con = new SqlConnection(JaldeVia.DbRms.Session.ConnectionString);
-            con.Open();
-
-            if (JaldeVia.DbRms.DO.CommandPOSTaskPad.SelectDuplicateTaskPadName(con, this.id, this.TaskPadName) == true)
-            {
-                con.Close();
-                throw new ValidationException(AppResource.MSG_TASKPADNAME_UNIQUE);
-            }
-
-            con.Close();
+            get { return _co; }
+        }
+        public bool InitRec()
+        {
+            _co = new borPOSTaskPad();
             return true;
         }
 
-        /// <summary>
-        /// Colons are stripped from the label before it goes into the message. Only type 11
-        /// requires a non-empty Command.
-        /// </summary>
-        public bool ButtonValidation(ButtonControls btnControls, string lblText)
+        public override void Clear()
         {
-            if (lblText.Contains(":"))
-                lblText = lblText.Replace(":", "");
+            _co = null;
+        }
 
-            if (string.IsNullOrEmpty(btnControls.Command) && btnControls.type == 11)
-                throw new ValidationException(ResAppText.Text("MSG_NAMEID_NOTEMPTY", new object[] { lblText }));
-
+        public bool Load(int ID)
+        {
+            Clear();
+            _co = new borPOSTaskPad();
+            _co.Load(ID);
             return true;
-        } 
+        }
+        public DataTable LoadTaskPadLayout()
+        {
+            using (SqlConnection connection = new SqlConnection(DbRms.Session.ConnectionString))
+            {
+                connection.Open();
 
-        #endregion  
+                DataTable dataTable = DO.CommandPOSTaskPad.SelectTaskPadLayout(connection);
+
+                connection.Close();
+
+                return dataTable;
+            }
+        }
+
+        /// <summary>
+        /// Saves the pad and then each button in one transaction. On failure it rolls back and
+        /// rethrows.
+        /// </summary>
+        public bool Save(borPOSTaskPad borPOSTaskPad)
+        {
+            bool ok = false;
+
+            using (SqlConnection connection = new SqlConnection(DbRms.Session.ConnectionString))
+            {
+
+                SqlTransaction transaction = null;
+
+                connection.Open();
+
+                try
+                {
+                    transaction = connection.BeginTransaction();
+
+                    // For a new pad, every button ID is reset to 0 so that no button carries an ID
+                    // from another pad's rows.
+                    if (borPOSTaskPad.ID == 0)
+                    {
+                        foreach (ButtonControls buttonControls in borPOSTaskPad.buttonControlList)
+                            buttonControls.taskpadbutton_ID = 0;
+                    }
+
+                    AssignTaskPadDetails(borPOSTaskPad);
+
+                    // The pad is saved before its buttons because each button row takes the pad's
+                    // ID.
+                    if (DO.CommandPOSTaskPad.UpdateTaskPad(transaction, hsTaskPad) == 0)
+                        borPOSTaskPad.ID = DO.CommandPOSTaskPad.InsertTaskPad(transaction, hsTaskPad);
+
+                    foreach (ButtonControls buttonControls in borPOSTaskPad.buttonControlList)
+                    {
+                        AssignTaskPadButtonDetails(buttonControls, borPOSTaskPad.ID);
+                        int rowAffected = DO.CommandPOSTaskPad.UpdateTaskPadButtons(transaction, hsTaskPadButtons);
+
+                        // A button whose update touches no row is inserted instead.
+                        if (rowAffected == 0)
+                            rowAffected = DO.CommandPOSTaskPad.InsertTaskPadButtons(transaction, hsTaskPadButtons);
+                    }
+
+                    transaction.Commit();
+
+                    connection.Close();
+
+                    ok = true;
+                }
+                catch (Exception ex)
+                {
+                    if (transaction != null) transaction.Rollback();
+
+                    connection.Close();
+
+                    throw ex;
+                }
+            }
+            return ok;
+        }
+
+        void AssignTaskPadDetails(borPOSTaskPad borPOSTaskPad)
+        {
+            hsTaskPad = new Hashtable();
+
+            hsTaskPad.Add("ID", borPOSTaskPad.ID);
+            hsTaskPad.Add("TaskPadName", borPOSTaskPad.TaskPadName);
+            hsTaskPad.Add("Layout", borPOSTaskPad.Layout);
+
+
+        }
+
+        void AssignTaskPadButtonDetails(ButtonControls buttonControls, int taskPadID)
+        {
+            hsTaskPadButtons = new Hashtable();
+
+            hsTaskPadButtons.Add("ID", buttonControls.taskpadbutton_ID);
+            hsTaskPadButtons.Add("TaskpadID", taskPadID);
+            hsTaskPadButtons.Add("Type", buttonControls.type);
+            hsTaskPadButtons.Add("FontSize", buttonControls.fontsize);
+            // FontName is always stored as an empty string.
+            hsTaskPadButtons.Add("FontName", "");
+            // A blank Color or FontColor is stored as null, while a null Command is stored as an
+            // empty string.
+            hsTaskPadButtons.Add("Color", string.IsNullOrEmpty(buttonControls.color) == true ? null : buttonControls.color);
+            hsTaskPadButtons.Add("CaptionCustom", buttonControls.captioncustom);
+            hsTaskPadButtons.Add("Image", buttonControls.image);
+            hsTaskPadButtons.Add("ButtonIndex", buttonControls.buttonindex);
+            hsTaskPadButtons.Add("Command", string.IsNullOrEmpty(buttonControls.Command) == true ? "" : buttonControls.Command);
+            hsTaskPadButtons.Add("ImageAlignment", buttonControls.imagealignment);
+            hsTaskPadButtons.Add("FontColor", string.IsNullOrEmpty(buttonControls.fontcolor) == true ? null : buttonControls.fontcolor);
+
+        }
+
+        /// <summary>
+        /// Copies ObjectID into Command and clears ObjectID for every button with no Command. This
+        /// runs outside any transaction. Rows that already have a Command are left alone, so
+        /// running it again only touches rows whose Command is still empty.
+        /// </summary>
+        public void UpdateTaskPadButtonsTable()
+        {
+            using (SqlConnection connection = new SqlConnection(DbRms.Session.ConnectionString))
+            {
+                string queryStatement = "UPDATE TaskpadButtons set Command = ObjectID , ObjectID = '' where Command is null or command = ''";
+
+                SqlCommand cmd = new SqlCommand(queryStatement, connection);
+                connection.Open();
+                SqlDataReader myReader = cmd.ExecuteReader();
+
+                connection.Close();
+            }
+
+        }
+        /// <summary>
+        /// Refused with a message when any Register or Cashier row refers to the pad. Otherwise the
+        /// pad and its buttons are deleted in one transaction.
+        /// </summary>
+        public bool Delete(int POSTaskID)
+        {
+            bool ok = false;
+
+            SqlTransaction transaction = null;
+
+            using (SqlConnection connection = new SqlConnection(DbRms.Session.ConnectionString))
+            {
+                bool ok1 = DbRms.TestRelation(connection, "Register", null, POSTaskID, new[] { "POSTaskpad" });
+                bool ok2 = DbRms.TestRelation(connection, "Cashier", null, POSTaskID, new[] { "POSTaskpad" });
+
+                // Both checks must pass. A pad used only by a cashier is still blocked.
+                if (!ok1 || !ok2)
+                {
+                    MessageBox.Show(APP.Resources.AppResource.MSG_DELETE_POSTASKPAD, APP.Resources.AppResource.STORE_OPR_MANAGER, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
+                    return false;
+                }
+                else
+                {
+                    try
+                    {
+                        transaction = connection.BeginTransaction();
+
+                        // Delete
+                        DO.CommandPOSTaskPad.DeleteTaskPad(transaction, POSTaskID);
+                        DO.CommandPOSTaskPad.DeleteTaskPadButton(transaction, POSTaskID);
+
+                        transaction.Commit();
+
+                        connection.Close();
+
+                        ok = true;
+                    }
+                    catch (Exception)
+                    {
+                        if (transaction != null)
+                        {
+                            transaction.Rollback();
+                        }
+                    }
+                }
+            }
+            return ok;
+        }
+
+        public override DataSet GetSchema()
+        {
+            return null;
+        }
     }
 }
