@@ -186,19 +186,19 @@ namespace MELDADEX.RMSPOP.Forms.Base {
 			var c = ultraGrid.DisplayLayout.Bands[0];
 			string s = null;
 			string key = null;
-			bool ascending = false;
+			bool descending = false;
 			if (c.SortedColumns.Count == 1) {
 				var column = c.SortedColumns[0];
 				if (column.Header.Tag != null && !column.IsGroupByColumn) {
 					key = column.Key;
-					ascending = column.SortIndicator == SortIndicator.Descending;
-					s = $"{key}:{ascending}";
+					descending = column.SortIndicator == SortIndicator.Descending;
+					s = $"{key}:{descending}";
 				}
 			}
 			if (_sortOrder == s) return;
 			rrQueryOrderEntry qo = null;
 			if (!string.IsNullOrEmpty(key))
-				qo = new rrQueryOrderEntry(key, ascending);
+				qo = new rrQueryOrderEntry(key, descending);
 			_listView.ApplySortOrder(new rrQueryOrderEntry[] { qo });
 			_sortOrder = s;
 		}
