@@ -188,6 +188,30 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             Assert.Equal("S500", _db.Scalar("SELECT AccountNumber FROM CustomerAlias WHERE AccountAlias = 'BIGSHIP'"));
         }
 
+        /// <summary>
+        /// Remove takes out the ship-to address of the row shown active, also when the grid is
+        /// sorted; the save deletes that address and keeps the other.
+        /// </summary>
+        [Fact]
+        public void RemovedShippingAddressIsTheOneInTheActiveRow()
+        {
+            int id = AddCustomer("S510", "Remover");
+            _db.Query("INSERT INTO ShipTo (CustomerID, Name, Address) VALUES (" + id + ", 'Annex', '1 First St')");
+            _db.Query("INSERT INTO ShipTo (CustomerID, Name, Address) VALUES (" + id + ", 'Yard', '2 Last St')");
+            List<string> shown = EditCustomer(id, card =>
+            {
+                SelectTab(card, "SHIPP_ADD");
+                var addresses = Find<UltraGrid>(card, "grdShippingAdd");
+                addresses.DisplayLayout.Bands[0].Columns["Name"].SortIndicator = SortIndicator.Descending;   // Yard shows first
+                addresses.ActiveRow = addresses.Rows[0];
+                Assert.Equal("Yard", Convert.ToString(addresses.ActiveRow.Cells["Name"].Value));
+                Click(card, "FN_REMOVE");
+                Save(card, new Dictionary<string, string>());
+            });
+            Assert.Empty(shown);
+            Assert.Equal(new[] { "Annex" }, _db.Query("SELECT Name FROM ShipTo WHERE CustomerID = " + id).Select(r => r[0]));
+        }
+
         /// <summary>The card lists the customer's purchases; a double-click opens the receipt.</summary>
         [Fact]
         public void PurchaseHistoryOpensTheReceipt()

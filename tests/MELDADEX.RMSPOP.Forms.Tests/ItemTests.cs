@@ -187,6 +187,42 @@ namespace MELDADEX.RMSPOP.Forms.Tests
                 _db.Query("SELECT Attribute, Code, DisplayOrder FROM DimensionAttribute WHERE DimensionID = " + id + " ORDER BY DisplayOrder").Select(r => string.Join(" ", r)));
         }
 
+        /// <summary>
+        /// Delete in the dimension set card's grid removes the selected attribute rows, or the
+        /// active row when none is selected; the save deletes just those attributes.
+        /// </summary>
+        [Fact]
+        public void DeletedAttributesAreTheSelectedRowsElseTheActiveRow()
+        {
+            _db.Query("INSERT INTO Dimension (DimensionName, Description) VALUES ('Tone', 'Tones')");
+            string id = _db.Scalar("SELECT ID FROM Dimension WHERE DimensionName = 'Tone'");
+            foreach (string attribute in new[] { "Red", "Blue", "Green" })
+                _db.Query("INSERT INTO DimensionAttribute (DimensionID, Attribute, Code, DisplayOrder) VALUES (" + id + ", '" + attribute + "', '" + attribute[0] + "', 0)");
+            List<string> shown;
+            using (frmBaseMDI mdi = MainWindow())
+            {
+                Form list = null;
+                shown = Modals(() => list = OpenList(mdi, "Items/Dimension Sets"));
+                Activate(list, "DimensionName", "Tone");
+                shown.AddRange(Modals(() => Click(list, "RecEdit"), f =>
+                {
+                    if (!(f is frmDimensionSet))
+                        return false;
+                    var grid = Find<Infragistics.Win.UltraWinGrid.UltraGrid>(f, "grdAttribute");
+                    grid.ActiveRow = grid.Rows[0];   // Red active, Blue selected: Blue goes
+                    grid.Selected.Rows.Clear();
+                    grid.Rows[1].Selected = true;
+                    Call(grid, "OnKeyDown", new KeyEventArgs(Keys.Delete));
+                    grid.Selected.Rows.Clear();      // Green active, none selected: Green goes
+                    grid.ActiveRow = grid.Rows.Single(r => Convert.ToString(r.Cells["Attribute"].Value) == "Green");
+                    Call(grid, "OnKeyDown", new KeyEventArgs(Keys.Delete));
+                    return Save(f, new Dictionary<string, string>());
+                }));
+            }
+            Assert.Equal(2, shown.Count);   // the two confirmations, answered Yes
+            Assert.Equal(new[] { "Red" }, _db.Query("SELECT Attribute FROM DimensionAttribute WHERE DimensionID = " + id).Select(r => r[0]));
+        }
+
         /// <summary>The items of a lot matrix, picked from the item classes, are edited in its preview and saved.</summary>
         [Fact]
         public void LotMatrixItemsAreEditedAndSaved()
@@ -384,6 +420,20 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             Assert.Equal(new double[] { 1, 8, 6 }, Column("Quantity", kit, bolt, nut));
             Assert.Empty(shown);
             Assert.Equal("6", _db.Scalar("SELECT COUNT(*) FROM InventoryTransferLog WHERE ItemID IN (" + kit + ", " + bolt + ", " + nut + ")"));
+
+            // A before-save handler that cancels the save stops it quietly: nothing moves.
+            var session = (ApplicationSession)ServiceProvider.Instance.GetObject(typeof(ApplicationSession));
+            EventHandler<SessionEventArgs<IItemModel>> cancel = (s, e) => e.Cancel = true;
+            session.ItemSavedBefore += cancel;
+            try
+            {
+                Assert.Empty(Kit("Build Kit...", 1, f => { }));
+            }
+            finally
+            {
+                session.ItemSavedBefore -= cancel;
+            }
+            Assert.Equal(new double[] { 1, 8, 6 }, Column("Quantity", kit, bolt, nut));
         }
 
         /// <summary>
