@@ -59,6 +59,10 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             Assert.Equal(new[] { "2", "1", "2" }, _db.Query("SELECT Status, Code, (SELECT COUNT(*) FROM PhysicalInventoryEntry) FROM PhysicalInventory "
                 + "WHERE CloseTime IS NOT NULL").Single().Select(c => c.TrimStart('0')));
             Assert.Equal("0", _db.Scalar("SELECT COUNT(*) FROM Item WHERE ID IN (" + bolt + ", " + nut + ") AND LastCounted IS NULL"));
+
+            // The next reference number is the highest code plus one, also past 32767.
+            _db.Query("INSERT INTO PhysicalInventory (Code, Description, StoreID) VALUES ('0040000', 'Spring', 1)");
+            Assert.Equal("0040001", inventory.Current.GetRefrenceNo());
         }
 
         /// <summary>

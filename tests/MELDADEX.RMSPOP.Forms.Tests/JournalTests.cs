@@ -166,6 +166,9 @@ namespace MELDADEX.RMSPOP.Forms.Tests
             string file = Path.Combine(Path.GetTempPath(), "post-" + Guid.NewGuid().ToString("N") + ".csv");
             try
             {
+                // A file that cannot be written (its folder does not exist) leaves the batch unposted.
+                Post(batch, Path.Combine(Path.GetTempPath(), "missing-" + Guid.NewGuid().ToString("N"), "post.csv"));
+                Assert.Equal("False", _db.Scalar("SELECT Posted FROM Batch WHERE BatchNumber = " + batch));
                 List<string> shown = Post(batch, file);
                 Assert.Equal("True", _db.Scalar("SELECT Posted FROM Batch WHERE BatchNumber = " + batch));
                 string[] lines = File.ReadAllLines(file);
