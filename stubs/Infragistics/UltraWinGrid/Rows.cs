@@ -95,11 +95,9 @@ namespace Infragistics.Win.UltraWinGrid
         {
             get
             {
-                ChildBandsCollection bands = new ChildBandsCollection();
                 List<UltraGridRow> rows = Grid?.ChildRowsOf(this) ?? new List<UltraGridRow>();
-                foreach (UltraGridBand band in rows.ConvertAll(r => r.Band).Distinct())
-                    bands.Items.Add(new UltraGridChildBand(new RowsCollection(rows.FindAll(r => r.Band == band))));
-                return bands;
+                return new ChildBandsCollection(rows.ConvertAll(r => r.Band).Distinct()
+                    .Select(band => new UltraGridChildBand(new RowsCollection(rows.FindAll(r => r.Band == band)))).ToArray());
             }
         }
         public bool HasParent() => ParentRow != null;
@@ -157,13 +155,11 @@ namespace Infragistics.Win.UltraWinGrid
         public override string ToString() => "Row " + Index;
     }
 
-    public class ChildBandsCollection : IEnumerable<UltraGridChildBand>
+    public class ChildBandsCollection
     {
-        internal readonly List<UltraGridChildBand> Items = new List<UltraGridChildBand>();
-        public UltraGridChildBand[] All => Items.ToArray();
+        internal ChildBandsCollection(UltraGridChildBand[] all) { All = all; }
 
-        public IEnumerator<UltraGridChildBand> GetEnumerator() => Items.GetEnumerator();
-        IEnumerator IEnumerable.GetEnumerator() => GetEnumerator();
+        public UltraGridChildBand[] All { get; }
     }
 
     /// <summary>The rows of one band under a parent row.</summary>
