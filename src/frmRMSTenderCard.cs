@@ -1212,9 +1212,9 @@ namespace MELDADEX.RMSPOP.Forms
             chkPopCashDrawer.Checked = !borTenderTypes.DoNotPopCashDrawer;
             chkRequiredSign.Checked = borTenderTypes.SignatureRequired;
             chkAllowEntries.Checked = borTenderTypes.AllowMultipleEntries;
-            // Any non-zero VerificationType checks this box, and its CheckStateChanged handler
+            // The stored print-on-tender flag checks this box, and its CheckStateChanged handler
             // then runs EnableDisableControl again.
-            chkPrintOnTender.Checked = Convert.ToBoolean(borTenderTypes.VerificationType);
+            chkPrintOnTender.Checked = borTenderTypes.PrinterValidation;
             txtValidationL1.Text = borTenderTypes.ValidationLine1;
             txtValidationL2.Text = borTenderTypes.ValidationLine2;
             txtValidationL3.Text = borTenderTypes.ValidationLine3;
@@ -1292,7 +1292,8 @@ namespace MELDADEX.RMSPOP.Forms
         {
             EnumTenderType TerderType = (EnumTenderType)cmbTenderType.Value;
 
-            // These two fields are always reset on save, whatever the loaded record held.
+            // These two fields are reset on save, whatever the loaded record held; a check, voucher
+            // or other tender sets PrinterValidation again from Print On Tender below.
             BO.current.PrinterValidation = false;
 
             BO.current.GLAccount = "";
@@ -1355,7 +1356,7 @@ namespace MELDADEX.RMSPOP.Forms
                 case EnumTenderType.CHECK:                
                 case EnumTenderType.VOUCHER:
                 case EnumTenderType.OTHER:
-                    BO.current.VerificationType = Convert.ToInt16(chkPrintOnTender.Checked);
+                    BO.current.PrinterValidation = chkPrintOnTender.Checked;
                     BO.current.ValidationLine1 = txtValidationL1.Text;
                     BO.current.ValidationLine2 = txtValidationL2.Text;
                     BO.current.ValidationLine3 = txtValidationL3.Text;
