@@ -182,17 +182,18 @@ namespace MELDADEX.RMSPOP.Forms
             try
             {
                 // Numbers start at 1 for profile 0. Otherwise "1" is put in front of the profile
-                // ID, e.g. profile 25 gives 125 to 129 for the five fields.
+                // ID and "0" after it, e.g. profile 25 gives 1250 to 1254 for the five fields, so
+                // no two profiles share a number.
                 int _ID = 0;
                 if (_profileID != 0)
-                    _ID = System.Convert.ToInt32("1" + _profileID.ToString());
+                    _ID = System.Convert.ToInt32("1" + _profileID.ToString() + "0");
                 else
                     _ID = 1;
 
 
                 foreach (borUserField userField in _userFields)
                 {
-                    // Convert.ToInt16 throws an OverflowException above 32767, e.g. profile 33000
+                    // Convert.ToInt16 throws an OverflowException above 32767, e.g. profile 3300
                     // gives 133000. HandleError then reports it and Save returns false.
                     userField.Number = System.Convert.ToInt16(_ID);
                     // hsUserField is rebuilt for each field before the command that reads it.

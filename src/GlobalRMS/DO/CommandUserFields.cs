@@ -6,7 +6,7 @@ namespace GlobalRMS.DO
 {
     /// <summary>
     /// The five user fields of an item wizard profile (table UserField, keyed by Number: profile 0 has
-    /// 1 to 5, profile 25 has 125 to 129).
+    /// 1 to 5, profile 25 has 1250 to 1254).
     /// </summary>
     public class CommandUserFields : CommandBase
     {
@@ -22,7 +22,7 @@ namespace GlobalRMS.DO
         /// </summary>
         public DataSet SelectUserFields(SqlConnection conn, int profileID)
         {
-            int first = profileID == 0 ? 1 : System.Convert.ToInt32("1" + profileID.ToString());
+            int first = profileID == 0 ? 1 : System.Convert.ToInt32("1" + profileID.ToString() + "0");
             return Fill(conn,
                 "SELECT Number, FieldName AS Name, FieldType AS FType, MaxLength AS Length, Format, Format1, Format2, ListValues " +
                 "FROM UserField WHERE Number >= @First AND Number <= @Last ORDER BY Number",
