@@ -603,7 +603,7 @@ namespace MELDADEX.RMSPOP.Forms
         {
            string row= string.Format("{0},{1},{2},{3},{4},{5},{6},{7},{8},{9},{10},{11},{12},{13},{14},{15}",
                                 trans.StoreID, registerNumber, trans.VATDetailID, trans.VATEnabled,
-                               trans.CompanyName, trans.TransactionID, trans.Date, tranEntry.TransactionEntryID,tranEntry.Memo,
+                               CsvField(trans.CompanyName), trans.TransactionID, trans.Date, tranEntry.TransactionEntryID,CsvField(tranEntry.Memo),
                                debit ? tranEntry.DebitAccNumber : "", debit ? Math.Abs(tranEntry.DebitAmount).ToString(FormHelper.GetDoubleFormat(2)) : "",
                                debit ? "": tranEntry.CreditAccNumber, debit ? "": Math.Abs(tranEntry.CreditAmount).ToString(FormHelper.GetDoubleFormat(2)),
                                tranEntry.CurrencyCode, tranEntry.IsSalesTotal,tranEntry.IsSalesTax);
@@ -618,10 +618,19 @@ namespace MELDADEX.RMSPOP.Forms
         {
             string row = string.Format("{0},{1},{2},{3},{4},{5},{6},{7},{8},{9},{10},{11},{12},{13},{14},{15}",
                                  trans.StoreID, registerNumber, trans.VATDetailID, trans.VATEnabled,
-                                trans.CompanyName, trans.TransactionID, trans.Date, tranEntry.TransactionEntryID, tranEntry.Memo,
+                                CsvField(trans.CompanyName), trans.TransactionID, trans.Date, tranEntry.TransactionEntryID, CsvField(tranEntry.Memo),
                                 !string.IsNullOrEmpty(debitAmount) ? accountNumber : "", debitAmount, !string.IsNullOrEmpty(creditAmount)? accountNumber : "", creditAmount,
                                 tranEntry.CurrencyCode, tranEntry.IsSalesTotal, tranEntry.IsSalesTax);
             return row;
+        }
+
+        /// <summary>
+        /// A text value as one CSV field: quoted, with its quotes doubled, when it holds a comma,
+        /// a quote or a line break, and as it is otherwise.
+        /// </summary>
+        private static string CsvField(string value)
+        {
+            return value == null || value.IndexOfAny(new[] { ',', '"', '\r', '\n' }) < 0 ? value : "\"" + value.Replace("\"", "\"\"") + "\"";
         }
         protected override void ToolbarClicked(ToolClickEventArgs e)
         {

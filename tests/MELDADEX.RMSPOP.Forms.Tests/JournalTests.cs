@@ -162,7 +162,7 @@ namespace MELDADEX.RMSPOP.Forms.Tests
         {
             int batch = SalesBatch("2026-12-01 18:00");
             _db.Query("INSERT INTO Accounting (Type, FieldName, Description, CreditAccount, StoreID) VALUES ('Batch', 'Sales', 'Sales', '4000', 1)");
-            _db.Query("INSERT INTO Accounting (Type, FieldName, Description, CreditAccount, StoreID) VALUES ('Batch', 'Tax', 'Tax Collected', '2200', 1)");
+            _db.Query("INSERT INTO Accounting (Type, FieldName, Description, CreditAccount, StoreID) VALUES ('Batch', 'Tax', 'Tax Collected, State', '2200', 1)");
             string file = Path.Combine(Path.GetTempPath(), "post-" + Guid.NewGuid().ToString("N") + ".csv");
             try
             {
@@ -174,7 +174,8 @@ namespace MELDADEX.RMSPOP.Forms.Tests
                 string[] lines = File.ReadAllLines(file);
                 Assert.StartsWith("StoreID,Register#", lines[0]);
                 Assert.Contains(lines, l => l.Contains(",Sales,") && l.Contains(",4000,120.00,"));
-                Assert.Contains(lines, l => l.Contains(",Tax Collected,") && l.Contains(",2200,9.60,"));
+                // A memo with a comma is one quoted field, so the account and amount keep their columns.
+                Assert.Contains(lines, l => l.Contains(",\"Tax Collected, State\",") && l.Contains(",2200,9.60,"));
                 Assert.True(shown.Count == 1 && shown[0].Contains(AppResource.MSG_BATCH_POSTED), string.Join(" | ", shown));
             }
             finally
