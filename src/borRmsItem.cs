@@ -53,9 +53,8 @@ namespace MELDADEX.RMSPOP.Forms
             // Changes are compared after rounding both sides to 4 decimals, with null counted as
             // 0. A change smaller than that, or going from null to 0, is ignored entirely. During
             // editing only the margin is stored and the price is left alone. Otherwise a positive
-            // cost with a non-zero margin recalculates the price from the margin. A null value
-            // counts as unequal to 0 in this lifted comparison, so it also takes the recalculation
-            // path.
+            // cost with a non-zero margin recalculates the price from the margin. A null value is
+            // stored like 0 and leaves the price alone.
             set
             {
                 decimal profitMarginValue = _ProfitMargin != null ? Math.Round((decimal)_ProfitMargin, 4) : 0;
@@ -66,9 +65,9 @@ namespace MELDADEX.RMSPOP.Forms
 
                     if (!IsEditing)
                     {
-                        // A positive cost with a margin of exactly 0 stores the 0 and leaves the
-                        // price as it was.
-                        if (_Cost > 0 && value != 0)
+                        // A positive cost with a margin of exactly 0, or none, stores it and leaves
+                        // the price as it was.
+                        if (_Cost > 0 && value != null && value != 0)
                         {
                             _Price = CalculatePrice() ?? 0;
                             _ProfitMargin = CalculateProfitMargin();
@@ -1834,9 +1833,9 @@ namespace MELDADEX.RMSPOP.Forms
         /// </summary>
         public bool ValidateItemLookupCode()
         {
+            SqlConnection con = new SqlConnection(GlobalRMS.DbRms.Session.ConnectionString);
             try
             {
-                SqlConnection con = new SqlConnection(GlobalRMS.DbRms.Session.ConnectionString);
                 con.Open();
                 if (string.IsNullOrWhiteSpace(ItemLookupCode))
                 {
@@ -1877,6 +1876,10 @@ namespace MELDADEX.RMSPOP.Forms
             catch (Exception ex)
             {
                 throw ex;
+            }
+            finally
+            {
+                con.Close();
             }
         }
 
