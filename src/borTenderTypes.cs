@@ -227,6 +227,7 @@ namespace MELDADEX.RMSPOP.Forms
             sda = new SqlDataAdapter(cmd);
             ds = new DataSet();
             sda.Fill(ds);
+            conn.Close();
             return ds.Tables[0];
         }
         #endregion
@@ -254,6 +255,7 @@ namespace MELDADEX.RMSPOP.Forms
             sda = new SqlDataAdapter(cmd);
             ds = new DataSet();
             sda.Fill(ds);
+            conn.Close();
             return ds.Tables[0];
         }
         #endregion
@@ -298,6 +300,7 @@ namespace MELDADEX.RMSPOP.Forms
             sda = new SqlDataAdapter(cmd);
             ds = new DataSet();
             sda.Fill(ds);
+            conn.Close();
             return ds.Tables[0];
         }
         #endregion
@@ -344,6 +347,7 @@ namespace MELDADEX.RMSPOP.Forms
                 sda = new SqlDataAdapter(cmd);
                 ds = new DataSet();
                 sda.Fill(ds);
+                conn.Close();
 
                 if (ds.Tables[0].Rows.Count > 0)
                 {
