@@ -714,9 +714,9 @@ namespace MELDADEX.RMSPOP.Forms
                     }
                     catch (Exception ex)
                     {
-                        // tran is still null when BeginTransaction itself failed, so there is
-                        // nothing to roll back.
-                        if (tran != null)
+                        // tran is still null when BeginTransaction itself failed, and has no
+                        // connection once committed, so there is nothing to roll back.
+                        if (tran != null && tran.Connection != null)
                             tran.Rollback();
                         cn.Close();
                         GlobalRMS.HandleError(ex.Message);
