@@ -63,9 +63,10 @@ namespace MELDADEX.RMSPOP.Forms
 
 		private void frmSearch_FormClosing(object sender, System.Windows.Forms.FormClosingEventArgs e)
 		{
-			// Closing only hides the dialog, so the same instance keeps its grid, search history
-			// and choices for the next use.
-			if (this.Modal) return;	// a modal dialog is only hidden by Close (hiding it here leaves its owner disabled under Mono)
+			// Closing by the user only hides the dialog, so the same instance keeps its grid,
+			// search history and choices for the next use; its owner, the application or Windows
+			// closing it is let through.
+			if (this.Modal || e.CloseReason != System.Windows.Forms.CloseReason.UserClosing) return;	// a modal dialog is only hidden by Close (hiding it here leaves its owner disabled under Mono)
 			e.Cancel = true;
 			this.Hide();
 		}
