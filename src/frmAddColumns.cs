@@ -70,8 +70,8 @@ namespace MELDADEX.RMSPOP.Forms
         }
 
         /// <summary>
-        /// Matches by substring, not equality: the saved entry "Price" matches both "Unit Price"
-        /// and "Price Level". Blank entries are skipped, and an empty array returns false.
+        /// Matches a saved entry by equality, so the entry "Price" does not also take "Unit Price"
+        /// or "Price Level". Blank entries are skipped, and an empty array returns false.
         /// </summary>
         private bool ContainsString(string compareTo, string[] compare)
         {
@@ -82,7 +82,7 @@ namespace MELDADEX.RMSPOP.Forms
                 {
                     if (str.Trim().Length > 0)
                     {
-                        flag = compareTo.Contains(Convert.ToString(str));
+                        flag = compareTo.Equals(Convert.ToString(str));
                         if (flag)
                         {
                             return flag;
@@ -105,7 +105,7 @@ namespace MELDADEX.RMSPOP.Forms
 
         private void InitForm()
         {
-            // Available gets every column description that does not contain a saved entry.
+            // Available gets every column description that is not a saved entry.
             var all = from dr in this.dtCol.AsEnumerable()
                 where !this.ContainsString(Convert.ToString(dr["Description"]), this.strDisplayFileds)
                 select dr;
